@@ -1,0 +1,13 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class BackToMenu : MonoBehaviour
+{
+	IEnumerator OnClick ()
+	{
+		iTween.Stop();
+		yield return new WaitForSeconds(1);
+		Application.LoadLevel("Menu");
+	}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ParticlePickUpDiamsPoolScript : MonoBehaviour
+{
+    GameObject[] particleArray;
+    int selected;
+	
+	public ParticlePickUpDiamsPoolScript ()
+	{
+		particleArray = new GameObject[10];
+	}
+	
+	
+	public virtual void Start ()
+	{
+		int iii = 0;
+	    foreach (Transform b in transform)
+		{
+		    b.gameObject.SetActive(false);
+		    particleArray[(iii++)] = b.gameObject;
+        }
+	}
+	
+	public virtual GameObject getParticleDiams ( Vector3 position ,   Quaternion rotation )
+	{
+	    if (selected + 1 > 10)
+			selected = 0;
+		GameObject obj = particleArray[selected] as GameObject;
+		obj.transform.position = position;
+		obj.transform.rotation = rotation;
+		selected++;
+		return obj;
+	}
+}

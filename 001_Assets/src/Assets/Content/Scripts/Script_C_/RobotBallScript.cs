@@ -1,0 +1,51 @@
+using UnityEngine;
+
+[System.Serializable]
+public class RobotBallScript : MonoBehaviour
+{
+	public GameObject cameraObj;
+	public GameObject robotBall;
+	int z;
+	public float waveAmplitude;
+	public float speed;
+	float initialY;
+	Transform myTransform;
+	public AudioClip PROPS_ROBOTBALL;
+	bool flag;
+	int screenWidthOfHalf;
+	int count;
+	bool playAnimation;
+	
+	public RobotBallScript ()
+	{
+		playAnimation = true;
+	}
+	
+	public virtual void Start ()
+	{
+		screenWidthOfHalf = (int) (GameManager.main.screenWidthReference / 2);
+		myTransform = transform;
+		initialY=myTransform.position.y;
+		flag = true;
+	}
+	
+	public virtual void Update ()
+	{
+		bool _boolRB = true;
+		
+		if (count >= 20)
+		{
+			count = 0;
+			//Stop Robot Ball
+			if (GameManager.finishGame || myTransform.position.x < (Camera.main.transform.position.x - screenWidthOfHalf - 200))
+			   if (flag == _boolRB)
+				{
+					cameraObj.audio.Stop(); // Stop sound RobotBall
+					flag = false;
+				}
+		}
+		count++;
+	
+	}
+
+}

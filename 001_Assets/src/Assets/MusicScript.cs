@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+ 
+[System.Serializable]
+public class MusicScript : MonoBehaviour
+{
+	private bool IntOn = true;
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+	}
+	
+	public virtual void OnClick()
+	{
+		if (this.IntOn)
+		{
+			this.IntOn = false;
+			((UILabel)((UILabel)((Component)this).GetComponent(typeof(UILabel)))).text = "MUSIC : OFF";
+		}
+		else
+		{
+			this.IntOn = true;
+			((UILabel)((UILabel)((Component)this).GetComponent(typeof(UILabel)))).text = "MUSIC : ON";
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

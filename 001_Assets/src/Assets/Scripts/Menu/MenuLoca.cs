@@ -1,0 +1,244 @@
+using System;
+using UnityEngine;
+using Prime31;
+
+[Serializable]
+public class MenuLoca : MonoBehaviour
+{
+	
+	
+	// Localization
+	public LocalizationDBLoader lDB;
+	public UILabel labelBooty;
+	
+	public UILabel labelOption;
+	public UILabel labelGoLeft;
+	public UILabel labelGoRight;
+	public UILabel labelHelp;
+	public UILabel labelTips;
+	public UILabel labelOptionOk;
+	public UILabel labelMusique;
+	public UILabel labelCredit;
+	public UILabel labelSon;
+	public UILabel labelValider;
+	// For 3.0------->
+	public UILabel labelColorful;
+	public UILabel labelRetour;
+	
+	// For 3.0<-------
+	
+	// GameCenter Mod
+	public GameObject GameCenterObj;
+	public UILabel [] LabelOn;
+	public UILabel [] LabelOff;
+	
+	// Option 回退
+	public UILabel labelBackBooty;
+	public UILabel labelBackOption;
+	public UILabel labelBackHelp;
+	
+	
+	//help 
+	public UILabel labelHelpRetour;
+	public UILabel LabelHelpAide;
+	public UILabel LabelHelpPrecedent;
+	public UILabel LabelHelpSuivant;
+	
+	public UILabel labelHelpAsp;
+	public UILabel LabelHelpMul;
+	public UILabel LabelHelpCha;
+	public UILabel LabelHelpBro;
+	public UILabel [] LabelHelpDescription = new UILabel[5];
+	
+	
+	//credits
+	public UILabel credits;
+	public UILabel original;
+	public UILabel assistant;
+	public UILabel Created;
+	public UILabel Ixmelix;
+	public UILabel designer;
+	public UILabel Karim;
+	public UILabel Mando;
+	public UILabel Philippe;
+	public UILabel Produced;
+	public UILabel Prokect;
+	public UILabel robbers;
+	public UILabel Yoann;
+	public UILabel artdirector;
+	public UILabel Retour;
+	public UILabel BackToOptions;
+	//
+	public UILabel publish;
+	
+	public UILabel AMA;
+	
+
+	private GameObject button_Help;
+	
+	[NonSerialized] static public bool helpAnimation = false;
+	
+	// Outofgame
+
+	public GameObject menuPanel;
+	
+	[NonSerialized] public static bool comeBackTimes = true;
+	
+	public string langue = "en";
+	
+	// Use this for initialization
+	public virtual void Start ()
+	{
+		// For labels
+		
+		
+			((LocalizationDBLoader)LocCtrl.i).LoadDB ();
+	
+			labelBackBooty.text = labelBooty.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (11));
+			labelBackOption.text = labelOption.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (12));
+			
+			labelTips.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (504));
+			labelGoLeft.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (505));
+			labelGoRight.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (505));
+			
+			
+			labelBackHelp.text = labelHelp.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (506));
+
+			
+			if (comeBackTimes) {
+			PlayerPrefs.SetInt ("Times Of Come Back", 
+			                     PlayerPrefs.GetInt ("Times Of Come Back") + 1);
+				comeBackTimes = false;
+			}
+
+			
+	
+			BackToOptions.text = labelHelpRetour.text = 
+					labelRetour.text = 
+				(((LocalizationDBLoader)LocCtrl.i).db.GetMessage (13));
+		
+		labelOptionOk.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (68));
+		labelMusique.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (33));
+		labelCredit.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (36));
+		labelSon.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (34));
+		labelValider.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (56));
+		
+		labelColorful.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (23));
+		
+		
+		for (int i = 0; i < 2; i++) {
+			LabelOn [i].text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (14));
+			LabelOff [i].text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (15));
+		}
+		
+		GameCenterObj.gameObject.SetActive (false);
+		
+		
+		LabelHelpAide.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (506));
+		LabelHelpPrecedent.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (513));
+		LabelHelpSuivant.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (514));
+		
+		
+		labelHelpAsp.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (520));
+		LabelHelpMul.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (521));
+		LabelHelpCha.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (522));
+		LabelHelpBro.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (523));
+		
+		for (int i = 0; i < 5; i++) {
+			LabelHelpDescription [i].text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (515+i));
+		}
+		
+		credits.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (502));
+		original.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (490));
+		assistant.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (494));
+		Created.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (500));
+		Ixmelix.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (495));
+		designer.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (496));
+		Karim.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (493));
+		Mando.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (491));
+		Philippe.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (499));
+		Produced.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (489));
+		Prokect.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (492));
+		robbers.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (488));
+		Yoann.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (497));
+		publish.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (535));
+
+		AMA.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (536));
+	
+		
+		artdirector.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (498));
+		Retour.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (58));
+		
+		
+		helpAnimation = true;
+
+	}
+	
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+		/************
+		 * 
+		 * Start up help animation
+		 * 
+		 *		***********/
+		if (helpAnimation) {
+			
+
+
+			button_Help = GameObject.Find ("Button_Help");
+
+			
+			// Start to move button up
+			
+			TweenPosition tweenPosition =
+				TweenPosition.Begin (button_Help, 0.6f, new Vector3 (0, 
+			             -130, 0));
+			tweenPosition.eventReceiver = gameObject;
+			tweenPosition.callWhenFinished = "PlayAnimation";
+			
+			// Stop function calling
+			helpAnimation = false;
+
+
+		}
+		
+		
+		/***************
+		 * 
+		 * When the menu is shown, the back key updates the come-back counters and quits.
+		 * 
+		 * 
+		 * *****************/
+		
+		if (menuPanel.gameObject.activeSelf) {
+			if (Input.GetKeyUp (KeyCode.Escape)) {
+				
+				if (PlayerPrefs.GetInt ("Times Of Come Back") - 1 == 0) {
+					if (Time.time > 120f)
+						PlayerPrefs.SetInt ("Play2minComeback", 1);
+					
+
+				}
+				else if (PlayerPrefs.GetInt ("Times Of Come Back") - 1 == 1 && PlayerPrefs.GetInt ("Play2minComeback") == 1) {
+						PlayerPrefs.SetInt ("Play2minComeback", 2);
+				} else if (PlayerPrefs.GetInt ("Times Of Come Back") - 1 == 2 && PlayerPrefs.GetInt ("Play2minComeback") == 2) {
+						PlayerPrefs.SetInt ("Play2minComeback", 3);
+				}
+				
+				
+				Application.Quit ();
+				
+				
+			}
+		}
+	}
+	
+	public virtual void PlayAnimation ()
+	{
+		button_Help.gameObject.animation.Play ();
+		button_Help.gameObject.animation.playAutomatically = true;
+		
+		
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class FTool : MonoBehaviour
+{
+    public static Vector3 Vector3ToInt(Vector3 v3)
+    {
+        return new Vector3(){x = Mathf.Round(v3.x), y = Mathf.Round(v3.y), z = Mathf.Round(v3.z)};
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class GuardShadow : MonoBehaviour
+{
+    public void Start()
+    {
+    }
+
+    public void Update()
+    {
+        if (GameManager.alarmLevel == LevelID.Level2)
+        {
+            ((Component)this).gameObject.renderer.enabled = false;
+        }
+    }
+}

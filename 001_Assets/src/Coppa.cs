@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Coppa : MonoBehaviour
+{
+	public GameObject popup;
+
+	public override void Awake()
+	{
+		MainMenuAdsAndroid.getFacebookConfig();
+	}
+
+	public override void Start()
+	{
+		PlayerPrefs.SetInt("CoppaAsked", PlayerPrefs.GetInt("CoppaAsked", 0));
+		PlayerPrefs.SetInt("Under13", PlayerPrefs.GetInt("Under13", 0));
+		if (PlayerPrefs.GetInt("CoppaAsked") == 0)
+		{
+			AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+			AndroidJavaObject @static = ((AndroidJavaObject)obj).GetStatic<AndroidJavaObject>("currentActivity");
+			AndroidJavaClass obj3 = new AndroidJavaClass("com.melvifen.robbers.BeldenixAndroidADActivity");
+			((AndroidJavaObject)obj3).CallStatic("getLocal", new object[1] { @static });
+		}
+		else
+		{
+			Application.LoadLevel("Menu");
+		}
+	}
+
+	public override void LocaleName(string name)
+	{
+		if (name == "en_US")
+		{
+			popup.SetActive(true);
+		}
+		else
+		{
+			Application.LoadLevel("Menu");
+		}
+	}
+
+	public override void readFacebookConfig(string flag)
+	{
+		if (flag.Equals("Yes"))
+		{
+			PlayerPrefs.SetInt("Facebook display", 1);
+		}
+		else
+		{
+			PlayerPrefs.SetInt("Facebook display", 0);
+		}
+	}
+
+	public override void Main()
+	{
+	}
+}

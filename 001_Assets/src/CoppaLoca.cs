@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CoppaLoca : MonoBehaviour
+{
+	public LocalizationDBLoader lDB;
+
+	public UILabel labelOk;
+
+	public UILabel labelNe;
+
+	public UILabel labelTop_back;
+
+	public UILabel labelTop;
+
+	public UILabel labelPrivacyPolicy;
+
+	public string langue = "en";
+
+	public override void Start()
+	{
+	}
+
+	public override void Update()
+	{
+		((LocalizationDBLoader)LocCtrl.i).LoadDB();
+		labelOk.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(544);
+		labelNe.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(545);
+		labelTop.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(542);
+		labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(543);
+		labelPrivacyPolicy.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(546);
+	}
+
+	public override void Main()
+	{
+	}
+}

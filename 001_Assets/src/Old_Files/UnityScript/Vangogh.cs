@@ -1,0 +1,302 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class VvanLoca : MonoBehaviour
+{
+	public LocalizationDBLoader lDB;
+	public UILabel[] num;
+	public UILabel[] numy;
+	public UISprite[] yd;
+	public UISprite[] hd;
+	public UISprite[] byd;
+	public UISprite[] bhs;
+	public UISprite[] ys;
+	public UISprite[] tupian;
+	public int Pnum;
+	private Vector2 first;
+	private Vector2 second;
+	private int direction;
+	private bool playleft;
+	private bool playright;
+	string[] tuname = new String[4];
+	public GameObject[] move;
+	public UISprite[] qiehuantu;
+	public UILabel qiehuanzi;
+	int jishuqi = 70;
+	int chaju;
+	int distanceOffset = 80;
+	TweenScale Ts;
+	public GameObject[] ObjY;
+	public GameObject[] ObjBy;
+	public string langue= "en";
+	
+	public void  Start (){
+	bool show = true;
+	 ((LocalizationDBLoader)LocCtrl.i).LoadDB();
+	 int i;
+	 tuname[0] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(402);
+	 tuname[1] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(399);
+	 tuname[2] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(400);
+	 tuname[3] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(401);
+	 for(i=0;i<4;i++){
+	 num[i].enabled = false;
+	 numy[i].enabled = false;
+	 yd[i].enabled = false;
+	 hd[i].enabled = false;
+	 byd[i].enabled = false;
+	 bhs[i].enabled = false;
+	 ys[i].enabled = false;
+	 tupian[i].enabled = false;
+	 }
+	if(PlayerPrefs.GetInt("Collection Vangogh 1 Owned") == 1)
+	{
+	   num[0].enabled = false;
+	   numy[0].enabled = true;
+       yd[0].enabled = true;
+       hd[0].enabled = false;
+       bhs[0].enabled = false;
+       ys[0].enabled = true;
+	}else
+	{
+	   num[0].enabled = true;
+	   numy[0].enabled = false;
+       yd[0].enabled = false;
+       hd[0].enabled = true;
+       bhs[0].enabled = true;
+       ys[0].enabled = false;
+	}
+	
+	if(PlayerPrefs.GetInt("Collection Vangogh 2 Owned") == 1)
+	{
+	    num[1].enabled = false;
+	    numy[1].enabled = true;
+        yd[1].enabled = true;
+        hd[1].enabled = false;
+        bhs[1].enabled = false;
+        ys[1].enabled = true;
+	}else
+	{
+	    num[1].enabled = true;
+	    numy[1].enabled = false;
+        yd[1].enabled = false;
+        hd[1].enabled = true;
+        bhs[1].enabled = true;
+        ys[1].enabled = false;
+	}
+	
+	if(PlayerPrefs.GetInt("Collection Vangogh 3 Owned") == 1)
+	{
+	   num[2].enabled = false;
+	   numy[2].enabled = true;
+       yd[2].enabled = true;
+       hd[2].enabled = false;
+       bhs[2].enabled = false;
+       ys[2].enabled = true;
+	}else
+	{
+	   num[2].enabled = true;
+	   numy[2].enabled = false;
+       yd[2].enabled = false;
+       hd[2].enabled = true;
+       bhs[2].enabled = true;
+       ys[2].enabled = false;
+	}
+	
+	
+	
+	if(PlayerPrefs.GetInt("Collection Vangogh 4 Owned") == 1)
+	{
+	    num[3].enabled = false;
+	    numy[3].enabled = true;
+        yd[3].enabled = true;
+        hd[3].enabled = false;
+        bhs[3].enabled = false;
+        ys[3].enabled = true;
+	}else
+	{
+	    num[3].enabled = true;
+	    numy[3].enabled = false;
+        yd[3].enabled = false;
+        hd[3].enabled = true;
+        bhs[3].enabled = true;
+        ys[3].enabled = false;
+	}
+	
+	
+	for(; Pnum<4; Pnum ++)
+	{
+	if(yd[Pnum].enabled == show)
+    {
+	break;
+	}
+	}
+	
+	 qiehuantu[1].spriteName = tupian[Pnum].spriteName;
+   if(Pnum != 3)
+    qiehuantu[2].spriteName = tupian[Pnum+1].spriteName;
+   qiehuanzi.text = tuname[Pnum];
+   
+   
+   yd[Pnum].enabled = false;
+   byd[Pnum].enabled = true;
+   
+   jishuqi = 0;
+   
+   
+   
+	
+	}
+	
+	 public void  Update (){
+	 if(playleft && jishuqi == 0)
+    {
+    move[1].animation.Play("L_TurnLeft");
+    move[2].animation.Play("L_RightTurnLeft");
+    qiehuanzi.animation.Play("L_Down");
+    
+    
+     Ts = TweenScale.Begin((ObjBy[Pnum]), 0.5f, new Vector3(22, 24f, 1f));
+			  Ts.eventReceiver = gameObject;
+			  Ts.callWhenFinished = "onFinshedleft";
+			  
+			  Pnum = Pnum+chaju;
+    }
+    
+    if(playright && jishuqi == 0)
+    {
+     move[1].animation.Play("L_TurnRight");
+    move[0].animation.Play("L_LeftTurnRight");
+    qiehuanzi.animation.Play("L_Down");
+    
+    
+     Ts = TweenScale.Begin((ObjBy[Pnum]), 0.5f, new Vector3(22, 24f, 1f));
+			  Ts.eventReceiver = gameObject;
+			  Ts.callWhenFinished = "onFinshedright";
+			    Pnum = Pnum-chaju;
+    }
+    
+    
+    
+    jishuqi ++;
+    
+    if(jishuqi == 60)
+    {
+    playright = false;
+    playleft =  false;
+    }
+    
+    
+	}
+	
+	
+	public void  OnGUI (){
+	bool show = true;
+	if(Event.current.type== EventType.MouseDown && playright == false && playleft == false)
+		first = Event.current.mousePosition;
+	if(Event.current.type== EventType.MouseDrag && playright == false && playleft == false)
+	{
+		second = Event.current.mousePosition;
+		
+		if(second.x < first.x)
+		direction = -1;
+		    
+		        
+		if(second.x > first.x)
+		direction = 1;
+		
+	}
+	if(Event.current.type == EventType.MouseUp && playright == false && playleft == false)
+	{
+		second = Event.current.mousePosition;
+		if(direction!= 0 && Mathf.Abs(second.x-first.x) >distanceOffset)
+		{
+	        
+	        if(direction == -1 && Pnum < 3 && playright == false && playleft == false)
+	        {
+	          if(yd[Pnum+1].enabled == show && (Pnum+1)<=3)
+	            {
+	              Debug.Log(1);
+	              chaju = 1;
+	            }
+	           else if((Pnum+2)<=3 && yd[Pnum+2].enabled == show)
+	               {
+	               chaju = 2;
+	               }
+	                else if((Pnum+3)<=3 && yd[Pnum+3].enabled == show)
+	               {
+	               chaju = 3;
+	               }
+	                else
+	               {
+	               return;
+	               }
+	             
+	             Debug.Log(Pnum); 
+	           playleft = true;
+	           
+	           qiehuantu[1].spriteName = tupian[Pnum].spriteName;
+	           qiehuantu[2].spriteName = tupian[Pnum+chaju].spriteName;
+	           qiehuantu[0].enabled = false;
+	           qiehuantu[2].enabled = true;
+	           qiehuanzi.text = tuname[Pnum+chaju];
+	           
+	           jishuqi = 0;
+	        }
+	        if(direction == 1 && Pnum > 0 && playright == false && playleft == false)
+	        {
+	            if(yd[Pnum-1].enabled == show && (Pnum-1)>= 0)
+	            {
+	              chaju = 1;
+	            }
+	              else if((Pnum-2)>=0 && yd[Pnum-2].enabled == show)
+	               {
+	               chaju = 2;
+	               }
+	                else if((Pnum-3)>=0 && yd[Pnum-3].enabled == show)
+	               {
+	               chaju = 3;
+	               }
+	                else
+	               {
+	               return;
+	               }
+	               
+	                   playright = true;
+	           
+	           qiehuantu[1].spriteName = tupian[Pnum].spriteName;
+	           qiehuantu[0].spriteName = tupian[Pnum-chaju].spriteName;
+	           qiehuantu[2].enabled = false;
+	           qiehuantu[0].enabled = true;
+	           qiehuanzi.text = tuname[Pnum-chaju];
+	           
+	           jishuqi = 0;
+	        }
+       }
+	}
+	}
+	
+	
+	public void  onFinshedleft (){
+	   byd[Pnum-chaju].enabled = false;
+	   yd[Pnum-chaju].enabled = true;
+	  
+	  Ts = TweenScale.Begin(ObjBy[Pnum], 0f,  new Vector3(22, 24f, 1f));
+	  byd[Pnum].enabled = true;
+	  yd[Pnum].enabled = false;
+	  Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f,  new Vector3(38, 37f, 1f));
+	}
+	
+	public void  onFinshedright (){
+	 byd[Pnum+chaju].enabled = false;
+	   yd[Pnum+chaju].enabled = true;
+	  
+	 Ts = TweenScale.Begin(ObjBy[Pnum], 0f, new Vector3(22, 24f, 1f));
+	 byd[Pnum].enabled = true;
+	 yd[Pnum].enabled = false;
+	 Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f,  new Vector3(38, 37f, 1f));
+	}
+	
+}

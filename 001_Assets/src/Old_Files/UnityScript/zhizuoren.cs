@@ -1,0 +1,49 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class zhizuoren : MonoBehaviour
+{
+	public LocalizationDBLoader lDB;
+	public UILabel credits;
+	public UILabel original;
+	public UILabel assistant;
+	public UILabel Created;
+	public UILabel Ixmelix;
+	public UILabel designer;
+	public UILabel Sysalin;
+	public UILabel Valbezo;
+	public UILabel Evdetix;
+	public UILabel Produced;
+	public UILabel Prokect;
+	public UILabel robbers;
+	public UILabel Torrolio;
+	public UILabel artdirector;
+	public UILabel Retour;
+	public string langue= "en";
+	public void  Start (){
+	((LocalizationDBLoader)LocCtrl.i).LoadDB();
+	credits.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(36);
+	original.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(490);
+	assistant.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(494);
+	Created.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(500);
+	Ixmelix.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(495);
+	designer.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(496);
+	Sysalin.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(493);
+	Valbezo.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(491);
+	Evdetix.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(499);
+	Produced.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(489);
+	Prokect.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(492);
+	robbers.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(488);
+	Torrolio.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(497);
+	artdirector.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(498);
+	Retour.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(58);
+	}
+	
+	public void  Update (){
+	
+	}
+
+}

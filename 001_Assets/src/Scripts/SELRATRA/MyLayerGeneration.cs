@@ -1,0 +1,1044 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class MyLayerGeneration : MonoBehaviour
+{
+	public MyLayerGeneration()
+	{
+		gameLayerStep = -560;
+		museumsIndex = 1;
+		farStep = 1120;
+		midNearObjectWidth = new int[]
+		{
+			395,
+			295,
+			256,
+			805,
+			530,
+			1137,
+			621,
+			950,
+			1282,
+			621,
+			1759,
+			395,
+			530,
+			301
+		};
+		midNearObjectDefaultStep = 100;
+		midNearObjectNextStep = 1842;
+		midNearObjectIndex = 4;
+		nearObjectNextStep = 1250;
+		nearObjectIndex = 3;
+		positionY = -384;
+	}
+
+	public virtual void Awake()
+	{
+		veryEasyGamePatternsGameObjectTransform = veryEasyGamePatternsGameObject.transform;
+		easyGamePatternsGameObjectTransform = easyGamePatternsGameObject.transform;
+		normalGamePatternsGameObjectTransform = normalGamePatternsGameObject.transform;
+		hardGamePatternsGameObjectTransform = hardGamePatternsGameObject.transform;
+	}
+
+	public virtual void Start()
+	{
+		myTransform = transform;
+		skyTransform = sky.transform;
+		sw = (int)GameManager.main.screenWidthReference;
+		currentLevelCycleStep = 0;
+		currentGameLevel = LevelID.Level1;
+		museumStartTime = Time.time;
+		gameLayerStep += 1820;
+	}
+
+	public virtual void Update()
+	{
+		this.displayGamePatterns();
+	}
+
+	public virtual void displayBackgroud()
+	{
+		this.displaySky();
+		if (GameManager.myFps > Config.fpsLimit)
+		{
+			this.displayFar();
+			this.displayMidFar();
+		}
+		else
+		{
+			farRoot.SetActive(false);
+			midFarRoot.SetActive(false);
+		}
+		this.displayMidNear();
+		this.displayNear();
+	}
+
+	public virtual void displaySky()
+	{
+		float num = myTransform.position.x - 560f;
+		Vector3 position = skyTransform.position;
+		float num2 = position.x = num;
+		Vector3 vector = skyTransform.position = position;
+	}
+
+	public virtual void displayGameLayer()
+	{
+		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f <= (float)(gameLayerStep - 560))
+		{
+			return;
+		}
+		LevelID levelID = currentGameLevel;
+		if (levelID != LevelID.Level1)
+		{
+			if (levelID != LevelID.Level2)
+			{
+				if (levelID != LevelID.Level3)
+				{
+					this.displayMuseum();
+				}
+				else
+				{
+					this.displayArchive();
+				}
+			}
+			else
+			{
+				this.displayEgypt();
+			}
+		}
+		else
+		{
+			this.displayMuseum();
+		}
+	}
+
+	public virtual void displayMuseum()
+	{
+		if (museumStartTime != 0f && Time.time - museumStartTime > levelCycle[currentLevelCycleStep].duration)
+		{
+			int x = gameLayerStep;
+			Vector3 position = museumEnd.transform.position;
+			float num = position.x = (float)x;
+			Vector3 vector = museumEnd.transform.position = position;
+			int y = positionY;
+			Vector3 position2 = museumEnd.transform.position;
+			float num2 = position2.y = (float)y;
+			Vector3 vector2 = museumEnd.transform.position = position2;
+			gameLayerStep += 160;
+			int x2 = gameLayerStep;
+			Vector3 position3 = transitionFull.transform.position;
+			float num3 = position3.x = (float)x2;
+			Vector3 vector3 = transitionFull.transform.position = position3;
+			int y2 = positionY;
+			Vector3 position4 = transitionFull.transform.position;
+			float num4 = position4.y = (float)y2;
+			Vector3 vector4 = transitionFull.transform.position = position4;
+			gameLayerStep += 6400;
+			museumStartTime = 0f;
+			currentLevelCycleStep++;
+			if (currentLevelCycleStep >= levelCycle.Length)
+			{
+				currentLevelCycleStep = 0;
+			}
+			currentGameLevel = levelCycle[currentLevelCycleStep].levelID;
+			switchGameLayerStart();
+		}
+		else
+		{
+			if (museumStartTime == 0f)
+			{
+				museumStartTime = Time.time;
+			}
+			if (museumsIndex + 1 > museums.Length)
+			{
+				museumsIndex = 0;
+			}
+			int x3 = gameLayerStep;
+			Vector3 position5 = museums[museumsIndex].transform.position;
+			float num5 = position5.x = (float)x3;
+			Vector3 vector5 = museums[museumsIndex].transform.position = position5;
+			int y3 = positionY;
+			Vector3 position6 = museums[museumsIndex].transform.position;
+			float num6 = position6.y = (float)y3;
+			Vector3 vector6 = museums[museumsIndex].transform.position = position6;
+			museumsIndex++;
+			gameLayerStep += 1920;
+		}
+	}
+
+	public virtual void displayEgypt()
+	{
+		if (egyptStartTime != 0f && Time.time - egyptStartTime > levelCycle[currentLevelCycleStep].duration)
+		{
+			int x = gameLayerStep;
+			Vector3 position = egyptEnd.transform.position;
+			float num = position.x = (float)x;
+			Vector3 vector = egyptEnd.transform.position = position;
+			int y = positionY;
+			Vector3 position2 = egyptEnd.transform.position;
+			float num2 = position2.y = (float)y;
+			Vector3 vector2 = egyptEnd.transform.position = position2;
+			gameLayerStep += 160;
+			int x2 = gameLayerStep;
+			Vector3 position3 = transitionFull.transform.position;
+			float num3 = position3.x = (float)x2;
+			Vector3 vector3 = transitionFull.transform.position = position3;
+			int y2 = positionY;
+			Vector3 position4 = transitionFull.transform.position;
+			float num4 = position4.y = (float)y2;
+			Vector3 vector4 = transitionFull.transform.position = position4;
+			gameLayerStep += 6400;
+			egyptStartTime = 0f;
+			currentLevelCycleStep++;
+			if (currentLevelCycleStep >= levelCycle.Length)
+			{
+				currentLevelCycleStep = 0;
+			}
+			currentGameLevel = levelCycle[currentLevelCycleStep].levelID;
+			switchGameLayerStart();
+		}
+		else
+		{
+			if (egyptStartTime == 0f)
+			{
+				egyptStartTime = Time.time;
+			}
+			if (egyptIndex + 1 > egypts.Length)
+			{
+				egyptIndex = 0;
+			}
+			int x3 = gameLayerStep;
+			Vector3 position5 = egypts[egyptIndex].transform.position;
+			float num5 = position5.x = (float)x3;
+			Vector3 vector5 = egypts[egyptIndex].transform.position = position5;
+			int y3 = positionY;
+			Vector3 position6 = egypts[egyptIndex].transform.position;
+			float num6 = position6.y = (float)y3;
+			Vector3 vector6 = egypts[egyptIndex].transform.position = position6;
+			egyptIndex++;
+			gameLayerStep += 1920;
+		}
+	}
+
+	public virtual void displayArchive()
+	{
+		if (archiveStartTime != 0f && Time.time - archiveStartTime > levelCycle[currentLevelCycleStep].duration)
+		{
+			int x = gameLayerStep;
+			Vector3 position = archiveEnd.transform.position;
+			float num = position.x = (float)x;
+			Vector3 vector = archiveEnd.transform.position = position;
+			int y = positionY;
+			Vector3 position2 = archiveEnd.transform.position;
+			float num2 = position2.y = (float)y;
+			Vector3 vector2 = archiveEnd.transform.position = position2;
+			gameLayerStep += 480;
+			int x2 = gameLayerStep;
+			Vector3 position3 = transitionFull.transform.position;
+			float num3 = position3.x = (float)x2;
+			Vector3 vector3 = transitionFull.transform.position = position3;
+			int y2 = positionY;
+			Vector3 position4 = transitionFull.transform.position;
+			float num4 = position4.y = (float)y2;
+			Vector3 vector4 = transitionFull.transform.position = position4;
+			gameLayerStep += 6400;
+			archiveStartTime = 0f;
+			currentLevelCycleStep++;
+			if (currentLevelCycleStep >= levelCycle.Length)
+			{
+				currentLevelCycleStep = 0;
+			}
+			currentGameLevel = levelCycle[currentLevelCycleStep].levelID;
+			switchGameLayerStart();
+		}
+		else
+		{
+			if (archiveStartTime == 0f)
+			{
+				archiveStartTime = Time.time;
+			}
+			if (archiveIndex + 1 > archives.Length)
+			{
+				archiveIndex = 0;
+			}
+			int x3 = gameLayerStep;
+			Vector3 position5 = archives[archiveIndex].transform.position;
+			float num5 = position5.x = (float)x3;
+			Vector3 vector5 = archives[archiveIndex].transform.position = position5;
+			int y3 = positionY;
+			Vector3 position6 = archives[archiveIndex].transform.position;
+			float num6 = position6.y = (float)y3;
+			Vector3 vector6 = archives[archiveIndex].transform.position = position6;
+			archiveIndex++;
+			gameLayerStep += 480;
+		}
+	}
+
+	public virtual void switchGameLayerStart()
+	{
+		LevelID levelID = currentGameLevel;
+		if (levelID != LevelID.Level1)
+		{
+			if (levelID != LevelID.Level2)
+			{
+				if (levelID == LevelID.Level3)
+				{
+					int x = gameLayerStep;
+					Vector3 position = archiveStart.transform.position;
+					float num = position.x = (float)x;
+					Vector3 vector = archiveStart.transform.position = position;
+					int y = positionY;
+					Vector3 position2 = archiveStart.transform.position;
+					float num2 = position2.y = (float)y;
+					Vector3 vector2 = archiveStart.transform.position = position2;
+				}
+			}
+			else
+			{
+				int x2 = gameLayerStep;
+				Vector3 position3 = egyptStart.transform.position;
+				float num3 = position3.x = (float)x2;
+				Vector3 vector3 = egyptStart.transform.position = position3;
+				int y2 = positionY;
+				Vector3 position4 = egyptStart.transform.position;
+				float num4 = position4.y = (float)y2;
+				Vector3 vector4 = egyptStart.transform.position = position4;
+			}
+		}
+		else
+		{
+			int x3 = gameLayerStep;
+			Vector3 position5 = museumStart.transform.position;
+			float num5 = position5.x = (float)x3;
+			Vector3 vector5 = museumStart.transform.position = position5;
+			int y3 = positionY;
+			Vector3 position6 = museumStart.transform.position;
+			float num6 = position6.y = (float)y3;
+			Vector3 vector6 = museumStart.transform.position = position6;
+		}
+		gameLayerStep += 480;
+	}
+
+	public virtual void displayFar()
+	{
+		float num = GameManager.levelOffset * 0.9f;
+		Vector3 position = farRoot.transform.position;
+		float num2 = position.x = num;
+		Vector3 vector = farRoot.transform.position = position;
+		if (farCount > 30)
+		{
+			farCount = 0;
+			this.setFarPosition();
+		}
+		farCount++;
+	}
+
+	public virtual void setFarPosition()
+	{
+		int num = 0;
+		num = 0;
+		while (num < farObjects.Length)
+		{
+			if (farObjects[num].transform.position.x < GameManager.levelOffset - 800f)
+			{
+				float num2 = myTransform.position.x + (float)(sw / 2) + 161f;
+				Vector3 position = farObjects[num].transform.position;
+				float num3 = position.x = num2;
+				Vector3 vector = farObjects[num].transform.position = position;
+			}
+			num++;
+		}
+	}
+
+	public virtual void displayMidFar()
+	{
+		float num = GameManager.levelOffset * 0.8f;
+		Vector3 position = midFarRoot.transform.position;
+		float num2 = position.x = num;
+		Vector3 vector = midFarRoot.transform.position = position;
+		if (midFarCount > 45)
+		{
+			midFarCount = 0;
+			this.setMidFarPosition();
+		}
+		midFarCount++;
+	}
+
+	public virtual void setMidFarPosition()
+	{
+		int num = 0;
+		num = 0;
+		while (num < midFarObjects.Length)
+		{
+			if (midFarObjects[num].transform.position.x < GameManager.levelOffset - 800f)
+			{
+				float num2 = myTransform.position.x + (float)(sw / 2) + 240f;
+				Vector3 position = midFarObjects[num].transform.position;
+				float num3 = position.x = num2;
+				Vector3 vector = midFarObjects[num].transform.position = position;
+			}
+			num++;
+		}
+	}
+
+	public virtual void displayMidNear()
+	{
+		float num = GameManager.levelOffset * 0.5f;
+		Vector3 position = midNearRoot.transform.position;
+		float num2 = position.x = num;
+		Vector3 vector = midNearRoot.transform.position = position;
+		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f > (float)(midNearObjectNextStep + this.midNearObjectWidth[midNearObjectIndex] / 2))
+		{
+			midNearObjectNextStep = (int)(midNearObjects[midNearObjectIndex].transform.position.x + (float)this.midNearObjectWidth[midNearObjectIndex]);
+			this.midNearObjectNextStep += midNearObjectDefaultStep;
+			this.midNearObjectIndex++;
+			if (midNearObjectIndex >= 14)
+			{
+				midNearObjectIndex = 0;
+			}
+			int x = midNearObjectNextStep;
+			Vector3 position2 = midNearObjects[midNearObjectIndex].transform.position;
+			float num4 = position2.x = (float)x;
+			Vector3 vector2 = midNearObjects[midNearObjectIndex].transform.position = position2;
+			int y = -197;
+			Vector3 position3 = midNearObjects[midNearObjectIndex].transform.position;
+			float num5 = position3.y = (float)y;
+			Vector3 vector3 = midNearObjects[midNearObjectIndex].transform.position = position3;
+		}
+	}
+
+	public virtual void displayNear()
+	{
+		float num = GameManager.levelOffset * 0.3f;
+		Vector3 position = nearRoot.transform.position;
+		float num2 = position.x = num;
+		Vector3 vector = nearRoot.transform.position = position;
+		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f > (float)(nearObjectNextStep + 56 / 2))
+		{
+			nearObjectNextStep = (int)(nearObjects[nearObjectIndex].transform.position.x + 500f + 56f);
+			nearObjectIndex++;
+			if (nearObjectIndex >= 4)
+			{
+				nearObjectIndex = 0;
+			}
+			int x = nearObjectNextStep;
+			Vector3 position2 = nearObjects[nearObjectIndex].transform.position;
+			float num4 = position2.x = (float)x;
+			Vector3 vector2 = nearObjects[nearObjectIndex].transform.position = position2;
+		}
+	}
+
+	public virtual void displayGamePatterns()
+	{
+		this.patternActive();
+		if (Time.time < GameManager.startTime + 1f)
+		{
+			startlevelOffset = GameManager.levelOffset;
+		}
+		else if (myTransform.position.x >= nextStep)
+		{
+			DifficultyLevel currentDifficultyLevel = GameManager.currentDifficultyLevel;
+			if (currentDifficultyLevel != DifficultyLevel.VeryEasy)
+			{
+				if (currentDifficultyLevel != DifficultyLevel.Easy)
+				{
+					if (currentDifficultyLevel != DifficultyLevel.Normal)
+					{
+						if (currentDifficultyLevel != DifficultyLevel.Hard)
+						{
+							if (currentDifficultyLevel != DifficultyLevel.VeryHard)
+							{
+								array = veryEasyGamePatterns.getPattern();
+							}
+							else
+							{
+								array = hardGamePatterns.getPattern();
+							}
+						}
+						else
+						{
+							array = hardGamePatterns.getPattern();
+						}
+					}
+					else
+					{
+						array = normalGamePatterns.getPattern();
+					}
+				}
+				else
+				{
+					array = easyGamePatterns.getPattern();
+				}
+			}
+			else
+			{
+				array = veryEasyGamePatterns.getPattern();
+			}
+			if (!RuntimeServices.EqualityOperator(array, null) && array.length > 0)
+			{
+				int num = 0;
+				if (array.length == 2)
+				{
+					section = (GameObject)array[0];
+					try
+					{
+						num = RuntimeServices.UnboxInt32(array[1]);
+						section.transform.parent = levelNode.transform;
+						float x = section.transform.position.x + levelNode.transform.position.x;
+						Vector3 position = section.transform.position;
+						float num2 = position.x = x;
+						Vector3 vector = section.transform.position = position;
+						int z = 0;
+						Vector3 localPosition = section.transform.localPosition;
+						float num3 = localPosition.z = (float)z;
+						Vector3 vector2 = section.transform.localPosition = localPosition;
+						StartCoroutine("threadActive", section);
+					}
+					catch (Exception)
+					{
+						return;
+					}
+				}
+				else if (array.length == 4)
+				{
+					int num4 = RuntimeServices.UnboxInt32(array[0]);
+					section = (GameObject)array[1];
+					GameObject gameObject = (GameObject)array[2];
+					int num5 = 0;
+					num = 467;
+					num5 = 247;
+					section.transform.parent = levelNode.transform;
+					section.transform.position = section.transform.position + levelNode.transform.position;
+					gameObject.transform.parent = levelNode.transform;
+					gameObject.transform.position = gameObject.transform.position + levelNode.transform.position;
+					if (num4 == 3)
+					{
+						num += 128;
+						float x2 = gameObject.transform.position.x + (float)num;
+						Vector3 position2 = gameObject.transform.position;
+						float num6 = position2.x = x2;
+						Vector3 vector3 = gameObject.transform.position = position2;
+						num += num5;
+					}
+					if (num4 == 4)
+					{
+						num += 356;
+						float x3 = gameObject.transform.position.x + (float)num;
+						Vector3 position3 = gameObject.transform.position;
+						float num7 = position3.x = x3;
+						Vector3 vector4 = gameObject.transform.position = position3;
+						num += 247;
+					}
+					if (num4 == 5)
+					{
+						num = 431;
+						num5 = 296;
+						num += 128;
+						float x4 = gameObject.transform.position.x + (float)(num + 64);
+						Vector3 position4 = gameObject.transform.position;
+						float num8 = position4.x = x4;
+						Vector3 vector5 = gameObject.transform.position = position4;
+						num += num5;
+					}
+					if (num4 == 6)
+					{
+						num = 440;
+						num5 = 159;
+						num += 128;
+						float x5 = gameObject.transform.position.x + (float)num;
+						Vector3 position5 = gameObject.transform.position;
+						float num9 = position5.x = x5;
+						Vector3 vector6 = gameObject.transform.position = position5;
+						num += num5;
+					}
+					if (num4 == 7)
+					{
+						num = 440;
+						num5 = 400;
+						num += 128;
+						float x6 = gameObject.transform.position.x + (float)num;
+						Vector3 position6 = gameObject.transform.position;
+						float num10 = position6.x = x6;
+						Vector3 vector7 = gameObject.transform.position = position6;
+						num += num5;
+					}
+					StartCoroutine("threadActive", section);
+					StartCoroutine("threadActive", gameObject);
+				}
+				else if (array.length == 5)
+				{
+					int num11 = RuntimeServices.UnboxInt32(array[0]);
+					section = (GameObject)array[1];
+					GameObject gameObject2 = (GameObject)array[2];
+					GameObject gameObject3 = (GameObject)array[3];
+					int num12 = 0;
+					int num13 = 0;
+					try
+					{
+						section.transform.parent = levelNode.transform;
+						section.transform.position = section.transform.position + levelNode.transform.position;
+						gameObject2.transform.parent = levelNode.transform;
+						gameObject2.transform.position = gameObject2.transform.position + levelNode.transform.position;
+						gameObject3.transform.parent = levelNode.transform;
+						gameObject3.transform.position = gameObject3.transform.position + levelNode.transform.position;
+					}
+					catch (Exception)
+					{
+						return;
+					}
+					if (num11 == 1)
+					{
+						num = 296;
+						num12 = 247;
+						num13 = 296;
+						num += 128;
+						float x7 = gameObject2.transform.position.x + (float)num;
+						Vector3 position7 = gameObject2.transform.position;
+						float num14 = position7.x = x7;
+						Vector3 vector8 = gameObject2.transform.position = position7;
+						num += num12;
+						num += 128;
+						float x8 = gameObject3.transform.position.x + (float)num;
+						Vector3 position8 = gameObject3.transform.position;
+						float num15 = position8.x = x8;
+						Vector3 vector9 = gameObject3.transform.position = position8;
+						num += num13;
+					}
+					if (num11 == 2)
+					{
+						num = 296;
+						num12 = 247;
+						num13 = 247;
+						num += 356;
+						float x9 = gameObject2.transform.position.x + (float)num;
+						Vector3 position9 = gameObject2.transform.position;
+						float num16 = position9.x = x9;
+						Vector3 vector10 = gameObject2.transform.position = position9;
+						num += num12;
+						num += 356;
+						float x10 = gameObject3.transform.position.x + (float)num;
+						Vector3 position10 = gameObject3.transform.position;
+						float num17 = position10.x = x10;
+						Vector3 vector11 = gameObject3.transform.position = position10;
+						num += num13;
+					}
+					if (num11 == 3)
+					{
+						num = 296;
+						num12 = 247;
+						num13 = 296;
+						num += 128;
+						float x11 = gameObject2.transform.position.x + (float)num;
+						Vector3 position11 = gameObject2.transform.position;
+						float num18 = position11.x = x11;
+						Vector3 vector12 = gameObject2.transform.position = position11;
+						num += num12;
+						num += 356;
+						float x12 = gameObject3.transform.position.x + (float)num;
+						Vector3 position12 = gameObject3.transform.position;
+						float num19 = position12.x = x12;
+						Vector3 vector13 = gameObject3.transform.position = position12;
+						num += num13;
+					}
+					if (num11 == 4)
+					{
+						num = 596;
+						num12 = 247;
+						num13 = 159;
+						num += 128;
+						float x13 = gameObject2.transform.position.x + (float)num;
+						Vector3 position13 = gameObject2.transform.position;
+						float num20 = position13.x = x13;
+						Vector3 vector14 = gameObject2.transform.position = position13;
+						num += num12;
+						num += 128;
+						float x14 = gameObject3.transform.position.x + (float)num;
+						Vector3 position14 = gameObject3.transform.position;
+						float num21 = position14.x = x14;
+						Vector3 vector15 = gameObject3.transform.position = position14;
+						num += num13;
+					}
+					if (num11 == 5)
+					{
+						num = 310;
+						num12 = 150;
+						num13 = 310;
+						num += 128;
+						float x15 = gameObject2.transform.position.x + (float)num;
+						Vector3 position15 = gameObject2.transform.position;
+						float num22 = position15.x = x15;
+						Vector3 vector16 = gameObject2.transform.position = position15;
+						num += num12;
+						num += 128;
+						float x16 = gameObject3.transform.position.x + (float)num;
+						Vector3 position16 = gameObject3.transform.position;
+						float num23 = position16.x = x16;
+						Vector3 vector17 = gameObject3.transform.position = position16;
+						num += num13;
+					}
+					if (num11 == 6)
+					{
+						num = 216;
+						num12 = 296;
+						num13 = 216;
+						num += 356;
+						float x17 = gameObject2.transform.position.x + (float)num;
+						Vector3 position17 = gameObject2.transform.position;
+						float num24 = position17.x = x17;
+						Vector3 vector18 = gameObject2.transform.position = position17;
+						num += num12;
+						num += 356;
+						float x18 = gameObject3.transform.position.x + (float)num;
+						Vector3 position18 = gameObject3.transform.position;
+						float num25 = position18.x = x18;
+						Vector3 vector19 = gameObject3.transform.position = position18;
+						num += num13;
+					}
+					StartCoroutine("threadActive", section);
+					StartCoroutine("threadActive", gameObject2);
+					StartCoroutine("threadActive", gameObject3);
+				}
+				else if (array.length == 6)
+				{
+					int num26 = RuntimeServices.UnboxInt32(array[0]);
+					section = (GameObject)array[1];
+					num = 296;
+					GameObject gameObject4 = (GameObject)array[2];
+					int num27 = 247;
+					GameObject gameObject5 = (GameObject)array[3];
+					int num28 = 216;
+					GameObject gameObject6 = (GameObject)array[4];
+					int num29 = 247;
+					try
+					{
+						section.transform.parent = levelNode.transform;
+						section.transform.position = section.transform.position + levelNode.transform.position;
+						gameObject4.transform.parent = levelNode.transform;
+						gameObject4.transform.position = gameObject4.transform.position + levelNode.transform.position;
+						num += 128;
+						float x19 = gameObject4.transform.position.x + (float)num;
+						Vector3 position19 = gameObject4.transform.position;
+						float num30 = position19.x = x19;
+						Vector3 vector20 = gameObject4.transform.position = position19;
+						num += num27;
+						gameObject5.transform.parent = levelNode.transform;
+						gameObject5.transform.position = gameObject5.transform.position + levelNode.transform.position;
+						num += 128;
+						float x20 = gameObject5.transform.position.x + (float)num;
+						Vector3 position20 = gameObject5.transform.position;
+						float num31 = position20.x = x20;
+						Vector3 vector21 = gameObject5.transform.position = position20;
+						num += num28;
+						gameObject6.transform.parent = levelNode.transform;
+						gameObject6.transform.position = gameObject6.transform.position + levelNode.transform.position;
+						num += 128;
+						float x21 = gameObject6.transform.position.x + (float)num;
+						Vector3 position21 = gameObject6.transform.position;
+						float num32 = position21.x = x21;
+						Vector3 vector22 = gameObject6.transform.position = position21;
+						num += num29;
+						StartCoroutine("threadActive", section);
+						StartCoroutine("threadActive", gameObject4);
+						StartCoroutine("threadActive", gameObject5);
+						StartCoroutine("threadActive", gameObject6);
+					}
+					catch (Exception)
+					{
+						return;
+					}
+				}
+				try
+				{
+					if (section.name.Equals("Item(Clone)") || section.name.Equals("Painting1(Clone)"))
+					{
+						int y = -230;
+						Vector3 position22 = section.transform.position;
+						float num33 = position22.y = (float)y;
+						Vector3 vector23 = section.transform.position = position22;
+					}
+					else if (section.name.Equals("PS_Do-0(Clone)") || section.name.Equals("PS_Do-0"))
+					{
+						int y2 = -300;
+						Vector3 position23 = section.transform.position;
+						float num34 = position23.y = (float)y2;
+						Vector3 vector24 = section.transform.position = position23;
+					}
+					else
+					{
+						int y3 = 0;
+						Vector3 position24 = section.transform.position;
+						float num35 = position24.y = (float)y3;
+						Vector3 vector25 = section.transform.position = position24;
+					}
+					nextStep = section.transform.position.x + (float)num;
+					if (isDebug)
+					{
+						Debug.Log(RuntimeServices.op_Addition("displayGamePatterns---------------->", nextStep));
+						Debug.Log(RuntimeServices.op_Addition("array[0]---------------->", array[0]));
+						Debug.Log(RuntimeServices.op_Addition("array[1]---------------->", array[1]));
+					}
+				}
+				catch (Exception)
+				{
+				}
+			}
+		}
+	}
+
+	public virtual void threadActive(GameObject obj)
+	{
+		obj.SetActive(true);
+	}
+
+	public virtual void patternActive()
+	{
+		bool flag = true;
+		DifficultyLevel currentDifficultyLevel = GameManager.currentDifficultyLevel;
+		if (currentDifficultyLevel != DifficultyLevel.VeryEasy)
+		{
+			if (currentDifficultyLevel != DifficultyLevel.Easy)
+			{
+				if (currentDifficultyLevel != DifficultyLevel.Normal)
+				{
+					if (currentDifficultyLevel != DifficultyLevel.Hard)
+					{
+						if (currentDifficultyLevel == DifficultyLevel.VeryHard)
+						{
+							float num = myTransform.position.x + 1024f;
+							Vector3 position = hardGamePatternsGameObjectTransform.position;
+							float num2 = position.x = num;
+							Vector3 vector = hardGamePatternsGameObjectTransform.position = position;
+						}
+					}
+					else
+					{
+						if (normalGamePatternsGameObject.activeSelf == flag)
+						{
+							normalGamePatternsGameObject.SetActive(false);
+							StartCoroutine("threadActive", hardGamePatternsGameObject);
+						}
+						float num3 = myTransform.position.x + 1024f;
+						Vector3 position2 = hardGamePatternsGameObjectTransform.position;
+						float num4 = position2.x = num3;
+						Vector3 vector2 = hardGamePatternsGameObjectTransform.position = position2;
+					}
+				}
+				else
+				{
+					if (easyGamePatternsGameObject.activeSelf == flag)
+					{
+						easyGamePatternsGameObject.SetActive(false);
+						StartCoroutine("threadActive", normalGamePatternsGameObject);
+					}
+					float num5 = myTransform.position.x + 1024f;
+					Vector3 position3 = normalGamePatternsGameObjectTransform.position;
+					float num6 = position3.x = num5;
+					Vector3 vector3 = normalGamePatternsGameObjectTransform.position = position3;
+				}
+			}
+			else
+			{
+				if (veryEasyGamePatternsGameObject.activeSelf == flag)
+				{
+					veryEasyGamePatternsGameObject.SetActive(false);
+					StartCoroutine("threadActive", easyGamePatternsGameObject);
+				}
+				float num7 = myTransform.position.x + 1024f;
+				Vector3 position4 = easyGamePatternsGameObjectTransform.position;
+				float num8 = position4.x = num7;
+				Vector3 vector4 = easyGamePatternsGameObjectTransform.position = position4;
+			}
+		}
+		else
+		{
+			float num9 = myTransform.position.x + 1024f;
+			Vector3 position5 = veryEasyGamePatternsGameObjectTransform.position;
+			float num10 = position5.x = num9;
+			Vector3 vector5 = veryEasyGamePatternsGameObjectTransform.position = position5;
+		}
+	}
+
+	public virtual void LateUpdate()
+	{
+		diff = (int)GameManager.currentDifficultyLevel;
+		this.displayBackgroud();
+		this.displayGameLayer();
+		if (forceSpawn && GameManager.currentDifficultyLevel == DifficultyLevel.VeryEasy)
+		{
+			forceSpawn = false;
+		}
+		level = (int)(GameManager.currentDifficultyLevel + 1);
+		if (level >= GameManager.main.distanceForDifficultyLevel.Length)
+		{
+			level = 4;
+		}
+		dist = GameManager.main.distanceForDifficultyLevel[level] - GameManager.distance;
+		if (count_FPS > 5 && dist < (float)(100 * (diff + 1)) && Time.deltaTime < 0.017f)
+		{
+			DifficultyLevel currentDifficultyLevel = GameManager.currentDifficultyLevel;
+			if (currentDifficultyLevel != DifficultyLevel.VeryEasy)
+			{
+				if (currentDifficultyLevel != DifficultyLevel.Easy)
+				{
+					if (currentDifficultyLevel == DifficultyLevel.Normal)
+					{
+						hardGamePatterns.InitGameObjects();
+					}
+				}
+				else
+				{
+					normalGamePatterns.InitGameObjects();
+				}
+			}
+			else
+			{
+				easyGamePatterns.InitGameObjects();
+			}
+		}
+		count_FPS++;
+	}
+
+	public GameObject museumStart;
+
+	public GameObject[] museums;
+
+	public GameObject museumEnd;
+
+	private bool displayMuseumEnd;
+
+	public GameObject egyptStart;
+
+	public GameObject[] egypts;
+
+	public GameObject egyptEnd;
+
+	private bool displayEgyptStart;
+
+	public GameObject archiveStart;
+
+	public GameObject[] archives;
+
+	public GameObject archiveEnd;
+
+	public GameObject transitionFull;
+
+	private Transform myTransform;
+
+	private int gameLayerStep;
+
+	private int museumsIndex;
+
+	private int egyptIndex;
+
+	private int archiveIndex;
+
+	public GameObject sky;
+
+	private Transform skyTransform;
+
+	public GameObject farRoot;
+
+	public GameObject[] farObjects;
+
+	private int farIndex;
+
+	private int farStep;
+
+	public GameObject midFarRoot;
+
+	public GameObject[] midFarObjects;
+
+	public GameObject midNearRoot;
+
+	public GameObject[] midNearObjects;
+
+	private int[] midNearObjectWidth;
+
+	private int midNearObjectDefaultStep;
+
+	private int midNearObjectNextStep;
+
+	private int midNearObjectIndex;
+
+	public GameObject nearRoot;
+
+	public GameObject[] nearObjects;
+
+	private int nearObjectNextStep;
+
+	private int nearObjectIndex;
+
+	private float museumStartTime;
+
+	private float egyptStartTime;
+
+	private float archiveStartTime;
+
+	private int positionY;
+
+	private LevelID currentGameLevel;
+
+	private int currentLevelCycleStep;
+
+	public LevelCycleStep[] levelCycle;
+
+	private float startlevelOffset;
+
+	private float nextStep;
+
+	public GameObject levelNode;
+
+	public GamePatternsVeryEasy veryEasyGamePatterns;
+
+	public GameObject veryEasyGamePatternsGameObject;
+
+	private Transform veryEasyGamePatternsGameObjectTransform;
+
+	public GamePatternsEasy easyGamePatterns;
+
+	public GameObject easyGamePatternsGameObject;
+
+	private Transform easyGamePatternsGameObjectTransform;
+
+	public GamePatternsNormal normalGamePatterns;
+
+	public GameObject normalGamePatternsGameObject;
+
+	private Transform normalGamePatternsGameObjectTransform;
+
+	public GamePatternsHard hardGamePatterns;
+
+	public GameObject hardGamePatternsGameObject;
+
+	private Transform hardGamePatternsGameObjectTransform;
+
+	private int sw;
+
+	private int farCount;
+
+	private int midFarCount;
+
+	private int midNearCount;
+
+	private bool isDebug;
+
+	private bool forceSpawn;
+
+	private int count;
+
+	private UnityScript.Lang.Array array;
+
+	private GameObject section;
+
+	public int level;
+
+	public float dist;
+
+	public int diff;
+
+	private int count_FPS;
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class StartLocalization : MonoBehaviour
+{
+	public LocalizationDBLoader lDB;
+
+	public UILabel labelMission1;
+
+	public UILabel labelCrush;
+
+	public UILabel labelStill;
+
+	public UILabel labelLeft;
+
+	public string langue;
+
+	public StartLocalization()
+	{
+		langue = "en";
+	}
+
+	public virtual void Start()
+	{
+		((LocalizationDBLoader)LocCtrl.i).LoadDB();
+		labelMission1.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(439);
+		labelCrush.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(203);
+		labelStill.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(75);
+		labelLeft.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(76);
+	}
+
+	public virtual void Update()
+	{
+	}
+}

@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CompentencLoca : MonoBehaviour
+{
+	public LocalizationDBLoader lDB;
+
+	public UILabel labelRetuor;
+
+	public UILabel labelMonbutin;
+
+	public UILabel labelCompete;
+
+	public UILabel[] labelSuper;
+
+	public UILabel[] labelLe;
+
+	public UILabel labelAchet;
+
+	public UILabel labelLtp;
+
+	public UILabel labelRtp;
+
+	public UILabel labelUne;
+
+	public string langue = "en";
+
+	public override void Start()
+	{
+		((LocalizationDBLoader)LocCtrl.i).LoadDB();
+		labelRetuor.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(13);
+		labelMonbutin.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(63);
+		labelCompete.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(28);
+		labelAchet.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(51);
+		labelLtp.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(17);
+		labelRtp.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(17);
+		labelUne.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(80);
+		int num = default(int);
+		num = 0;
+		while (num < 7)
+		{
+			labelSuper[num].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(472 + num);
+			labelLe[num].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(480 + num);
+			num++;
+		}
+	}
+
+	public override void Update()
+	{
+	}
+
+	public override void Main()
+	{
+	}
+}

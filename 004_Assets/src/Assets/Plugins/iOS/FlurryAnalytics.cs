@@ -1,0 +1,5 @@
+public enum FlurryAdPlacement {
+	BannerBottom,
+	BannerTop,
+	FullScreen,
+}

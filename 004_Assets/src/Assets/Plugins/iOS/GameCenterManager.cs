@@ -1,0 +1,6 @@
+public enum GameCenterChallengeState {
+	Invalid,
+	Pending,
+	Completed,
+	Declined,
+}
