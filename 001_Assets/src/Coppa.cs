@@ -6,12 +6,12 @@ public class Coppa : MonoBehaviour
 {
 	public GameObject popup;
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		MainMenuAdsAndroid.getFacebookConfig();
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		PlayerPrefs.SetInt("CoppaAsked", PlayerPrefs.GetInt("CoppaAsked", 0));
 		PlayerPrefs.SetInt("Under13", PlayerPrefs.GetInt("Under13", 0));
@@ -28,7 +28,7 @@ public class Coppa : MonoBehaviour
 		}
 	}
 
-	public override void LocaleName(string name)
+	public virtual void LocaleName(string name)
 	{
 		if (name == "en_US")
 		{
@@ -40,7 +40,7 @@ public class Coppa : MonoBehaviour
 		}
 	}
 
-	public override void readFacebookConfig(string flag)
+	public virtual void readFacebookConfig(string flag)
 	{
 		if (flag.Equals("Yes"))
 		{
@@ -52,7 +52,7 @@ public class Coppa : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

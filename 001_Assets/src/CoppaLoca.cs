@@ -18,11 +18,11 @@ public class CoppaLoca : MonoBehaviour
 
 	public string langue = "en";
 
-	public override void Start()
+	public virtual void Start()
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		((LocalizationDBLoader)LocCtrl.i).LoadDB();
 		labelOk.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(544);
@@ -32,7 +32,7 @@ public class CoppaLoca : MonoBehaviour
 		labelPrivacyPolicy.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(546);
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }
