@@ -48,7 +48,7 @@ public class MenuOption : MonoBehaviour {
 		if(this.tag == "Options")
 		{	
 			  string[] str = {"Options Music", "Options Sound", "Options Effects"};	
-			  for (int i = 0; i < 2; i++) {
+			  for (int i = 0; i < 3; i++) {
 				  if(PlayerPrefs.GetInt(str[i]) != 1)
 				  {
 						  LabelOn[i].color = Gray;

@@ -83,6 +83,7 @@ case 3:
 			this.LabelOff.color = Gray;
 			this.LabelOff.effectStyle = UILabel.Effect.None;
 		}
+		if (PlayerPrefs.GetInt ("Options Sound") == 1)
 		NGUITools.PlaySound (audioClip, 1f, 1f);
 		this.isOpen = !this.isOpen;
 	}

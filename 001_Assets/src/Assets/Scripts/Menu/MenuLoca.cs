@@ -126,7 +126,7 @@ public class MenuLoca : MonoBehaviour
 		labelColorful.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (23));
 		
 		
-		for (int i = 0; i < 2; i++) {
+		for (int i = 0; i < 3; i++) {
 			LabelOn [i].text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (14));
 			LabelOff [i].text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (15));
 		}
