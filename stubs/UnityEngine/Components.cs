@@ -181,7 +181,7 @@ namespace UnityEngine
 		void IActivated.Activated() { if (playOnAwake) Play(); }
 	}
 
-	public class Texture { public int width, height; }
+	public class Texture : Object { public int width, height; }
 
 	public class Texture2D : Texture
 	{
