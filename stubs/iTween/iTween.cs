@@ -1,5 +1,5 @@
 // Stand-in for iTween, the tweening library the game calls: MoveTo (an object's position, or one of
-// x/y/z, world or local) and ValueTo (a number from "from" to "to", handed to "onupdate" each frame),
+// x/y/z, world or local) and ValueTo (a number or a Vector3 from "from" to "to", handed to "onupdate" each frame),
 // over "time" seconds or at "speed" units a second, after "delay", with an ease, then "oncomplete";
 // callbacks are sent with SendMessage to their targets. Stop, StopByName, Pause, Resume, Count, Init.
 // Each tween is a component on the object it moves, and runs frame by frame on the game's time.
@@ -26,6 +26,8 @@ public class iTween : MonoBehaviour
 	float delay, duration, elapsed;
 	bool paused, started, isLocal;
 	float from, to;
+	Vector3 fromV, toV;
+	bool vector;
 	Vector3 startPos, endPos;
 
 	public static Hashtable Hash(params object[] args)
@@ -66,7 +68,14 @@ public class iTween : MonoBehaviour
 			ease = e is EaseType ? (EaseType)e : (EaseType)Enum.Parse(typeof(EaseType), e.ToString(), true);
 		}
 		float distance;
-		if (type == "value")
+		vector = type == "value" && a["from"] is Vector3;
+		if (vector)
+		{
+			fromV = (Vector3)a["from"];
+			toV = (Vector3)a["to"];
+			distance = (toV - fromV).magnitude;
+		}
+		else if (type == "value")
 		{
 			from = Number(a["from"]);
 			to = Number(a["to"]);
@@ -102,7 +111,8 @@ public class iTween : MonoBehaviour
 		}
 		float t = duration <= 0 ? 1 : Mathf.Clamp01((elapsed - delay) / duration);
 		float k = Ease(ease, t);
-		if (type == "value") Callback("onupdate", from + (to - from) * k);
+		if (vector) Callback("onupdate", fromV + (toV - fromV) * k);
+		else if (type == "value") Callback("onupdate", from + (to - from) * k);
 		else
 		{
 			Vector3 p = startPos + (endPos - startPos) * k;

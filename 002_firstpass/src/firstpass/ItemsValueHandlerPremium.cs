@@ -550,7 +550,9 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 	
     [System.Serializable]
 	public enum OUTFITS{
-		mRobber, mSanta, mStudent, mAgent, mRobin, mGangster, mFox, fRobber, fAgent, fDavis, fJogger, fGoth, fStudent, fSexy
+		mRobber, mSanta, mStudent, mAgent, mRobin, mGangster, mFox, fRobber, fAgent, fDavis, fJogger, fGoth, fStudent, fSexy,
+		OUTFIT_M_ROBBER = mRobber, OUTFIT_M_SANTACLAUS = mSanta, OUTFIT_M_STUDENT = mStudent, OUTFIT_M_HIGHTECH = mAgent, OUTFIT_M_HITECH = mAgent, OUTFIT_M_ROBIN = mRobin, OUTFIT_M_GANGSTER = mGangster, OUTFIT_M_FOX = mFox,
+		OUTFIT_F_ROBBER = fRobber, OUTFIT_F_SECRET = fAgent, OUTFIT_F_ANGELA_DAVIS = fDavis, OUTFIT_F_DAVIS = fDavis, OUTFIT_F_JOGGER = fJogger, OUTFIT_F_GOTHIC = fGoth, OUTFIT_F_STUDENT = fStudent, OUTFIT_F_SCHOOL = fStudent, OUTFIT_F_BETTY_BOOP = fSexy, OUTFIT_F_SEXY = fSexy
 	}
 	
     [System.Serializable]

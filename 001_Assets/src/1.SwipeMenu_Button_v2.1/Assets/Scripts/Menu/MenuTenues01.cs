@@ -138,6 +138,7 @@ public class MenuTenues01 : MonoBehaviour
 	public Vector3 sale_position;
 	
 	public GameObject Pop_Help1;
+	public static bool mEquipOrBuy;
 	
 	public virtual void Start ()
 	{
