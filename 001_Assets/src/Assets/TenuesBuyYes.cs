@@ -192,6 +192,7 @@ public class TenuesBuyYes : MonoBehaviour
 		this.menuTenues01.isValid = true;
 		var bu = (BuyTopPriceAnim)((object)(this.priceBar.GetComponent("BuyTopPriceAnim")));
 		bu.stopAnimation();
+		MenuTenues01.mEquipOrBuy = false;
 		this.popupBuy.gameObject.SetActive(false);
 	}
 	

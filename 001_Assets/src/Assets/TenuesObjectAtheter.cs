@@ -191,6 +191,7 @@ public class TenuesObjectAtheter : MonoBehaviour
 				this.menuTenues.isValid = false;
 				this.id = this.menuTenues.myGOUTFITS[this.index_selected];
 				this.popupBuy.gameObject.SetActive(true);
+				MenuTenues01.mEquipOrBuy = true;
 				var objLabel = GameObject.Find("Label_PopupPrice");
 				var uiLabel = (UILabel)((object)(objLabel.GetComponent("UILabel")));
 				if (Config.isFreemiumVersion)

@@ -32,6 +32,7 @@ public class TenuesBuyNo : MonoBehaviour {
 			
 			BuyTopPriceAnim temp2=priceBar.GetComponent("BuyTopPriceAnim") as BuyTopPriceAnim;
 			temp2.stopAnimation();
+			MenuTenues01.mEquipOrBuy=false;
 			popupBuy.gameObject.SetActive(false);
 			
 		}
