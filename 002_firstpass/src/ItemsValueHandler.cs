@@ -263,7 +263,7 @@ public class ItemsValueHandler : MonoBehaviour
 		}
 		else
 		{
-			t = DateTime.FromOADate((double)s);
+			t = DateTime.FromOADate((double)s + 0.5);
 			if (DateTime.Compare(r, t) < 0)
 			{
 				if (PlayerPrefs.GetInt("Smoke1 Sale") == 1)

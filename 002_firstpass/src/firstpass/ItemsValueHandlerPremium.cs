@@ -162,7 +162,7 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 			//first time we create the sale 
 			doSale = true;
 		} else {//save the nextSale time to the savedNextSale and check to see if it's to do the new sales		
-			nextSale = System.DateTime.FromOADate(savedNextSale);
+			nextSale = System.DateTime.FromOADate(savedNextSale + 0.5);
 			if (System.DateTime.Compare(currentTime, nextSale) < 0) {
 				//we will verify the PlayerPref items if it's on SALE or not
 
@@ -221,6 +221,7 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 
 		//if it's the time for a new sale, we will do all 3 price sale and set the PlayerPref items Sale integers
 		if (doSale) {
+			ItemsList.Clear();
 			//Creating a list of all the ItemsOnSale (8) integers so we can select a diferent Items randome.	
 			for (int i = 0; i < 8; i++) {
 				ItemsList.Add(i);
