@@ -162,7 +162,7 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 			//first time we create the sale 
 			doSale = true;
 		} else {//save the nextSale time to the savedNextSale and check to see if it's to do the new sales		
-			nextSale = System.DateTime.FromOADate(savedNextSale);
+			nextSale = System.DateTime.FromOADate(savedNextSale + 0.5);
 			if (System.DateTime.Compare(currentTime, nextSale) < 0) {
 				//we will verify the PlayerPref items if it's on SALE or not
 
@@ -221,6 +221,7 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 
 		//if it's the time for a new sale, we will do all 3 price sale and set the PlayerPref items Sale integers
 		if (doSale) {
+			ItemsList.Clear();
 			//Creating a list of all the ItemsOnSale (8) integers so we can select a diferent Items randome.	
 			for (int i = 0; i < 8; i++) {
 				ItemsList.Add(i);
@@ -550,7 +551,9 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 	
     [System.Serializable]
 	public enum OUTFITS{
-		mRobber, mSanta, mStudent, mAgent, mRobin, mGangster, mFox, fRobber, fAgent, fDavis, fJogger, fGoth, fStudent, fSexy
+		mRobber, mSanta, mStudent, mAgent, mRobin, mGangster, mFox, fRobber, fAgent, fDavis, fJogger, fGoth, fStudent, fSexy,
+		OUTFIT_M_ROBBER = mRobber, OUTFIT_M_SANTACLAUS = mSanta, OUTFIT_M_STUDENT = mStudent, OUTFIT_M_HIGHTECH = mAgent, OUTFIT_M_HITECH = mAgent, OUTFIT_M_ROBIN = mRobin, OUTFIT_M_GANGSTER = mGangster, OUTFIT_M_FOX = mFox,
+		OUTFIT_F_ROBBER = fRobber, OUTFIT_F_SECRET = fAgent, OUTFIT_F_ANGELA_DAVIS = fDavis, OUTFIT_F_DAVIS = fDavis, OUTFIT_F_JOGGER = fJogger, OUTFIT_F_GOTHIC = fGoth, OUTFIT_F_STUDENT = fStudent, OUTFIT_F_SCHOOL = fStudent, OUTFIT_F_BETTY_BOOP = fSexy, OUTFIT_F_SEXY = fSexy
 	}
 	
     [System.Serializable]
