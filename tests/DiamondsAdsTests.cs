@@ -73,6 +73,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ThePacksAreBrowsedWithTheirAmountsAndPricesAndBuyWithoutTheStoreLeavesTheWalletAsItWas()
+		{
+			var run = Menu(("Number Of Diams", 500), ("Options Sound", 0));
+			run.Play("wait 0.5", "click bar_Booty", "wait 0.5", "click Button_BuyDiamonds", "wait 1.5", "click Button_Help_Ok", "wait 0.5", "screen",
+				"click Point 3", "wait 1", "screen", "click Button_Buy", "click Button_Buy_Grey", "wait 1", "screen");
+			string[] screens = run.Output.Split("> screen");
+			Assert.Contains("Panel_MoreDiamonds/Pack_Middle/Amount: 3 500", screens[1]);
+			Assert.Contains("Panel_MoreDiamonds/Label_Name: Handful of diamonds", screens[1]);
+			Assert.Contains("Panel_MoreDiamonds/Label_Price: 1 $", screens[1]);
+			Assert.Contains("Button_Buy_Grey/Label: Buy", screens[1]);
+			Assert.DoesNotContain("Restore", screens[1]);
+			Assert.Contains("Pack_Right/Amount: 37 500", screens[2]);
+			Assert.Contains("Label_Name: Bag of diamonds", screens[2]);
+			Assert.Contains("Label_Price: 10 $", screens[2]);
+			Assert.Contains("Label_PageNum: 3", screens[2]);
+			Assert.Contains("AmaGoolgePlayActivity.refreshItemsDetails", run.Output);
+			Assert.DoesNotContain("requestPurchase", run.Output);
+			Assert.DoesNotContain("heard: sound click", screens[3]);
+			Assert.Equal("500", run.Pref("Number Of Diams"));
+		}
+
+		[Fact]
 		public void AchievementsAreReportedToAnalyticsOnlyWhenNotUnder13()
 		{
 			foreach (var (under13, logged) in new[] { (0, true), (1, false) })
@@ -121,6 +143,34 @@ namespace Tests
 			Assert.Equal(290, PlayerPrefs.GetInt("Number Of Diams"));
 			Assert.Equal(250, PlayerPrefs.GetInt("Total Score Diams"));
 			Assert.Equal(0, Ads.OfferWallBalance);
+		}
+
+		[Fact]
+		public void WithTheStoresPriceListBuyAsksForThePackShownAndOnlyAPaidPurchaseAddsIt()
+		{
+			PlayerPrefs.SetInt("Number Of Diams", 40);
+			Engine.LoadNow("MoreDiamonds");
+			Engine.Run(1.5f);
+			string[] ids = { "verysmall", "small", "medium", "big", "ultrabig" };
+			Billing.PriceList(string.Concat(ids.Reverse().Select((id, i) => "com.example.robbers." + id + "diamondspack1:" + (5 - i) + ",99 €/")));
+			Engine.Run(0.1f);
+			MoreDiamondsLoc loc = UnityEngine.Object.FindObjectOfType(typeof(MoreDiamondsLoc)) as MoreDiamondsLoc;
+			Assert.Equal("1,99 €", loc.jiage.text);
+			Assert.True(loc.SpriteBuy.enabled);
+
+			loc.ObjBy[1].SendMessage("OnClick");
+			Engine.Run(1);
+			Assert.Equal("2,99 €", loc.jiage.text);
+			loc.SpriteBuy.gameObject.SendMessage("OnClick");
+			Engine.Run(0.5f);
+			Assert.Equal("com.example.robbers.smalldiamondspack1", Billing.Pending);
+			Assert.True(loc.SpriteBuyGrey.enabled);
+			Assert.Equal(40, PlayerPrefs.GetInt("Number Of Diams"));
+
+			Billing.PayPending();
+			Engine.Run(0.1f);
+			Assert.Equal(18540, PlayerPrefs.GetInt("Number Of Diams"));
+			Assert.True(loc.SpriteBuy.enabled);
 		}
 	}
 }

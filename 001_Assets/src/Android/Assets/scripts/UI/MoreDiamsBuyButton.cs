@@ -37,7 +37,8 @@ public class MoreDiamsBuyButton : MonoBehaviour {
 	{
 		Debug.Log(1);
 		if(go){
-			NGUITools.PlaySound(audioClip, 1f, 1f);
+			if(PlayerPrefs.GetInt ("Options Sound") == 1)
+				NGUITools.PlaySound(audioClip, 1f, 1f);
 			V=obj.transform.localScale;
 			
 			Ts= TweenScale.Begin(obj,0.1f,V-new Vector3(0.3f,0.3f,0));
