@@ -100,7 +100,7 @@ namespace Tests
 			foreach (var (under13, logged) in new[] { (0, true), (1, false) })
 			{
 				var run = Menu(("Under13", under13), ("Total Score Diams", 200));
-				run.Play("wait 0.5", "click bar_Options", "wait 0.2");
+				run.Play("wait 0.5");
 				Assert.Equal("1", run.Pref("Succes 1 Unlocked"));
 				Assert.Equal(logged, run.Output.Contains("flurry achievement1Complete"));
 			}
