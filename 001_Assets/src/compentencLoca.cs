@@ -26,7 +26,7 @@ public class CompentencLoca : MonoBehaviour
 
 	public string langue = "en";
 
-	public override void Start()
+	public virtual void Start()
 	{
 		((LocalizationDBLoader)LocCtrl.i).LoadDB();
 		labelRetuor.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(13);
@@ -46,11 +46,11 @@ public class CompentencLoca : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

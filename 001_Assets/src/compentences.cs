@@ -122,7 +122,7 @@ public class Compentences : MonoBehaviour
 
 	public GameObject Pop_Help1;
 
-	public override void Start()
+	public virtual void Start()
 	{
 		if (PlayerPrefs.GetInt("Help Popups Displayed") == 0 || PlayerPrefs.GetInt("Help Skills Displayed") == 0)
 		{
@@ -215,7 +215,7 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		ButtonToF();
 		if (Input.GetMouseButtonUp(0) && !Pop_Help1.gameObject.activeSelf && pupupValid)
@@ -425,14 +425,14 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void removePromo()
+	public virtual void removePromo()
 	{
 		promoPauseAnimation();
 		Object_Sale.transform.position = sale_position;
 		Object_Sale.gameObject.SetActive(false);
 	}
 
-	public override void OnGUI()
+	public virtual void OnGUI()
 	{
 		if (!isValid || pupupValid)
 		{
@@ -480,7 +480,7 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void ButtonToF()
+	public virtual void ButtonToF()
 	{
 		int index = default(int);
 		if (PlayerPrefs.GetInt(skillNamestr[index_selected]) == 1)
@@ -518,7 +518,7 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void turnRightZoomIn()
+	public virtual void turnRightZoomIn()
 	{
 		GameObject gameObject = objects[lastIndex];
 		UISprite uISprite = (UISprite)(object)gameObject.GetComponent(typeof(UISprite));
@@ -547,7 +547,7 @@ public class Compentences : MonoBehaviour
 		((UITweener)ts).callWhenFinished = "updateIsValid";
 	}
 
-	public override void turnLeftZoomOut()
+	public virtual void turnLeftZoomOut()
 	{
 		GameObject gameObject = objects[lastIndex];
 		UISprite uISprite = (UISprite)(object)gameObject.GetComponent(typeof(UISprite));
@@ -576,18 +576,18 @@ public class Compentences : MonoBehaviour
 		((UITweener)ts).callWhenFinished = "updateIsValid";
 	}
 
-	public override void updateNameAlpha()
+	public virtual void updateNameAlpha()
 	{
 		TweenAlpha.Begin(labelName[index_selected], duration_circlePoint, 1f);
 	}
 
-	public override void updatePriceAlpha()
+	public virtual void updatePriceAlpha()
 	{
 		((UILabel)(object)labelPrice.GetComponent(typeof(UILabel))).text = TextFormattingTools.SpacingNumbers(skillPrice[index_selected]);
 		TweenAlpha.Begin(labelPrice, duration_circlePoint, 1f);
 	}
 
-	public override void PointLocalScale(UISprite obj)
+	public virtual void PointLocalScale(UISprite obj)
 	{
 		if (obj.spriteName.Equals("Circle_Small_Gray"))
 		{
@@ -599,7 +599,7 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void PointSpriteName(UISprite obj, string str, int i)
+	public virtual void PointSpriteName(UISprite obj, string str, int i)
 	{
 		if (PlayerPrefs.GetInt(str) == 0)
 		{
@@ -622,19 +622,19 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void updateIsValid()
+	public virtual void updateIsValid()
 	{
 		isValid = true;
 	}
 
-	public override void movePageNum()
+	public virtual void movePageNum()
 	{
 		TweenAlpha obj = TweenAlpha.Begin(labelPageNum, duration_circlePoint, 0f);
 		obj.eventReceiver = base.gameObject;
 		((UITweener)obj).callWhenFinished = "updateLabelPageNumAlpha";
 	}
 
-	public override void updateLabelPageNumAlpha()
+	public virtual void updateLabelPageNumAlpha()
 	{
 		GameObject gameObject = objects[index_selected];
 		labelPageNum.transform.position = new Vector3(gameObject.transform.position.x, labelPageNum.transform.position.y, labelPageNum.transform.position.z);
@@ -642,12 +642,12 @@ public class Compentences : MonoBehaviour
 		TweenAlpha.Begin(labelPageNum, duration_circlePoint, 1f);
 	}
 
-	public override void moveArrowRight()
+	public virtual void moveArrowRight()
 	{
 		updateArrowRightAlpha();
 	}
 
-	public override void updateArrowRightAlpha()
+	public virtual void updateArrowRightAlpha()
 	{
 		arrowRightAnim.pauseAnimation();
 		GameObject gameObject = objects[index_selected];
@@ -655,17 +655,17 @@ public class Compentences : MonoBehaviour
 		callRightAnim();
 	}
 
-	public override void callRightAnim()
+	public virtual void callRightAnim()
 	{
 		arrowRightAnim.setAction(true);
 	}
 
-	public override void moveArrowLeft()
+	public virtual void moveArrowLeft()
 	{
 		updateArrowLeftAlpha();
 	}
 
-	public override void updateArrowLeftAlpha()
+	public virtual void updateArrowLeftAlpha()
 	{
 		arrowLeftAnim.pauseAnimation();
 		GameObject gameObject = objects[index_selected];
@@ -673,12 +673,12 @@ public class Compentences : MonoBehaviour
 		callLeftAnim();
 	}
 
-	public override void callLeftAnim()
+	public virtual void callLeftAnim()
 	{
 		arrowLeftAnim.setAction(true);
 	}
 
-	public override void showArrowLeft(bool show)
+	public virtual void showArrowLeft(bool show)
 	{
 		UISprite uISprite = (UISprite)(object)arrowLeft.GetComponent(typeof(UISprite));
 		if (show)
@@ -691,7 +691,7 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void showArrowRight(bool show)
+	public virtual void showArrowRight(bool show)
 	{
 		if (show)
 		{
@@ -703,17 +703,17 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void setValid(int direction)
+	public virtual void setValid(int direction)
 	{
 		valid = direction;
 	}
 
-	public override void setLastIndex(int index)
+	public virtual void setLastIndex(int index)
 	{
 		lastIndex = index;
 	}
 
-	public override void promoAnimation()
+	public virtual void promoAnimation()
 	{
 		GameObject gameObject = GameObject.Find("Sale_Title");
 		PromoTitle promoTitle = (PromoTitle)(object)gameObject.GetComponent(typeof(PromoTitle));
@@ -721,7 +721,7 @@ public class Compentences : MonoBehaviour
 		iTween.Stop(Object_Sale);
 	}
 
-	public override void promoPauseAnimation()
+	public virtual void promoPauseAnimation()
 	{
 		GameObject gameObject = GameObject.Find("Sale_Title");
 		if (gameObject != null)
@@ -731,7 +731,7 @@ public class Compentences : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

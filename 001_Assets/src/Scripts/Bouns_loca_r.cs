@@ -121,12 +121,12 @@ public class BounsLocal : MonoBehaviour
 		}
 		
 		// Initialize the price
-		myBONUS[0] = BONUS.M4;
-		myBONUS[1] = BONUS.M5;
-		myBONUS[2] = BONUS.M6;
-		myBONUS[3] = BONUS.oil_1;
-		myBONUS[4] = BONUS.oil_2;
-		myBONUS[5] = BONUS.oil_3;
+		myBONUS[0] = BONUS.oil_1;
+		myBONUS[1] = BONUS.oil_2;
+		myBONUS[2] = BONUS.oil_3;
+		myBONUS[3] = BONUS.M4;
+		myBONUS[4] = BONUS.M5;
+		myBONUS[5] = BONUS.M6;
 		myBONUS[6] = BONUS.brouillage_1;
 		myBONUS[7] = BONUS.brouillage_2;
 		myBONUS[8] = BONUS.brouillage_3;

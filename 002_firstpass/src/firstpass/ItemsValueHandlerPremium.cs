@@ -541,12 +541,14 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 	//enums definitions (like in java)
     [System.Serializable]
 	public enum BONUS{
-		Vacuum1, Vacuum2, Vacuum3, Oil1, Oil2, Oil3, Jammer1, Jammer2, Jammer3, Shoes1, Shoes2, Shoes3, Score2, Score3, Score4
+		Vacuum1, Vacuum2, Vacuum3, Oil1, Oil2, Oil3, Jammer1, Jammer2, Jammer3, Shoes1, Shoes2, Shoes3, Score2, Score3, Score4,
+		M4 = Vacuum1, M5 = Vacuum2, M6 = Vacuum3, oil_1 = Oil1, oil_2 = Oil2, oil_3 = Oil3, brouillage_1 = Jammer1, brouillage_2 = Jammer2, brouillage_3 = Jammer3, energy_1 = Shoes1, energy_2 = Shoes2, energy_3 = Shoes3, M7 = Score2, M8 = Score3, M9 = Score4
 	}
 	
     [System.Serializable]
 	public enum GADGETS{
-		Smoke1, Smoke3, Smoke10, Boost1, Boost3, Boost10, SuperBoost1, SuperBoost3, SuperBoost10, GigaBoost1, GigaBoost3, GigaBoost10
+		Smoke1, Smoke3, Smoke10, Boost1, Boost3, Boost10, SuperBoost1, SuperBoost3, SuperBoost10, GigaBoost1, GigaBoost3, GigaBoost10,
+		GADGET_1 = Smoke1, GADGET_1_2 = Smoke3, GADGET_1_3 = Smoke10, GADGET_1_4 = Boost1, GADGET_2 = Boost3, GADGET_2_2 = Boost10, GADGET_2_3 = SuperBoost1, GADGET_2_4 = SuperBoost3, GADGET_3 = SuperBoost10, GADGET_3_2 = GigaBoost1, GADGET_3_3 = GigaBoost3, GADGET_3_4 = GigaBoost10
 	}
 	
     [System.Serializable]
@@ -558,5 +560,6 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 	
     [System.Serializable]
 	public enum SKILLS{
-		Buyer1, Buyer2, Buyer3, SuperJump, Collector1, Collector2, Collector3, SixthSense
+		Buyer1, Buyer2, Buyer3, SuperJump, Collector1, Collector2, Collector3, SixthSense,
+		BUYER = Buyer1, COMPATRIOT = Buyer2, TRADER = Buyer3, JUMPER = SuperJump, COLLEC1 = Collector1, COLLEC2 = Collector2, COLLEC3 = Collector3, DOGSENSE = SixthSense
 	}

@@ -385,7 +385,7 @@ break;
             circlePoint_SP = obj.GetComponent("UISprite") as UISprite;
             if(i==index_selected){
                   circlePoint_SP.spriteName = "Circle_Large_Yellow";
-                  break;
+                  continue;
                 }
             
                   

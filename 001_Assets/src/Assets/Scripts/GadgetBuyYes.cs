@@ -35,7 +35,6 @@ public class GadgetBuyYes : MonoBehaviour
 	//====每帧刷新====
 	public void Update () 
 	{
-		if(Input.GetKeyUp(KeyCode.Escape)) outthis();
 	}//End update()
 	
 	//====限定行为描述(按钮)====
