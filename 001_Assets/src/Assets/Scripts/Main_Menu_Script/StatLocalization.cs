@@ -173,6 +173,7 @@ public class StatLocalization : MonoBehaviour
 		valid = 0 ;
 		index_selected = 0 ;
 
+		this.lDB.LoadDB();
 		int j = 82 ;
 		//Tab Title Labels
 		for (int i = 0; i < 6; i++) {
@@ -183,7 +184,6 @@ public class StatLocalization : MonoBehaviour
 		//FIRST PAGE LABELS VALUE
 		daynum = PlayerPrefs.GetInt ("High Score Jail");
 		Debug.LogError (daynum);
-		this.lDB.LoadDB();
 		outfit = new int[14];
 		outfitmin = new int[14];
 		outfitused = new int[14];
