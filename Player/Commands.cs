@@ -32,13 +32,20 @@ namespace Player
 
 		static Vector3 Center { get { return new Vector3(UnityEngine.Screen.width / 2f, UnityEngine.Screen.height / 2f, 0); } }
 
-		// A tap on a button: the finger goes down, then up, and NGUI sends OnClick to the button.
+		// A tap on a button: the finger goes down, then up, and NGUI sends OnClick to the button,
+		// which it finds by its collider.
 		static void Click(string name)
 		{
 			GameObject target = Find(name);
 			if (target == null)
 			{
 				Console.WriteLine("no active object named " + name);
+				return;
+			}
+			Collider hit = target.GetComponent<Collider>();
+			if (hit == null || !hit.enabled)
+			{
+				Console.WriteLine(name + " can't be tapped (no collider on)");
 				return;
 			}
 			InputQueue.Add(new FrameInput { down = true, position = Center });
