@@ -18,20 +18,8 @@ namespace Player
 			bonus.labelLesBouns.gameObject.At(0, 240);
 
 			ShopKit.Carousel c = ShopKit.Pages(panel, panel, 2, 15);
-			bonus.Content_Current = c.Content_Current;
-			bonus.Content_Right = c.Content_Right;
-			bonus.ImgCurrent = c.ImgCurrent;
-			bonus.ImgRight = c.ImgRight;
+			c.LinkTo(bonus);
 			bonus.ImgCurrent.spriteName = "oil_1";
-			bonus.DescriptionCurrent = c.DescriptionCurrent;
-			bonus.DescriptionRight = c.DescriptionRight;
-			bonus.labelName = c.labelName;
-			bonus.objects = c.objects;
-			bonus.arrowLeft = c.arrowLeft;
-			bonus.arrowRight = c.arrowRight;
-			bonus.arrowLeftAnim = c.arrowLeftAnim;
-			bonus.arrowRightAnim = c.arrowRightAnim;
-			bonus.labelPageNum = c.labelPageNum;
 			bonus.Skin = Obj("Atlas_Skin", panel).Add<UIAtlas>();
 			bonus.MessageBox = Obj("Atlas_MessageBox", panel).Add<UIAtlas>();
 			bonus.ImgCurrent.atlas = bonus.Skin;

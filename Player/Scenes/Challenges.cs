@@ -22,20 +22,13 @@ namespace Player
 			challenges.Label_GameCenter = Label("Label", challenges.GameCenter);
 
 			ShopKit.Carousel c = ShopKit.Pages(panel, panel, 5, 6);
-			challenges.Content_Current = c.Content_Current;
-			challenges.Content_Right = c.Content_Right;
+			c.LinkTo(challenges);
 			c.ImgCurrent.enabled = c.ImgRight.enabled = false;
 			Rows(c.Content_Current, out challenges.CurrentTextL, out challenges.CurrentTextM, out challenges.CurrentTextR, out challenges.CurrentImg);
 			Rows(c.Content_Right, out challenges.RightTextL, out challenges.RightTextM, out challenges.RightTextR, out challenges.RightImg);
 			challenges.title = c.labelName;
-			challenges.objects = c.objects;
 			c.objects[0].GetComponent<UISprite>().spriteName = "Circle_Large_Gray";
 			c.objects[0].Scaled(38, 37);
-			challenges.arrowLeft = c.arrowLeft;
-			challenges.arrowRight = c.arrowRight;
-			challenges.arrowLeftAnim = c.arrowLeftAnim;
-			challenges.arrowRightAnim = c.arrowRightAnim;
-			challenges.labelPageNum = c.labelPageNum;
 
 			challenges.Pop_Help = ShopKit.Help(panel);
 		}

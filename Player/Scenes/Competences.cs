@@ -17,20 +17,8 @@ namespace Player
 			skills.labelUne.gameObject.At(0, 240);
 
 			ShopKit.Carousel c = ShopKit.Pages(panel, panel, 4, 8);
-			skills.Content_Current = c.Content_Current;
-			skills.Content_Right = c.Content_Right;
-			skills.ImgCurrent = c.ImgCurrent;
-			skills.ImgRight = c.ImgRight;
+			c.LinkTo(skills);
 			skills.ImgCurrent.spriteName = "M1";
-			skills.DescriptionCurrent = c.DescriptionCurrent;
-			skills.DescriptionRight = c.DescriptionRight;
-			skills.labelName = c.labelName;
-			skills.objects = c.objects;
-			skills.arrowLeft = c.arrowLeft;
-			skills.arrowRight = c.arrowRight;
-			skills.arrowLeftAnim = c.arrowLeftAnim;
-			skills.arrowRightAnim = c.arrowRightAnim;
-			skills.labelPageNum = c.labelPageNum;
 			skills.Skin = Obj("Atlas_Skin", panel).Add<UIAtlas>();
 			skills.MessageBox = Obj("Atlas_MessageBox", panel).Add<UIAtlas>();
 			skills.ImgCurrent.atlas = skills.MessageBox;

@@ -16,20 +16,8 @@ namespace Player
 			ButinRetour retour = ShopKit.Header(panel, out words.labelGadget, out words.labelMonButin, out words.labelBackToMenu);
 
 			ShopKit.Carousel c = ShopKit.Pages(panel, panel, 3, 12);
-			words.Content_Current = c.Content_Current;
-			words.Content_Right = c.Content_Right;
-			words.ImgCurrent = c.ImgCurrent;
-			words.ImgRight = c.ImgRight;
+			c.LinkTo(words);
 			words.ImgCurrent.spriteName = "bomb";
-			words.DescriptionCurrent = c.DescriptionCurrent;
-			words.DescriptionRight = c.DescriptionRight;
-			words.labelName = c.labelName;
-			words.objects = c.objects;
-			words.arrowLeft = c.arrowLeft;
-			words.arrowRight = c.arrowRight;
-			words.arrowLeftAnim = c.arrowLeftAnim;
-			words.arrowRightAnim = c.arrowRightAnim;
-			words.labelPageNum = c.labelPageNum;
 			GameObject priceBar = ShopKit.PriceBar(panel, out words.price);
 			words.Object_Sale = ShopKit.Sale(panel, out words.labelPromo);
 

@@ -15,20 +15,8 @@ namespace Player
 			ButinRetour retour = ShopKit.Header(panel, out menu.labelTenues, out menu.labelMonbutin, out menu.labelRetuor);
 
 			ShopKit.Carousel c = ShopKit.Pages(panel, panel, 1, 14);
-			menu.Content_Current = c.Content_Current;
-			menu.Content_Right = c.Content_Right;
-			menu.ImgCurrent = c.ImgCurrent;
-			menu.ImgRight = c.ImgRight;
+			c.LinkTo(menu);
 			menu.ImgCurrent.spriteName = "man_standrad";
-			menu.DescriptionCurrent = c.DescriptionCurrent;
-			menu.DescriptionRight = c.DescriptionRight;
-			menu.labelName = c.labelName;
-			menu.objects = c.objects;
-			menu.arrowLeft = c.arrowLeft;
-			menu.arrowRight = c.arrowRight;
-			menu.arrowLeftAnim = c.arrowLeftAnim;
-			menu.arrowRightAnim = c.arrowRightAnim;
-			menu.labelPageNum = c.labelPageNum;
 			menu.priceObj = ShopKit.PriceBar(panel, out menu.price);
 			menu.Object_Sale = ShopKit.Sale(panel, out menu.labelPromo);
 			menu.labelLeft = Label("Label_Previous", panel);

@@ -17,6 +17,16 @@ namespace Player
 			public GameObject[] objects, labelName;
 			public ArrowLeftAnim arrowLeftAnim;
 			public ArrowRightAnim arrowRightAnim;
+
+			// Links each piece to the controller's field of the same name and type, as the editor's inspector does.
+			public void LinkTo(MonoBehaviour controller)
+			{
+				foreach (System.Reflection.FieldInfo f in typeof(Carousel).GetFields())
+				{
+					System.Reflection.FieldInfo target = controller.GetType().GetField(f.Name);
+					if (target != null && target.FieldType.IsAssignableFrom(f.FieldType)) target.SetValue(controller, f.GetValue(this));
+				}
+			}
 		}
 
 		// The buy popup (inactive): PopupBuyLoca's texts, "Label_PopupPrice", and Yes/No buttons for the shop's own scripts.

@@ -23,20 +23,12 @@ namespace Player
 			stats.labelLeaderBoard = Label("Label", stats.GameCenterObj);
 
 			ShopKit.Carousel c = ShopKit.Pages(panel, panel, 7, 6);
-			stats.Content_Current = c.Content_Current;
-			stats.Content_Right = c.Content_Right;
+			c.LinkTo(stats);
 			c.ImgCurrent.enabled = c.ImgRight.enabled = false;
 			stats.DescriptionCurrent_left = Rows(c.Content_Current, -200);
 			stats.DescriptionCurrent_right = Rows(c.Content_Current, 200);
 			stats.DescriptionRight_left = Rows(c.Content_Right, -200);
 			stats.DescriptionRight_right = Rows(c.Content_Right, 200);
-			stats.labelName = c.labelName;
-			stats.objects = c.objects;
-			stats.arrowLeft = c.arrowLeft;
-			stats.arrowRight = c.arrowRight;
-			stats.arrowLeftAnim = c.arrowLeftAnim;
-			stats.arrowRightAnim = c.arrowRightAnim;
-			stats.labelPageNum = c.labelPageNum;
 
 			// The figures are also laid out page by page, off screen: the carousel shows them.
 			stats.page = new GameObject[6];
