@@ -58,8 +58,17 @@ namespace Player
 			string[] xy = arg.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 			if (xy.Length == 2) p = new Vector3(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture), 0);
 			InputQueue.Add(new FrameInput { down = true, position = p });
+			Hold();
 			InputQueue.Add(new FrameInput { up = true, position = p });
-			Engine.Run(2 * Engine.FrameTime);
+			Engine.Run(HoldTime + 2 * Engine.FrameTime);
+		}
+
+		// A finger or a key stays down a tenth of a second, as on a device.
+		const float HoldTime = 0.1f;
+
+		static void Hold()
+		{
+			for (int i = 0; i < Math.Round(HoldTime / Engine.FrameTime); i++) InputQueue.Add(new FrameInput());
 		}
 
 		// A finger drawn across the screen: "left" moves it to the left (the next page of a carousel).
@@ -84,8 +93,9 @@ namespace Player
 			var release = new FrameInput();
 			release.keysUp.Add(code);
 			InputQueue.Add(press);
+			Hold();
 			InputQueue.Add(release);
-			Engine.Run(2 * Engine.FrameTime);
+			Engine.Run(HoldTime + 2 * Engine.FrameTime);
 		}
 
 		// What the screen shows: each visible label's text and sprite's name, by object path;
@@ -103,11 +113,24 @@ namespace Player
 					if (label != null && label.text.Length > 0) Console.WriteLine("  " + go.transform.Path() + ": " + label.text.Replace("\n", "\\n"));
 					else if (sprite != null) Console.WriteLine("  " + go.transform.Path() + " [" + sprite.spriteName + "]");
 				}
+				var sprite2D = go.GetComponent<exSprite>();
+				if (sprite2D != null && sprite2D.enabled && InView(go, sprite2D.width))
+				{
+					var anim2D = go.GetComponent<exSpriteAnimation>();
+					Console.WriteLine("  " + go.transform.Path() + " [" + (anim2D != null && anim2D.Current != null ? anim2D.Current : sprite2D.spriteName) + "]");
+				}
 				var audio = go.GetComponent<AudioSource>();
 				if (audio != null && audio.enabled && audio.isPlaying && audio.clip != null && audio.loop)
 					Console.WriteLine("  playing " + audio.clip.name + " on " + go.transform.Path() + (audio.volume <= 0 ? " (volume 0)" : ""));
 			}
 			foreach (string e in Recorder.Take()) Console.WriteLine("  heard: " + e);
+		}
+
+		// Within what the game camera shows, left to right.
+		static bool InView(GameObject go, float width)
+		{
+			Camera c = Camera.main;
+			return c == null || Math.Abs(go.transform.position.x - c.transform.position.x) <= c.orthographicSize * c.aspect + width / 2;
 		}
 
 		static void Prefs()

@@ -13,8 +13,9 @@ namespace UnityStandIn
 {
 	public static class Engine
 	{
-		// Seconds a frame lasts: the game runs at a fixed step.
-		public const float FrameTime = 0.02f;
+		// Seconds a frame lasts: the game runs at a fixed step, the frame rate the game asks for
+		// (Application.targetFrameRate) or else 50 frames a second.
+		public static float FrameTime { get { return Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 0.02f; } }
 
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Object> toDestroy = new List<Object>();

@@ -39,16 +39,16 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 
+		// A method that is not a coroutine just runs, as in Unity.
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
-			object result = Messages.Call(this, methodName, value, true);
-			IEnumerator routine = result as IEnumerator;
-			if (routine == null)
+			if (!Messages.Has(GetType(), methodName))
 			{
 				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
 				return null;
 			}
-			return Coroutines.Start(this, routine, methodName);
+			IEnumerator routine = Messages.Call(this, methodName, value, true) as IEnumerator;
+			return routine == null ? null : Coroutines.Start(this, routine, methodName);
 		}
 
 		public void StopCoroutine(string methodName)

@@ -329,4 +329,5 @@ public enum ProbabilityLevel : int
 	Regular = 2,
 	Frequent = 3,
 	Numerous = 4,
+	Normal = 4,
 }

@@ -399,6 +399,10 @@ public class GameManager : MonoBehaviour
 			
 			if(guard.gameObject.activeSelf)
 				guard.moveOffset(guard.offset);
+			thief.moveOffset(thief.offset);
+			Vector3 cameraPosition = transform.position;
+			cameraPosition.x = levelOffset;
+			transform.position = cameraPosition;
 			
 			distance = Mathf.Floor((thief.gameObject.transform.position.x - thiefCharacterManager.positionInLevel[0]) * distanceFactor * 100)/100;
 			
@@ -505,7 +509,7 @@ public class GameManager : MonoBehaviour
 				}
 				//Success 4 update done
 				
-				PlayerPrefs.SetInt("Diamonds Spent", diamondsSpent);
+				PlayerPrefs.SetInt("Diamonds Spent", PlayerPrefs.GetInt("Diamonds Spent") + diamondsSpent);
 				GameObject.Find("Distance").SetActive(false);
 				GameObject.Find("Oil").SetActive(false);
 				GameObject.Find("Pause Button").SetActive(false);

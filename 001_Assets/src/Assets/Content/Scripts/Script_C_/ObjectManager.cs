@@ -37,4 +37,24 @@ public class ObjectManager : MonoBehaviour
             height = (gameObject.GetComponent(typeof(exSprite)) as exSprite).height;
 		}
 	}
+	
+	public virtual void Start ()
+	{
+	}
+	
+	public virtual void OnEnable ()
+	{
+	}
+	
+	public virtual void OnDisable ()
+	{
+	}
+	
+	public virtual void threadItemDisable ()
+	{
+	}
+	
+	public virtual void Main ()
+	{
+	}
 }

@@ -591,7 +591,7 @@ public class CharacterManager : MonoBehaviour {
 		
 		isTopJump = false;
 		if (getVPosition() > GameManager.currentGroundLevel || getVPosition() <= GameManager.currentGroundLevel-1) {
-			if (GameManager.currentGroundLevel == GameManager.originalGroundLevel || platformCollisionCounter != 0) {
+			if (getVPosition() < GameManager.currentGroundLevel) {
 				setVPosition (GameManager.currentGroundLevel);
 				return;
 			}
@@ -667,6 +667,47 @@ public class CharacterManager : MonoBehaviour {
 	public virtual void FixedUpdate ()
 	{
 		trackMoves ();
+	}
+	
+	public virtual void OnTriggerEnter (Collider other)
+	{
+		ObjectManager o = (ObjectManager)other.GetComponent (typeof(ObjectManager)) as ObjectManager;
+		if (o) {
+			characterCollisionBounds = selfBoxCollider.bounds;
+			objectCollisionBounds = other.bounds;
+			insideHeightContact = getVPosition () - deltaMove.y < objectCollisionBounds.max.y - contactMarginY;
+			if (o.type == ObjectType.Platform || o.type == ObjectType.RemovedPlatform || (o.type == ObjectType.Obstacle && ((ObstacleManager)other.GetComponent (typeof(ObstacleManager))).platform)) {
+				if (!insideHeightContact && deltaMove.y <= 0) {
+					//Landing on its top
+					GameManager.currentGroundLevel = objectCollisionBounds.max.y;
+					platformCollisionCounter++;
+					if (o.type == ObjectType.Platform)
+						MissionManager.JumpToPlatfomNum++;
+					LastJumpPlatform = other.gameObject;
+					blocked = false;
+					jumping = false;
+					hitGround ();
+					return;
+				}
+			}
+			if (o.type == ObjectType.Obstacle) {
+				ObstacleManager obstacle = (ObstacleManager)other.GetComponent (typeof(ObstacleManager));
+				if (obstacle.alarm) {
+					MissionManager.IsTriggerAlam = true;
+					if (PlayerPrefs.GetInt ("Options Sound") == 1)
+						audio.PlayOneShot (PROPS_ALARME);
+				}
+				if (obstacle.solid && insideHeightContact) {
+					if (PlayerPrefs.GetInt ("Options Sound") == 1)
+						audio.PlayOneShot (HERO_HURTWOOD);
+					hitObstacle ();
+				}
+				if (obstacle.alarm || (obstacle.solid && insideHeightContact))
+					GameManager.increaseAlarmLevel ();
+			} else if (o.type == ObjectType.Diamond || o.type == ObjectType.Item || o.type == ObjectType.Painting) {
+				//Pick-ups: diamonds, items and paintings
+			}
+		}
 	}
 	
 	public virtual void OnTriggerExit (Collider other)

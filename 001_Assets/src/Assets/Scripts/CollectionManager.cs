@@ -1,0 +1,26 @@
+using UnityEngine;
+
+// The six collections of paintings (Ixmelix, Van Gogh, Delacroix, De La Tour, Picasso, Bruegel), four
+// paintings each, owned when "Collection <Name> <n> Owned" is 1.
+[System.Serializable]
+public class CollectionManager : MonoBehaviour
+{
+	public static string[] collectionNames = new string[] { "Ixmelix", "Vangogh", "Delacroix", "Delatour", "Picasso", "Bruegel" };
+	public int[] paintNumAtStart = new int[6]; //The paintings of each collection owned when the run began.
+	
+	public virtual void Init ()
+	{
+		for (int i = 0; i < 6; i++)
+			paintNumAtStart [i] = GetPaintNum (i);
+	}
+	
+	public static int GetPaintNum (int collection)
+	{
+		int num = 0;
+		for (int j = 1; j <= 4; j++) {
+			if (PlayerPrefs.GetInt ("Collection " + collectionNames [collection] + " " + j + " Owned") == 1)
+				num++;
+		}
+		return num;
+	}
+}
