@@ -100,7 +100,7 @@ namespace Player
 		static GameObject Set(Parts g, string name)
 		{
 			GameObject go = Obj(name).At(-4000, -384);
-			Sprite2D(g, go, name.Replace(' ', '-'), name.EndsWith("End") || name.EndsWith("Start") ? 480 : 1920, 768);
+			Sprite2D(g, go, name.Replace(' ', '-'), name == "Museum Start" ? 1820 : name.EndsWith("End") || name.EndsWith("Start") ? 480 : 1920, 768);
 			return go;
 		}
 
@@ -125,7 +125,7 @@ namespace Player
 			layers.nearRoot = Obj("Near");
 			layers.nearObjects = Decor(layers.nearRoot, "Near", 4);
 
-			layers.museumStart = Set(g, "Museum Start");
+			layers.museumStart = Set(g, "Museum Start").At(-560, -384); // where the run begins
 			layers.museums = new[] { Set(g, "Museum 1"), Set(g, "Museum 2") };
 			layers.museumEnd = Set(g, "Museum End");
 			layers.egyptStart = Set(g, "Egypt Start");
@@ -195,9 +195,9 @@ namespace Player
 			hero.jumpSpeed = 700;
 			hero.topJumpSpeed = 400;
 			hero.fallSpeed = 900;
-			hero.superJumpHeight = 380;
-			hero.superJumpSpeed = 800;
-			hero.sprintSpeed = 300;
+			hero.superJumpHeight = 400;
+			hero.superJumpSpeed = 1100;
+			hero.sprintSpeed = 60;
 			hero.platformCollision = true;
 			hero.soundJump = Clip("HERO_JUMP");
 			hero.soundFall = Clip("HERO_LAND");
