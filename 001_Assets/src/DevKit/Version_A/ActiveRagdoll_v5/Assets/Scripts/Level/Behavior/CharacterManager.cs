@@ -673,7 +673,6 @@ public class CharacterManager : MonoBehaviour {
 	{
 		ObjectManager o = (ObjectManager)other.GetComponent (typeof(ObjectManager)) as ObjectManager;
 		if (o) {
-			characterCollisionBounds = selfBoxCollider.bounds;
 			objectCollisionBounds = other.bounds;
 			insideHeightContact = getVPosition () - deltaMove.y < objectCollisionBounds.max.y - contactMarginY;
 			if (o.type == ObjectType.Platform || o.type == ObjectType.RemovedPlatform || (o.type == ObjectType.Obstacle && ((ObstacleManager)other.GetComponent (typeof(ObstacleManager))).platform)) {
@@ -683,7 +682,6 @@ public class CharacterManager : MonoBehaviour {
 					platformCollisionCounter++;
 					if (o.type == ObjectType.Platform)
 						MissionManager.JumpToPlatfomNum++;
-					LastJumpPlatform = other.gameObject;
 					blocked = false;
 					jumping = false;
 					hitGround ();
