@@ -14,18 +14,38 @@ namespace Player
 		{
 			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 			Engine.SceneBuilder = Scenes.Build;
+			Engine.Output = Print;
 			Engine.LoadNow("Boot");
 			string line;
 			while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
 			{
 				line = line.Trim();
 				if (line.Length == 0 || line.StartsWith("#")) continue;
-				Console.WriteLine("> " + line);
+				Print("> " + line);
 				try { Commands.Run(line); }
 				catch (Exception e) { Console.WriteLine("error: " + e.Message); }
+				Print(null);
 			}
+			Print(null);
 			PlayerPrefs.Flush();
 			return 0;
+		}
+
+		static string last;
+		static int repeats;
+
+		// Prints what the game prints, a line said again and again (a log each frame) once, with its count.
+		static void Print(string line)
+		{
+			if (line != null && line == last)
+			{
+				repeats++;
+				return;
+			}
+			if (repeats > 0) Console.WriteLine("  (the line above " + repeats + " more times)");
+			repeats = 0;
+			last = line;
+			if (line != null) Console.WriteLine(line);
 		}
 	}
 }
