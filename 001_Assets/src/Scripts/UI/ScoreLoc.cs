@@ -189,7 +189,6 @@ public class ScoreLoc : MonoBehaviour
 				GameManager.diamondNumber += ItemsValueHandler.GetMissionDia(MissionManager.MissionIndex[i]);
 			}
 		}
-		AchievementsHandler.HandleAchievements();
 		PlayerPrefs.SetInt("Total Score Distance", (int)(PlayerPrefs.GetInt("Total Score Distance") + GameManager.distance));
 		PlayerPrefs.SetInt("Total Score Diams", PlayerPrefs.GetInt("Total Score Diams") + GameManager.diamondNumber);
 		PlayerPrefs.SetInt("Number Of Jumps", PlayerPrefs.GetInt("Number Of Jumps") + CharacterManager.timesOfJump);
@@ -203,6 +202,7 @@ public class ScoreLoc : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("High Score Diams", GameManager.diamondNumber);
 		}
+		AchievementsHandler.HandleAchievements();
 	}
 
 	public virtual void Start()
