@@ -22,7 +22,7 @@ public class ContinueLoca : MonoBehaviour
 
 	public string langue = "en";
 
-	public override void Start()
+	public virtual void Start()
 	{
 		((LocalizationDBLoader)LocCtrl.i).LoadDB();
 		lableContinue.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(67);
@@ -34,7 +34,7 @@ public class ContinueLoca : MonoBehaviour
 		lableNumber.text = string.Empty + PlayerPrefs.GetInt("Gadget Smoke Number");
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -304,16 +304,6 @@ public enum PatternType : int
 }
 
 [System.Serializable]
-public enum PauseState : int
-{
-	none= 0,
-	idle = 1,
-	LookMissons = 2,
-	Opitions = 3,
-	Credits = 4,
-}
-
-[System.Serializable]
 public enum PauseSwitchID : int
 {
 	Mission = 0,

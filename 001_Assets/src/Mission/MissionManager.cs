@@ -193,7 +193,7 @@ public class MissionManager : MonoBehaviour
             MissionIndex[i] = -1;
             IsPassMission[i] = false;
         }
-        for (int i = 0; i < 10; i++)
+        for (int i = 0; i < 11; i++)
             LastNums[i] = 0;
 
         IsAssignMission = false;
@@ -205,7 +205,7 @@ public class MissionManager : MonoBehaviour
         StartCoroutine("DisplayMissions");
     }
 
-    int[] LastNums = new int[10];
+    int[] LastNums = new int[11];
     public virtual void Process()
     {
         if (IsAssignMission && GameManager.gameFinished == false)
@@ -438,13 +438,13 @@ public class MissionManager : MonoBehaviour
                     case 20:
                         if (GameManager.diamondNumber < 20)
                         {
-                            if (GameManager.diamondNumber > LastNums[0])
+                            if (GameManager.diamondNumber > LastNums[10])
                             {
                                 if (GameManager.diamondNumber % 5 == 0)
                                 {
                                     displayNum = 20 - GameManager.diamondNumber;
                                     displayType = DisplayType.RemindMission;
-                                    LastNums[0] = GameManager.diamondNumber;
+                                    LastNums[10] = GameManager.diamondNumber;
                                 }
                             }
                         }

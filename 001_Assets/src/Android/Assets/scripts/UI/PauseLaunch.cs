@@ -33,7 +33,7 @@ public class PauseLaunch : MonoBehaviour {
 			
 			
 			
-			audio.PlayOneShot (Pause_Button);
+			if(PlayerPrefs.GetInt("Options Sound")==1)
 			audio.PlayOneShot (Pause_Button);
 			GameManager.pauseGame=true;
 
