@@ -23,4 +23,16 @@ public class CollectionManager : MonoBehaviour
 		}
 		return num;
 	}
+	
+	// A painting picked up in a run: owned from now on; a collection complete is marked as done once.
+	// Tells whether the painting is new.
+	public static bool AddPainting (string collection, int painting)
+	{
+		string key = "Collection " + collection + " " + painting + " Owned";
+		bool isNew = PlayerPrefs.GetInt (key) != 1;
+		PlayerPrefs.SetInt (key, 1);
+		if (GetPaintNum (System.Array.IndexOf (collectionNames, collection)) == 4)
+			PlayerPrefs.SetInt ("Collection " + collection + " Once", 1);
+		return isNew;
+	}
 }

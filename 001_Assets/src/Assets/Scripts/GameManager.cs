@@ -287,6 +287,7 @@ public class GameManager : MonoBehaviour
 		
 		diamondNumber = 0;
 		oilNumber = 0;
+		vaccumNumber = 0;elecNumber = 0;energyNumber = 0;scoreNumber = 0;
 		
 		startTime = 0;
 		
@@ -841,7 +842,7 @@ public class GameManager : MonoBehaviour
 			
 			//BONUS ITEM GATHERED HIGH SCORE UPDATE
 			int bonusitem_totalnum; //Total number of item gathered
-			bonusitem_totalnum = oilNumber + vaccumNumber + elecNumber +  energyNumber + scoreNumber;
+			bonusitem_totalnum = oilNumber + MissionManager.UseOilNum + vaccumNumber + elecNumber +  energyNumber + scoreNumber;
 			if (bonusitem_totalnum > PlayerPrefs.GetInt("High Score Bonus Gathered")) PlayerPrefs.SetInt("High Score Bonus Gathered", bonusitem_totalnum);
 			PlayerPrefs.SetInt("Total Score Bonus Gathered", bonusitem_totalnum + PlayerPrefs.GetInt("Total Score Bonus Gathered"));
 

@@ -128,6 +128,7 @@ public class ItemManager : ObjectManager
 				}
 				break;
 			}
+			roll = ftRan;
 			if (roll <= 0.08f)
 			{
 				collectionIndex = 6;

@@ -28,6 +28,7 @@ public class Perfect : MonoBehaviour
 		else if (time == 60)
 		{
 			gameObject.SetActive (false);
+			objPerfect_blue.SetActive(false);
 			time = 0;
 		}
 		time++;

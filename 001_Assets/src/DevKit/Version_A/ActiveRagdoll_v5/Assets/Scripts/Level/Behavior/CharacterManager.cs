@@ -235,6 +235,7 @@ public class CharacterManager : MonoBehaviour {
 			initBoostTime = 5;
 		}
 		timesOfJump = 0;
+		useNumOfbonus = 0;
 		LastJumpPlatform = null;
 		selfBoxCollider = (BoxCollider)gameObject.GetComponent (typeof(BoxCollider)) as BoxCollider;
 		sDoubleJump = doubleJump;
@@ -704,7 +705,97 @@ public class CharacterManager : MonoBehaviour {
 					GameManager.increaseAlarmLevel ();
 			} else if (o.type == ObjectType.Diamond || o.type == ObjectType.Item || o.type == ObjectType.Painting) {
 				//Pick-ups: diamonds, items and paintings
+				pickUp ((ItemManager)o);
 			}
+		}
+	}
+	
+	public virtual void pickUp (ItemManager item)
+	{
+		if (item.type == ObjectType.Diamond) {
+			GameManager.diamondNumber += item.value;
+			particleDiams.Play ();
+			if (PlayerPrefs.GetInt ("Options Sound") == 1)
+				audio.PlayOneShot (soundDiamond);
+			//A row caught whole is a PERFECT
+			DiamondsCatchHandle.CatchDiaInBlock (item.transform.parent.gameObject);
+			if (DiamondsCatchHandle.FinishedBlock (item.transform.parent.gameObject)) {
+				PlayerPrefs.SetInt ("Number Of PERFECT", PlayerPrefs.GetInt ("Number Of PERFECT") + 1);
+				newPerfectGO.SetActive (true);
+				perfectAnimation.Play ();
+			}
+			if (isVacuumActive) {
+				item.SendMessage ("Catched", true);
+				return;
+			}
+		} else if (item.type == ObjectType.Painting) {
+			GameManager.paintingNumber++;
+			particlePaint.Play ();
+			bool isNew = CollectionManager.AddPainting (item.sCollection, item.iPainting);
+			if (PlayerPrefs.GetInt ("Options Sound") == 1)
+				audio.PlayOneShot (isNew ? soundPaintNew : HERO_CATCHPAINTOWN);
+		} else {
+			useItem (item.itemName, item.transform.position);
+		}
+		item.gameObject.SetActive (false);
+	}
+	
+	//Oil bottles fly to the oil counter, one a level; the other items work at once, 5, 10 or 20 seconds by
+	//their level (the score multipliers 10 seconds).
+	public virtual void useItem (ItemType itemName, Vector3 position)
+	{
+		int kind = ((int)itemName - 1) / 3;
+		int level = ((int)itemName - 1) % 3;
+		float duration = level == 0 ? 5 : level == 1 ? 10 : 20;
+		GameObject fx = null;
+		AudioClip sound = soundOil;
+		particleItems.Play ();
+		if (kind == 0) {
+			for (int i = 1; i <= level + 1; i++)
+				((GameObject)Instantiate (oilPrefab, position, Quaternion.identity)).name = "oil_" + i + "(Clone)";
+		} else if (kind == 1) {
+			GameManager.energyNumber++;
+			boostSpeedTime = duration;
+			boost ();
+			sound = soundBoost;
+			fx = level == 0 ? PfxBoost1 : level == 1 ? PfxBoost2 : PfxBoost3;
+		} else if (kind == 2) {
+			GameManager.elecNumber++;
+			cameraActivated = Time.time + duration;
+			sound = soundBreakElec;
+			fx = level == 0 ? PfxJammer1 : level == 1 ? PfxJammer2 : PfxJammer3;
+		} else if (kind == 3) {
+			GameManager.scoreNumber++;
+			stockScore = true;
+			if (level == 0)
+				scoreX2Activated = Time.time + 10;
+			else if (level == 1)
+				scoreX3Activated = Time.time + 10;
+			else
+				scoreX4Activated = Time.time + 10;
+			sound = soundScoreMultiplier;
+		} else {
+			GameManager.vaccumNumber++;
+			isVacuumActive = true;
+			vacuumActivated = Time.time + duration;
+			sound = soundHoover;
+			fx = level == 0 ? PfxVacuum1 : level == 1 ? PfxVacuum2 : PfxVacuum3;
+		}
+		if (PlayerPrefs.GetInt ("Options Sound") == 1) {
+			audio.clip = sound;
+			audio.Play ();
+		}
+		if (kind == 0)
+			return;
+		string bonus = new string[] { "Energy", "Elec", "Score", "Vaccum" } [kind - 1];
+		PlayerPrefs.SetInt ("Bonus " + bonus + " Used", PlayerPrefs.GetInt ("Bonus " + bonus + " Used") + 1);
+		useNumOfbonus++;
+		labelItemFB.color = level == 0 ? blue : level == 1 ? green : red;
+		if (fx) {
+			if (currentItemFX)
+				Destroy (currentItemFX);
+			currentItemFX = (GameObject)Instantiate (fx, transform.position + new Vector3 (20, 90, 0), transform.rotation);
+			currentItemFX.transform.parent = transform;
 		}
 	}
 	
