@@ -13,7 +13,7 @@ namespace Tests
 	{
 		static readonly (string, object)[] Run = { ("CoppaAsked", 1), ("GamePlay Tips Displayed", 0) };
 		// Seed 18 with the tutorial missions done: Dog Bait, Early Arrest (caught within 100 m) and Sprinter;
-		// with no taps the thief is caught at 71 m, about 11.3 s after the menu.
+		// with no taps the thief is caught at 92 m, about 13 s after the menu.
 		static readonly (string, object)[] Caught = Run.Concat(new (string, object)[] { ("Mission19", 1), ("Mission20", 1), ("Mission21", 1) }).ToArray();
 
 		static int Distance(string screen) { return int.Parse(Regex.Match(screen, @"Distance: (\d+)").Groups[1].Value); }
@@ -63,7 +63,7 @@ namespace Tests
 		{
 			var run = new PlayerRun().Saved(Caught).Saved(("Gadget Smoke Number", 1));
 			run.Env["UNITY_RANDOM_SEED"] = "18";
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 3", "screen", "wait 4", "screen", "wait 4.5", "screen",
+			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 3", "screen", "wait 4", "screen", "wait 6", "screen",
 				"click Continue No", "wait 1", "screen", "click No", "wait 0.5", "screen", "click Go Score", "wait 1");
 			string[] screens = run.Output.Split("> screen").Skip(1).ToArray();
 			Assert.Matches("MissionName: Dog Bait(.|\n)*Still: Still(.|\n)*StillNum: 03(.|\n)*Left: left", screens[0]);
@@ -85,8 +85,8 @@ namespace Tests
 		{
 			var run = new PlayerRun().Saved(Caught).Saved(("Gadget Smoke Number", 1));
 			run.Env["UNITY_RANDOM_SEED"] = "18";
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 12.5", "screen", "click Continue Yes", "wait 2", "screen",
-				"wait 2", "screen", "wait 2", "screen", "wait 2", "screen", "click Yes", "wait 1");
+			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 13", "screen", "click Continue Yes", "wait 2", "screen",
+				"wait 2", "screen", "wait 12", "screen", "click Yes", "wait 1");
 			string[] screens = run.Output.Split("> screen").Skip(1).ToArray();
 			Assert.Contains("Continue/Continue Yes", screens[0]);
 			Assert.Equal("0", run.Pref("Gadget Smoke Number"));
@@ -94,7 +94,7 @@ namespace Tests
 			Assert.Contains("Thief_Him_0_Run_Animation", screens[1]);
 			Assert.True(Distance(screens[1]) > Distance(screens[0]) + 10);
 			Assert.All(screens.Skip(1), s => Assert.DoesNotContain("Continue/", s));
-			Assert.Contains("DisplayScoreMenu/GamePlayPromo/Yes", screens[4]);
+			Assert.Contains("DisplayScoreMenu/GamePlayPromo/Yes", screens[3]);
 			Assert.Contains("scene Booty loaded", run.Output);
 		}
 	}

@@ -94,7 +94,9 @@ namespace UnityEngine
 		public static void LogError(object message) { Engine.Print("[error] " + message); }
 		public static void LogException(Exception e)
 		{
-			string where = e.StackTrace == null ? "" : e.StackTrace.Split('\n')[0].Trim();
+			// Where in the game's code it happened: the first frame outside the runtime.
+			string where = e.StackTrace == null ? "" : System.Linq.Enumerable.FirstOrDefault(e.StackTrace.Split('\n'), l => !l.Trim().StartsWith("at System.")) ?? "";
+			where = where.Trim();
 			Engine.Print("[exception] " + e.GetType().Name + ": " + e.Message + " " + where);
 		}
 	}

@@ -104,7 +104,7 @@ public class DiamondsCatchHandle : MonoBehaviour
 		int tempid = diamondsBlockSequence[currentselected];
 		if(tempid.Equals(blockID)){
 		}else{
-			while(diamondsBlockSequence[currentselected] != blockID) currentselected++;
+			while(currentselected < currentIndex - 1 && diamondsBlockSequence[currentselected] != blockID) currentselected++;
 		}
 		
 		if (currentselected > 0 && diamondsBlockSequence[currentselected-1] != blockID)
