@@ -183,8 +183,6 @@ public static class NGUITools
 {
 	public static AudioSource PlaySound(AudioClip clip) { return PlaySound(clip, 1, 1); }
 
-	public static AudioSource PlaySound(AudioClip clip, float volume) { return PlaySound(clip, volume, 1); }
-
 	public static AudioSource PlaySound(AudioClip clip, float volume, float pitch)
 	{
 		if (clip != null && volume > 0.01f) Recorder.Sound(clip);

@@ -21,10 +21,8 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static int targetFrameRate = -1;
-		public static bool runInBackground;
 
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-		public static bool isPlaying { get { return true; } }
 		public static string loadedLevelName { get { return Engine.LoadedLevel; } }
 
 		public static void LoadLevel(string name) { Engine.LoadLevel(name); }
@@ -74,10 +72,8 @@ namespace UnityEngine
 		public static float timeScale = 1;
 		public static float time { get { return scaled; } }
 		public static float deltaTime { get { return delta; } }
-		public static float fixedDeltaTime { get { return Engine.FrameTime; } }
 		public static float realtimeSinceStartup { get { return unscaled; } }
 		public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
-		public static int frameCount { get { return Engine.FrameCount; } }
 
 		internal static void Advance(float step)
 		{
@@ -90,7 +86,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Print("[log] " + message); }
-		public static void LogWarning(object message) { Engine.Print("[warning] " + message); }
 		public static void LogError(object message) { Engine.Print("[error] " + message); }
 		public static void LogException(Exception e)
 		{

@@ -17,14 +17,11 @@ namespace UnityEngine
 		public AudioClip(string name) { this.name = name; }
 	}
 
-	public class AudioSource : Behaviour, IActivated
+	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public bool loop;
-		public bool mute;
-		public bool playOnAwake;
 		public float volume = 1;
-		public float pitch = 1;
 		[NonCopied] bool playing;
 		[NonCopied] float startedAt;
 
@@ -41,81 +38,30 @@ namespace UnityEngine
 		}
 
 		public void Stop() { playing = false; }
-		public void Pause() { playing = false; }
 
 		public void PlayOneShot(AudioClip c) { Recorder.Sound(this, c); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { if (volumeScale > 0) Recorder.Sound(this, c); }
-
-		void IActivated.Activated() { if (playOnAwake && !playing) Play(); }
 	}
 
-	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-
-	public class AnimationClip : Object
+	public class Animation : Behaviour
 	{
-		public float length = 1;
-		public AnimationClip() { }
-		public AnimationClip(string name) { this.name = name; }
-	}
-
-	public class AnimationState
-	{
-		public string name;
-		public float speed = 1;
-		public float time;
-		public bool enabled;
-	}
-
-	public class Animation : Behaviour, IActivated
-	{
-		public AnimationClip clip;
 		public bool playAutomatically = true;
-		public WrapMode wrapMode;
-		[NonCopied] string playing;
-		[NonCopied] float startedAt;
 
-		// The clip that plays now, or null.
-		public string Playing { get { return isPlaying ? playing : null; } }
-
-		public bool isPlaying
-		{
-			get { return playing != null && (wrapMode == WrapMode.Loop || Time.time - startedAt < 1f); }
-		}
-
-		public bool IsPlaying(string name) { return isPlaying && playing == name; }
-
-		public bool Play() { return Play(clip != null ? clip.name : "default"); }
-		public bool Play(PlayMode mode) { return Play(); }
-		public bool Play(string animation, PlayMode mode) { return Play(animation); }
+		public bool Play() { return Play("default"); }
 
 		public bool Play(string animation)
 		{
-			playing = animation;
-			startedAt = Time.time;
 			Recorder.Animation(this, animation);
 			return true;
 		}
 
-		public void CrossFade(string animation) { Play(animation); }
-		public void Stop() { playing = null; }
-		public void Stop(string name) { if (playing == name) playing = null; }
-
-		public AnimationState this[string name]
-		{
-			get { return new AnimationState { name = name, enabled = playing == name }; }
-		}
-
-		void IActivated.Activated() { if (playAutomatically && clip != null) Play(); }
+		// Clips move nothing here, so there is nothing to stop.
+		public void Stop() { }
 	}
 
 	public class Camera : Behaviour
 	{
 		public Color backgroundColor = Color.black;
 		public float orthographicSize = 1;
-		public bool orthographic = true;
-		public float depth;
-		public int cullingMask = -1;
 
 		public static Camera main
 		{
@@ -161,12 +107,9 @@ namespace UnityEngine
 	public class ParticleSystem : Component, IActivated
 	{
 		public float duration = 1;
-		public bool loop;
 		public bool playOnAwake = true;
 		[NonCopied] bool playing;
 		[NonCopied] float startedAt;
-
-		public bool isPlaying { get { return IsAlive(); } }
 
 		public void Play()
 		{
@@ -174,9 +117,7 @@ namespace UnityEngine
 			startedAt = Time.time;
 		}
 
-		public void Stop() { playing = false; }
-
-		public bool IsAlive() { return playing && (loop || Time.time - startedAt < duration); }
+		public bool IsAlive() { return playing && Time.time - startedAt < duration; }
 
 		void IActivated.Activated() { if (playOnAwake) Play(); }
 	}
@@ -206,7 +147,6 @@ namespace UnityEngine
 
 		// Nothing renders here.
 		public static void Label(Rect position, string text) { }
-		public static void Label(Rect position, string text, GUIStyle style) { }
 	}
 }
 

@@ -1,5 +1,5 @@
 // The host side of the Unity stand-in: the objects of the loaded scene, the frame loop (Start,
-// FixedUpdate, triggers, Update, coroutines and Invoke, LateUpdate, OnGUI with Event.current,
+// FixedUpdate, triggers, Update, coroutines, LateUpdate, OnGUI with Event.current,
 // Destroy at the end of the frame, LoadLevel at the end of the frame), and how a host program
 // (Player) registers the scenes it builds. Unity is the host and is not rebuilt.
 using System;
@@ -20,7 +20,6 @@ namespace UnityStandIn
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Object> toDestroy = new List<Object>();
 		static readonly HashSet<MonoBehaviour> withRoutines = new HashSet<MonoBehaviour>();
-		static readonly HashSet<MonoBehaviour> withInvokes = new HashSet<MonoBehaviour>();
 		static int suspended;
 		static string pendingLevel;
 
@@ -67,11 +66,13 @@ namespace UnityStandIn
 				mb.awoken = true;
 				Messages.Call(mb, "Awake", null, false);
 			}
-			if (mb.enabled && !mb.isOn && !mb.destroyed && mb.gameObject.activeInHierarchy)
-			{
-				mb.isOn = true;
-				Messages.Call(mb, "OnEnable", null, false);
-			}
+			if (mb.enabled && !mb.isOn && !mb.destroyed && mb.gameObject.activeInHierarchy) TurnOn(mb);
+		}
+
+		static void TurnOn(MonoBehaviour mb)
+		{
+			mb.isOn = true;
+			Messages.Call(mb, "OnEnable", null, false);
 		}
 
 		internal static void Activated(GameObject root)
@@ -114,12 +115,11 @@ namespace UnityStandIn
 		{
 			var mb = b as MonoBehaviour;
 			if (mb == null || suspended > 0 || !mb.awoken || !mb.gameObject.activeInHierarchy) return;
-			if (mb.enabled && !mb.isOn) { mb.isOn = true; Messages.Call(mb, "OnEnable", null, false); }
+			if (mb.enabled && !mb.isOn) TurnOn(mb);
 			else if (!mb.enabled && mb.isOn) TurnOff(mb);
 		}
 
 		internal static void Routine(MonoBehaviour mb) { withRoutines.Add(mb); }
-		internal static void Invoking(MonoBehaviour mb) { withInvokes.Add(mb); }
 
 		internal static void DestroyLater(Object obj)
 		{
@@ -228,25 +228,10 @@ namespace UnityStandIn
 			Each(live, "FixedUpdate");
 			Physics.Step();
 			Each(live.Where(mb => mb.started).ToList(), "Update");
-			RunInvokes();
 			RunRoutines();
 			Each(live.Where(mb => mb.started).ToList(), "LateUpdate");
 			RunGUI();
 			EndFrame();
-		}
-
-		static void RunInvokes()
-		{
-			foreach (MonoBehaviour mb in withInvokes.ToArray())
-			{
-				if (mb.destroyed) { withInvokes.Remove(mb); continue; }
-				foreach (var p in mb.invokes.ToArray())
-				{
-					if (Time.time < p.Value) continue;
-					mb.invokes.Remove(p);
-					if (mb.gameObject.activeInHierarchy) Messages.Call(mb, p.Key, null, false);
-				}
-			}
 		}
 
 		static void RunRoutines()
@@ -297,11 +282,11 @@ namespace UnityStandIn
 	// at any access level, taking no argument or the one given.
 	public static class Messages
 	{
-		static readonly Dictionary<string, MethodInfo> cache = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string, Type), MethodInfo> cache = new Dictionary<(Type, string, Type), MethodInfo>();
 
-		static MethodInfo Find(Type type, string name, object arg, bool withArg)
+		static MethodInfo Find(Type type, string name, object arg)
 		{
-			string key = type.FullName + "::" + name + (withArg ? "/" + (arg == null ? "null" : arg.GetType().FullName) : "");
+			var key = (type, name, arg == null ? null : arg.GetType());
 			MethodInfo found;
 			if (cache.TryGetValue(key, out found)) return found;
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
@@ -312,7 +297,7 @@ namespace UnityStandIn
 					if (m.Name != name || m.IsAbstract || m.ContainsGenericParameters) continue;
 					ParameterInfo[] ps = m.GetParameters();
 					if (ps.Length == 0) none = m;
-					else if (withArg && ps.Length == 1 && (arg == null ? !ps[0].ParameterType.IsValueType : ps[0].ParameterType.IsInstanceOfType(arg)))
+					else if (ps.Length == 1 && (arg == null ? !ps[0].ParameterType.IsValueType : ps[0].ParameterType.IsInstanceOfType(arg)))
 						one = m;
 				}
 				found = arg == null ? none ?? one : one ?? none;
@@ -322,12 +307,12 @@ namespace UnityStandIn
 			return found;
 		}
 
-		public static bool Has(Type type, string name) { return Find(type, name, null, true) != null; }
+		public static bool Has(Type type, string name) { return Find(type, name, null) != null; }
 
 		// Calls the message; a message that returns an IEnumerator runs as a coroutine, as in Unity.
 		public static object Call(MonoBehaviour mb, string name, object arg, bool returnRoutine)
 		{
-			MethodInfo m = Find(mb.GetType(), name, arg, true);
+			MethodInfo m = Find(mb.GetType(), name, arg);
 			if (m == null) return null;
 			object result;
 			try { result = m.Invoke(mb, m.GetParameters().Length == 1 ? new[] { arg } : null); }
@@ -339,7 +324,7 @@ namespace UnityStandIn
 			var routine = result as System.Collections.IEnumerator;
 			if (routine != null && !returnRoutine)
 			{
-				Coroutines.Start(mb, routine, name);
+				Coroutines.Start(mb, routine);
 				return null;
 			}
 			return result;
@@ -347,7 +332,7 @@ namespace UnityStandIn
 
 		internal static bool Send(MonoBehaviour mb, string name, object arg)
 		{
-			if (Find(mb.GetType(), name, arg, true) == null) return false;
+			if (Find(mb.GetType(), name, arg) == null) return false;
 			Call(mb, name, arg, false);
 			return true;
 		}

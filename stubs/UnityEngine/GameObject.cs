@@ -22,14 +22,13 @@ namespace UnityEngine
 
 		public GameObject() : this("New Game Object") { }
 
-		public GameObject(string name, params Type[] components)
+		public GameObject(string name)
 		{
 			this.name = name;
 			tr = new Transform();
 			tr.Attach(this);
 			ComponentList.Add(tr);
 			Engine.Register(this);
-			foreach (Type t in components) AddComponent(t);
 		}
 
 		public Transform transform { get { return tr; } }
@@ -53,8 +52,6 @@ namespace UnityEngine
 		}
 
 		internal void SetActiveQuiet(bool value) { active = value; }
-
-		public bool CompareTag(string t) { return tag == t; }
 
 		public Component GetComponent(Type type)
 		{
@@ -147,11 +144,6 @@ namespace UnityEngine
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (GameObject go in tr.Subtree()) go.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-		}
-
 		public static GameObject Find(string name)
 		{
 			if (name == null) return null;
@@ -172,22 +164,11 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			var list = new List<GameObject>();
-			foreach (GameObject go in Engine.AllObjects())
-				if (go.activeInHierarchy && go.tag == tag) list.Add(go);
-			return list.ToArray();
-		}
-
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 	}
 }

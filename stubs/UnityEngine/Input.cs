@@ -27,7 +27,6 @@ namespace UnityEngine
 		public EventType type;
 		public Vector2 mousePosition;
 		public KeyCode keyCode;
-		public void Use() { type = EventType.Used; }
 	}
 
 	public enum DeviceOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, FaceUp = 5, FaceDown = 6 }
@@ -39,7 +38,6 @@ namespace UnityEngine
 		public static int width = 960;
 		public static int height = 640;
 		public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
-		public static int sleepTimeout;
 	}
 
 	public static class Input
@@ -61,11 +59,9 @@ namespace UnityEngine
 
 		public static bool GetMouseButtonDown(int button) { return button == 0 && now.down; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && now.up; }
-		public static bool GetMouseButton(int button) { return button == 0 && InputQueue.held; }
 
 		public static bool GetKeyDown(KeyCode key) { return now.keys.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return now.keysUp.Contains(key); }
-		public static bool GetKey(KeyCode key) { return now.keys.Contains(key); }
 		public static bool GetKeyDown(string key) { return GetKeyDown(KeyOf(key)); }
 		public static bool GetKeyUp(string key) { return GetKeyUp(KeyOf(key)); }
 
@@ -113,18 +109,11 @@ namespace UnityStandIn
 	public static class InputQueue
 	{
 		static readonly Queue<FrameInput> queue = new Queue<FrameInput>();
-		internal static bool held;
-
-		public static int Pending { get { return queue.Count; } }
-
 		public static void Add(FrameInput f) { queue.Enqueue(f); }
 
 		internal static FrameInput Next()
 		{
-			FrameInput f = queue.Count > 0 ? queue.Dequeue() : new FrameInput();
-			if (f.down) held = true;
-			if (f.up) held = false;
-			return f;
+			return queue.Count > 0 ? queue.Dequeue() : new FrameInput();
 		}
 
 		// Called by the frame loop before the scripts run, for input that reaches objects directly

@@ -1,6 +1,6 @@
 // Stand-in for Unity 4's Behaviour and MonoBehaviour: enabled (sending OnEnable/OnDisable),
-// coroutines (an IEnumerator or a method name, with WaitForSeconds and nested coroutines),
-// Invoke and print. Unity's messages (Awake, Start, Update...) are found by name at any access
+// coroutines (an IEnumerator or a method name, with WaitForSeconds and nested coroutines) and
+// print. Unity's messages (Awake, Start, Update...) are found by name at any access
 // level, so a script declares them as it likes. Unity is the host and is not rebuilt.
 using System;
 using System.Collections;
@@ -31,11 +31,8 @@ namespace UnityEngine
 	{
 		[NonCopied] internal bool awoken, started, isOn;
 		[NonCopied] internal readonly List<Coroutine> routines = new List<Coroutine>();
-		[NonCopied] internal readonly List<KeyValuePair<string, float>> invokes = new List<KeyValuePair<string, float>>();
 
-		public bool useGUILayout = true;
-
-		public Coroutine StartCoroutine(IEnumerator routine) { return Coroutines.Start(this, routine, null); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Coroutines.Start(this, routine); }
 
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 
@@ -48,28 +45,13 @@ namespace UnityEngine
 				return null;
 			}
 			IEnumerator routine = Messages.Call(this, methodName, value, true) as IEnumerator;
-			return routine == null ? null : Coroutines.Start(this, routine, methodName);
-		}
-
-		public void StopCoroutine(string methodName)
-		{
-			foreach (Coroutine c in routines.ToArray()) if (c.methodName == methodName) c.Stop();
+			return routine == null ? null : Coroutines.Start(this, routine);
 		}
 
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine c in routines.ToArray()) c.Stop();
 		}
-
-		public void Invoke(string methodName, float time)
-		{
-			invokes.Add(new KeyValuePair<string, float>(methodName, Time.time + time));
-			Engine.Invoking(this);
-		}
-
-		public void CancelInvoke() { invokes.Clear(); }
-		public void CancelInvoke(string methodName) { invokes.RemoveAll(p => p.Key == methodName); }
-		public bool IsInvoking(string methodName) { return invokes.Exists(p => p.Key == methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
@@ -82,13 +64,9 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
-		internal string methodName;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal object waitingFor;
 		internal float resumeAt;
@@ -104,9 +82,9 @@ namespace UnityEngine
 
 	static class Coroutines
 	{
-		public static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string name)
+		public static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
 		{
-			var c = new Coroutine { owner = owner, methodName = name };
+			var c = new Coroutine { owner = owner };
 			c.stack.Push(routine);
 			owner.routines.Add(c);
 			Engine.Routine(owner);

@@ -45,7 +45,6 @@ namespace UnityEngine
 		public static implicit operator bool(Object o) { return !IsNull(o); }
 
 		public static void Destroy(Object obj) { Engine.DestroyLater(obj); }
-		public static void Destroy(Object obj, float t) { Engine.DestroyLater(obj); }
 		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 
 		public static void DontDestroyOnLoad(Object target)
@@ -74,33 +73,7 @@ namespace UnityEngine
 		{
 			return Cloner.Clone(original, t => { t.position = position; t.rotation = rotation; });
 		}
-
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return (T)Cloner.Clone(original, null);
-		}
 	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-	public sealed class RequireComponent : Attribute
-	{
-		public RequireComponent(Type type) { }
-	}
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class AddComponentMenu : Attribute
-	{
-		public AddComponentMenu(string menu) { }
-	}
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class ExecuteInEditMode : Attribute { }
 
 	// Copies a hierarchy as Unity's Instantiate does.
 	static class Cloner
@@ -150,14 +123,13 @@ namespace UnityEngine
 
 		static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
 		{
-			bool stand = from.GetType().Assembly == typeof(Object).Assembly;
 			for (Type t = from.GetType(); t != null && t != typeof(Component); t = t.BaseType)
 			{
 				bool standType = t.Assembly == typeof(Object).Assembly;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (f.IsDefined(typeof(NonCopiedAttribute), false)) continue;
-					bool serialized = standType || (f.IsPublic && !f.IsNotSerialized) || f.IsDefined(typeof(SerializeField), false);
+					bool serialized = standType || (f.IsPublic && !f.IsNotSerialized);
 					if (!serialized || f.IsInitOnly) continue;
 					f.SetValue(to, Remap(f.GetValue(from), map));
 				}

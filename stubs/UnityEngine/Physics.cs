@@ -50,20 +50,15 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public bool isKinematic;
-		public bool useGravity = true;
-		public Vector3 velocity;
-		[NonCopied] bool sleeping;
 
-		public void Sleep() { sleeping = true; velocity = Vector3.zero; }
-		public void WakeUp() { sleeping = false; }
-		public bool IsSleeping() { return sleeping; }
+		// Nothing moves a body here: it is asleep already.
+		public void Sleep() { }
 	}
 
 	public struct RaycastHit
 	{
 		public Collider collider;
 		public float distance;
-		public Vector3 point;
 		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 
@@ -136,15 +131,8 @@ namespace UnityEngine
 				best = t;
 				hit.collider = c;
 				hit.distance = t;
-				hit.point = origin + d * t;
 			}
 			return hit.collider != null;
-		}
-
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance)
-		{
-			RaycastHit hit;
-			return Raycast(origin, direction, out hit, distance);
 		}
 
 		// Where a ray enters a box; a box that holds the origin is not hit, as in Unity.

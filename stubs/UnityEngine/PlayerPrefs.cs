@@ -41,13 +41,7 @@ namespace UnityEngine
 			{
 				string[] f = line.Split('\t');
 				if (f.Length != 3) continue;
-				string key = Unescape(f[0]);
-				switch (f[1])
-				{
-					case "int": values[key] = int.Parse(f[2], CultureInfo.InvariantCulture); break;
-					case "float": values[key] = float.Parse(f[2], CultureInfo.InvariantCulture); break;
-					default: values[key] = Unescape(f[2]); break;
-				}
+				values[Unescape(f[0])] = f[1] == "int" ? (object)int.Parse(f[2], CultureInfo.InvariantCulture) : Unescape(f[2]);
 			}
 		}
 
@@ -75,7 +69,6 @@ namespace UnityEngine
 		}
 
 		public static void SetInt(string key, int value) { Set(key, value); }
-		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value ?? ""); }
 
 		public static int GetInt(string key) { return GetInt(key, 0); }
@@ -85,23 +78,12 @@ namespace UnityEngine
 			return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
 		}
 
-		public static float GetFloat(string key) { return GetFloat(key, 0); }
-		public static float GetFloat(string key, float defaultValue)
-		{
-			object v;
-			return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
-		}
-
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue)
 		{
 			object v;
 			return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
 		}
-
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-		public static void DeleteKey(string key) { if (Values.Remove(key)) dirty = true; }
 
 		public static void DeleteAll()
 		{
@@ -119,9 +101,8 @@ namespace UnityEngine
 		public static void Flush()
 		{
 			if (!dirty || values == null) return;
-			var lines = values.OrderBy(p => p.Key, StringComparer.Ordinal).Select(p =>
-				Escape(p.Key) + "\t" + (p.Value is int ? "int" : p.Value is float ? "float" : "string") + "\t" +
-				(p.Value is string ? Escape((string)p.Value) : Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
+			var lines = All().Select(p => Escape(p.Key) + "\t" +
+				(p.Value is int ? "int\t" + ((int)p.Value).ToString(CultureInfo.InvariantCulture) : "string\t" + Escape((string)p.Value)));
 			File.WriteAllLines(FilePath, lines);
 			dirty = false;
 		}

@@ -1,5 +1,5 @@
-// Stand-in for iTween, the tweening library the game calls: MoveTo (an object's position, or one of
-// x/y/z, world or local) and ValueTo (a number or a Vector3 from "from" to "to", handed to "onupdate" each frame),
+// Stand-in for iTween, the tweening library the game calls: MoveTo (an object's x and y in the
+// world) and ValueTo (a number or a Vector3 from "from" to "to", handed to "onupdate" each frame),
 // over "time" seconds or at "speed" units a second, after "delay", with an ease, then "oncomplete";
 // callbacks are sent with SendMessage to their targets. Stop, StopByName, Pause, Resume, Count, Init.
 // Each tween is a component on the object it moves, and runs frame by frame on the game's time.
@@ -24,11 +24,11 @@ public class iTween : MonoBehaviour
 	Hashtable args;
 	EaseType ease = EaseType.easeOutExpo;
 	float delay, duration, elapsed;
-	bool paused, started, isLocal;
+	bool paused;
 	float from, to;
+	// A move's positions, or the ends of a ValueTo of Vector3s.
 	Vector3 fromV, toV;
 	bool vector;
-	Vector3 startPos, endPos;
 
 	public static Hashtable Hash(params object[] args)
 	{
@@ -61,40 +61,30 @@ public class iTween : MonoBehaviour
 		args = a;
 		tweenName = a.Contains("name") ? (string)a["name"] : "";
 		delay = a.Contains("delay") ? Number(a["delay"]) : 0;
-		isLocal = a.Contains("islocal") && (bool)a["islocal"];
 		if (a.Contains("easetype"))
 		{
 			object e = a["easetype"];
 			ease = e is EaseType ? (EaseType)e : (EaseType)Enum.Parse(typeof(EaseType), e.ToString(), true);
 		}
 		float distance;
-		vector = type == "value" && a["from"] is Vector3;
-		if (vector)
+		vector = type != "value" || a["from"] is Vector3;
+		if (type != "value")
+		{
+			fromV = toV = transform.position;
+			if (a.Contains("x")) toV.x = Number(a["x"]);
+			if (a.Contains("y")) toV.y = Number(a["y"]);
+		}
+		else if (vector)
 		{
 			fromV = (Vector3)a["from"];
 			toV = (Vector3)a["to"];
-			distance = (toV - fromV).magnitude;
-		}
-		else if (type == "value")
-		{
-			from = Number(a["from"]);
-			to = Number(a["to"]);
-			distance = Math.Abs(to - from);
 		}
 		else
 		{
-			startPos = isLocal ? transform.localPosition : transform.position;
-			endPos = startPos;
-			if (a.Contains("position"))
-			{
-				object p = a["position"];
-				endPos = p is Transform ? ((Transform)p).position : (Vector3)p;
-			}
-			if (a.Contains("x")) endPos.x = Number(a["x"]);
-			if (a.Contains("y")) endPos.y = Number(a["y"]);
-			if (a.Contains("z")) endPos.z = Number(a["z"]);
-			distance = (endPos - startPos).magnitude;
+			from = Number(a["from"]);
+			to = Number(a["to"]);
 		}
+		distance = vector ? (toV - fromV).magnitude : Math.Abs(to - from);
 		if (a.Contains("speed")) duration = distance / Number(a["speed"]);
 		else duration = a.Contains("time") ? Number(a["time"]) : 1;
 	}
@@ -104,22 +94,14 @@ public class iTween : MonoBehaviour
 		if (paused || args == null) return;
 		elapsed += Time.deltaTime;
 		if (elapsed < delay) return;
-		if (!started)
-		{
-			started = true;
-			Callback("onstart", null);
-		}
 		float t = duration <= 0 ? 1 : Mathf.Clamp01((elapsed - delay) / duration);
 		float k = Ease(ease, t);
-		if (vector) Callback("onupdate", fromV + (toV - fromV) * k);
-		else if (type == "value") Callback("onupdate", from + (to - from) * k);
-		else
+		if (type != "value")
 		{
-			Vector3 p = startPos + (endPos - startPos) * k;
-			if (isLocal) transform.localPosition = p;
-			else transform.position = p;
+			transform.position = fromV + (toV - fromV) * k;
 			Callback("onupdate", null);
 		}
+		else Callback("onupdate", vector ? (object)(fromV + (toV - fromV) * k) : from + (to - from) * k);
 		if (t >= 1)
 		{
 			Finish();
@@ -127,15 +109,14 @@ public class iTween : MonoBehaviour
 		}
 	}
 
-	// Sends a callback to its target ("...target", else this object), with "...params" if given.
+	// Sends a callback to its target ("...target", else this object).
 	void Callback(string key, object value)
 	{
 		if (!args.Contains(key)) return;
 		string method = args[key] as string;
 		if (string.IsNullOrEmpty(method)) return;
 		GameObject target = args.Contains(key + "target") ? (GameObject)args[key + "target"] : gameObject;
-		object arg = args.Contains(key + "params") ? args[key + "params"] : value;
-		if (target != null) target.SendMessage(method, arg, SendMessageOptions.DontRequireReceiver);
+		if (target != null) target.SendMessage(method, value, SendMessageOptions.DontRequireReceiver);
 	}
 
 	void Finish()
