@@ -77,16 +77,17 @@ namespace Player
 		// An ex2D sprite from the scene's atlas.
 		static exSprite Sprite2D(Parts g, GameObject go, string name, float w, float h)
 		{
-			int i = g.atlas.GetIndexByName(name);
-			if (i < 0)
-			{
-				var elements = new List<exAtlas.Element>(g.atlas.elements) { new exAtlas.Element { name = name, width = w, height = h } };
-				g.atlas.elements = elements.ToArray();
-				i = elements.Count - 1;
-			}
+			Art(g.atlas, name, w, h);
 			exSprite s = go.Add<exSprite>();
-			s.SetSprite(g.atlas, i, true);
+			s.SetSprite(g.atlas, g.atlas.GetIndexByName(name), true);
 			return s;
+		}
+
+		// A sprite of that name in the atlas, added the first time.
+		static void Art(exAtlas atlas, string name, float w, float h)
+		{
+			if (atlas.GetIndexByName(name) < 0)
+				atlas.elements = new List<exAtlas.Element>(atlas.elements) { new exAtlas.Element { name = name, width = w, height = h } }.ToArray();
 		}
 
 		// An ex2D clip; "then" is the thief's method its last frame calls (landing runs on).

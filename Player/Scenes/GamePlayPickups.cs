@@ -65,12 +65,6 @@ namespace Player
 			perfect.objPerfect_blue.SetActive(false);
 		}
 
-		static void Art(exAtlas atlas, string name, float w, float h)
-		{
-			if (atlas.GetIndexByName(name) < 0)
-				atlas.elements = new List<exAtlas.Element>(atlas.elements) { new exAtlas.Element { name = name, width = w, height = h } }.ToArray();
-		}
-
 		// A diamond: its catch box (which the vacuum widens) and, below it, its bobbing sprite.
 		static GameObject Diamond(Parts g, GameObject parent)
 		{
