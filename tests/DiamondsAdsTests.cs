@@ -57,8 +57,8 @@ namespace Tests
 		{
 			var run = Menu(("High Score Jail", 400));
 			run.Env["FACEBOOK_CONFIG"] = "Yes";
-			run.Play("wait 0.5", "click Facebook", "wait 0.2", "screen");
-			Assert.Contains("facebook post I just got a sentence of 1 years, 1 months, 5 days in ROBBERS! Can you beat that?", run.Output);
+			run.Play("wait 0.5", "click Facebook", "wait 0.2", "screen", "click bar_Booty", "wait 0.5", "click Button_BackToMenu", "wait 1", "click Facebook");
+			Assert.Equal(2, run.Output.Split("facebook post I just got a sentence of 1 years, 1 months, 5 days in ROBBERS! Can you beat that?").Length - 1);
 			Assert.Contains("OpenURL https://www.facebook.com/", run.Output);
 			Assert.Contains("heard: animation FacebookAnim on UI Root/Camera/menuPanel/Facebook", run.LastScreen());
 			Assert.Contains("heard: sound click", run.LastScreen());

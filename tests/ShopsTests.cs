@@ -37,6 +37,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheSalePriceMarksItsPageDotAffordableAndBuyingAnotherPackAfterSeeingTheSaleIsLogged()
+		{
+			var run = new PlayerRun().Saved(Menu, NoHelp, ("Number Of Diams", 1600), ("Next Sale", 80000), ("Smoke3 Sale", 1));
+			run.Play(To("Button_Gadgets", "screen", "click Point 2", "wait 2", "click Point 1", "wait 1.5", "click Button_Buy", "wait 0.5", "click Button_Yes", "wait 0.5"));
+			Assert.Contains("Point 2 [Circle_Small_Yellow]", run.LastScreen());
+			Assert.Contains("flurry BuyButNoPromoItem", run.Output);
+		}
+
+		[Fact]
 		public void ASkillIsBoughtOnceAndNotWithTooFewDiamonds()
 		{
 			var run = new PlayerRun().Saved(Menu, NoHelp, ("Number Of Diams", 1500));

@@ -103,9 +103,9 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
     this.myGADGETS[11] = GADGETS.GADGET_3_4;
  for (int i = 0; i < 12; i++)  {
         if(Config.isFreemiumVersion)
-			skillPrice[i] = ItemsValueHandler.getGadgetPrice(myGADGETS[i]);
+			skillPrice[i] = ItemsValueHandler.isGadgetOnSale(myGADGETS[i]) ? ItemsValueHandler.getGadgetSale(myGADGETS[i]) : ItemsValueHandler.getGadgetPrice(myGADGETS[i]);
 		else
-			skillPrice[i] = ItemsValueHandlerPremium.getGadgetPrice(myGADGETS[i]);
+			skillPrice[i] = ItemsValueHandlerPremium.isGadgetOnSale(myGADGETS[i]) ? ItemsValueHandlerPremium.getGadgetSale(myGADGETS[i]) : ItemsValueHandlerPremium.getGadgetPrice(myGADGETS[i]);
     }
  for (int i = 0; i < 12;i++) {
    labelName[i].GetComponent<UILabel>().text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(355+i);
@@ -124,7 +124,7 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
 
     labelName[index_selected].GetComponent<UILabel>().enabled = true;
 
- price.GetComponent<UILabel>().text = TextFormattingTools.SpacingNumbers(skillPrice[index_selected]);
+ price.GetComponent<UILabel>().text = TextFormattingTools.SpacingNumbers(Config.isFreemiumVersion?ItemsValueHandler.getGadgetPrice(myGADGETS[index_selected]):ItemsValueHandlerPremium.getGadgetPrice(myGADGETS[index_selected]));
 
 
         DescriptionCurrent.text = DescriptionStr[index_selected/3];
@@ -523,7 +523,7 @@ break;
 	}
   public virtual void updatePriceAlpha()
     {
-        price.GetComponent<UILabel>().text = TextFormattingTools.SpacingNumbers( skillPrice[index_selected]);
+        price.GetComponent<UILabel>().text = TextFormattingTools.SpacingNumbers(Config.isFreemiumVersion?ItemsValueHandler.getGadgetPrice(myGADGETS[index_selected]):ItemsValueHandlerPremium.getGadgetPrice(myGADGETS[index_selected]));
         TweenAlpha twAlp = TweenAlpha.Begin(price, duration_circlePoint, 1);
 
 	}

@@ -189,7 +189,7 @@ public class GadgetBuyYes : MonoBehaviour
         //connect with BuyBnPromoItem
 		if (Config.isFreemiumVersion)
 		{	//Yes
-			if (ItemsValueHandler.isGadgetOnSale(gadgetWords.myGADGETS[index_selected]))
+			if (!ItemsValueHandler.isGadgetOnSale(gadgetWords.myGADGETS[index_selected]))
 			{	//Yes
 				if (PlayerPrefs.GetInt("BuyButNoPromoItem")==1
                     &&(Time.time - BounsLocal.judgeTime < 120))
@@ -212,7 +212,7 @@ public class GadgetBuyYes : MonoBehaviour
 		}	//End if (Config.isFreemiumVersion) 
 		else
 		{   //No(Premium)
-			if (ItemsValueHandlerPremium.isGadgetOnSale(gadgetWords.myGADGETS[index_selected]))
+			if (!ItemsValueHandlerPremium.isGadgetOnSale(gadgetWords.myGADGETS[index_selected]))
 			{	//Yes
 				if (PlayerPrefs.GetInt("BuyButNoPromoItem") == 1
                     &&(Time.time - BounsLocal.judgeTime < 120))

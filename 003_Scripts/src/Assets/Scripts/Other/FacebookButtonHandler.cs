@@ -24,21 +24,21 @@ public class FacebookButtonHandler : MonoBehaviour
                 appID = "YOUR_FREEMIUM_FACEBOOK_APP_ID";
             }
             FacebookUnityPlugin.Init(appID, permissions);
-
-            LocCtrl.i.LoadDB();
-
-            if (PlayerPrefs.GetInt("High Score Jail") > 0)
-            {
-                message = LocCtrl.i.db.GetMessage(508) + " " + PlayerPrefs.GetInt("High Score Jail") / 365 + " " +
-                          LocCtrl.i.db.GetMessage(124) + ", " + PlayerPrefs.GetInt("High Score Jail") % 365 / 30 + " " +
-                          LocCtrl.i.db.GetMessage(125) + ", " + PlayerPrefs.GetInt("High Score Jail") % 365 % 30 + " " +
-                          LocCtrl.i.db.GetMessage(126) + " " + LocCtrl.i.db.GetMessage(509);
-            }
-            else
-            {
-                message = LocCtrl.i.db.GetMessage(507);
-            }
             init = true;
+        }
+
+        LocCtrl.i.LoadDB();
+
+        if (PlayerPrefs.GetInt("High Score Jail") > 0)
+        {
+            message = LocCtrl.i.db.GetMessage(508) + " " + PlayerPrefs.GetInt("High Score Jail") / 365 + " " +
+                      LocCtrl.i.db.GetMessage(124) + ", " + PlayerPrefs.GetInt("High Score Jail") % 365 / 30 + " " +
+                      LocCtrl.i.db.GetMessage(125) + ", " + PlayerPrefs.GetInt("High Score Jail") % 365 % 30 + " " +
+                      LocCtrl.i.db.GetMessage(126) + " " + LocCtrl.i.db.GetMessage(509);
+        }
+        else
+        {
+            message = LocCtrl.i.db.GetMessage(507);
         }
     }
 	
