@@ -105,8 +105,8 @@ namespace Player
 			Engine.Run(HoldTime + 2 * Engine.FrameTime);
 		}
 
-		// What the screen shows: each visible label's text and sprite's name, by object path;
-		// the music playing; what was heard and played since the last look.
+		// What the screen shows: each visible label's text and sprite's name, by object path; the fit of
+		// each UI root to the screen; the music playing; what was heard and played since the last look.
 		static void Screen()
 		{
 			Console.WriteLine("scene " + Engine.LoadedLevel);
@@ -120,6 +120,10 @@ namespace Player
 					if (label != null && label.text.Length > 0) Console.WriteLine("  " + go.transform.Path() + ": " + label.text.Replace("\n", "\\n"));
 					else if (sprite != null) Console.WriteLine("  " + go.transform.Path() + " [" + sprite.spriteName + "]");
 				}
+				var root = go.GetComponent<UIRoot>();
+				var gui = go.GetComponent<ScreenSize>() != null ? go.GetComponentInChildren<InitGUICamera>() : null;
+				if (gui != null)
+					Console.WriteLine("  " + go.transform.Path() + ": heights " + root.minimumHeight + "-" + root.maximumHeight + ", GUI camera size " + gui.GetComponent<Camera>().orthographicSize + ", " + UnityEngine.Screen.orientation);
 				var sprite2D = go.GetComponent<exSprite>();
 				if (sprite2D != null && sprite2D.enabled && InView(go, sprite2D.width))
 				{

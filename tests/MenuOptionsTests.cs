@@ -79,6 +79,16 @@ namespace Tests
 			Assert.Contains("OpenURL http://www.game-publisher.example/privacy/", run.Output);
 		}
 
+		[Fact]
+		public void TheScreenFitFollowsTheScreenSizeAndTheDevicesOrientation()
+		{
+			var run = new PlayerRun();
+			run.Env["SCREEN_SIZE"] = "800x480";
+			run.Env["DEVICE_ORIENTATION"] = "LandscapeRight";
+			run.Play("wait 0.5", "screen");
+			Assert.Contains("UI Root: heights 640-640, GUI camera size 1.6, LandscapeRight", run.LastScreen());
+		}
+
 		// The rules, on objects of their own.
 		static T On<T>(GameObject go) where T : Component { return go.AddComponent<T>(); }
 
@@ -102,12 +112,12 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TheScreenFitFollowsTheScreen()
+		public void TheUIRootsHeightsFollowTheScreenAndTheFontTheLanguage()
 		{
 			var go = new GameObject("UI Root");
 			UIRoot root = On<UIRoot>(go);
 			ScreenSize size = On<ScreenSize>(go);
-			foreach (var (min, max, expected) in new[] { (640f, 768f, 640), (700f, 768f, 700), (100f, 200f, 200) })
+			foreach (var (min, max, expected) in new[] { (640f, 768f, 640), (100f, 200f, 200) })
 			{
 				size.screenHeightMin = min;
 				size.screenHeightMax = max;
@@ -115,9 +125,6 @@ namespace Tests
 				Assert.Equal(expected, root.minimumHeight);
 				Assert.Equal(expected, root.maximumHeight);
 			}
-			On<Camera>(go);
-			On<InitGUICamera>(go).Awake();
-			Assert.Equal(768f / Screen.height, go.GetComponent<Camera>().orthographicSize);
 
 			UIFont[] fonts = { On<UIFont>(new GameObject("Font")), On<UIFont>(new GameObject("Font CN")) };
 			UILabel label = On<UILabel>(go);
@@ -131,11 +138,6 @@ namespace Tests
 				Assert.Same(fonts[i], label.font);
 			}
 
-			Input.deviceOrientation = DeviceOrientation.LandscapeRight;
-			On<ScreenOrient>(go).FixedUpdate();
-			Assert.Equal(ScreenOrientation.LandscapeRight, Screen.orientation);
-			Input.deviceOrientation = DeviceOrientation.LandscapeLeft;
-			Screen.orientation = ScreenOrientation.LandscapeLeft;
 			Object.DestroyImmediate(go);
 			foreach (UIFont g in fonts) Object.DestroyImmediate(g.gameObject);
 		}

@@ -1,6 +1,8 @@
 // Stand-in for Unity 4's Input, Event and Screen: the host (Player) queues what the player does,
 // frame by frame (mouse button 0 down, dragged, up, at a screen position; keys pressed), and the game
-// reads it through Input and, in OnGUI, through Event.current. Unity is the host and is not rebuilt.
+// reads it through Input and, in OnGUI, through Event.current. The screen's size and the device's
+// orientation are the settings SCREEN_SIZE (WIDTHxHEIGHT, default 960x640) and DEVICE_ORIENTATION
+// (a DeviceOrientation name, default LandscapeLeft). Unity is the host and is not rebuilt.
 using System.Collections.Generic;
 using UnityStandIn;
 
@@ -35,9 +37,16 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width = 960;
-		public static int height = 640;
+		public static int width = Size(0, 960);
+		public static int height = Size(1, 640);
 		public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
+
+		static int Size(int i, int fallback)
+		{
+			string[] wh = (System.Environment.GetEnvironmentVariable("SCREEN_SIZE") ?? "").Split('x');
+			int v;
+			return wh.Length == 2 && int.TryParse(wh[i], out v) ? v : fallback;
+		}
 	}
 
 	public static class Input
@@ -45,7 +54,7 @@ namespace UnityEngine
 		static FrameInput now = new FrameInput();
 		static Vector3 position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
 
-		public static DeviceOrientation deviceOrientation = DeviceOrientation.LandscapeLeft;
+		public static DeviceOrientation deviceOrientation = System.Enum.TryParse(System.Environment.GetEnvironmentVariable("DEVICE_ORIENTATION"), out DeviceOrientation d) ? d : DeviceOrientation.LandscapeLeft;
 
 		internal static void BeginFrame()
 		{
