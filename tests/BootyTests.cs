@@ -9,7 +9,7 @@ namespace Tests
 	public class BootyTests
 	{
 		static readonly (string, object) Menu = ("CoppaAsked", 1), NoHelp = ("Help Outfits Displayed", 0);
-		static readonly string[] ToOutfits = { "wait 0.5", "click bar_Booty", "wait 0.5", "click Button_Outfits", "wait 0.5" };
+		static readonly string[] ToOutfits = { "wait 3.5", "click bar_Booty", "wait 0.5", "click Button_Outfits", "wait 0.5" };
 
 		static string[] Outfits(params string[] then) { return ToOutfits.Concat(then).ToArray(); }
 
@@ -17,7 +17,7 @@ namespace Tests
 		public void TheHubOpensFromTheMenuRefreshesSalesAndAchievementsAndLeadsBack()
 		{
 			var run = new PlayerRun().Saved(Menu, ("Number Of Diams", 2500), ("Total Score Diams", 200));
-			run.Play("wait 0.5", "click bar_Booty", "wait 0.5", "screen", "click Button_Gadgets", "wait 0.2", "click Button_Back", "wait 0.5", "click Button_BackToMenu", "wait 0.5", "scene");
+			run.Play("wait 3.5", "click bar_Booty", "wait 0.5", "screen", "click Button_Gadgets", "wait 0.2", "click Button_Back", "wait 0.5", "click Button_BackToMenu", "wait 0.5", "scene");
 			Assert.Contains("Panel_My_Booty/Button_Outfits/Label: Outfits", run.Output);
 			Assert.Contains("Panel_My_Booty/Button_BuyDiamonds/Label: Buy diamonds", run.Output);
 			Assert.Contains("Panel_My_Booty/Wallet: 2 500", run.Output);

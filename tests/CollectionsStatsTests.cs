@@ -12,7 +12,7 @@ namespace Tests
 
 		static string[] To(string button, params string[] then)
 		{
-			return new[] { "wait 0.5", "click bar_Booty", "wait 0.5", "click " + button, "wait 0.5" }.Concat(then).ToArray();
+			return new[] { "wait 3.5", "click bar_Booty", "wait 0.5", "click " + button, "wait 0.5" }.Concat(then).ToArray();
 		}
 
 		static (string, object)[] Owned(string painter, params int[] paintings)

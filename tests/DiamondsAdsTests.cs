@@ -16,7 +16,7 @@ namespace Tests
 		public void TheBannerAndInterstitialsAreAskedForOnlyForAFreeNotUnder13Player()
 		{
 			var run = Menu();
-			run.Play("wait 1", "click bar_Options", "wait 0.5", "click Button Credits", "wait 0.5", "click Label Credits", "wait 0.2",
+			run.Play("wait 3.5", "click bar_Options", "wait 0.5", "click Button Credits", "wait 0.5", "click Label Credits", "wait 0.2",
 				"click Button Main Menu", "wait 1.2", "click Sprite (ThiefHer)", "wait 0.2");
 			string[] visits = run.Output.Split("scene Menu loaded");
 			Assert.Contains("BeldenixAndroidADActivity.showBanner", visits[1]);
@@ -40,7 +40,7 @@ namespace Tests
 		{
 			var run = Menu(("Number Of Diams", 40));
 			run.Env["GMG_CONFIG"] = "Yes";
-			run.Play("wait 1", "screen", "click Diamonds", "click Button GMG", "wait 10", "prefs");
+			run.Play("wait 4", "screen", "click Diamonds", "click Button GMG", "wait 10", "prefs");
 			Assert.Contains("Diamonds/Label Free Diamonds: Free diamonds", run.LastScreen());
 			Assert.Contains("BeldenixBurstlyActivity.showOfferWall", run.Output);
 			Assert.Contains("BeldenixAndroidADActivity.showGMG", run.Output);
@@ -48,7 +48,7 @@ namespace Tests
 			Assert.Equal("40", run.Pref("Number Of Diams"));
 
 			var off = Menu();
-			off.Play("wait 0.5", "click Button GMG");
+			off.Play("wait 3.5", "click Button GMG");
 			Assert.Contains("no active object named Button GMG", off.Output);
 		}
 
@@ -57,7 +57,7 @@ namespace Tests
 		{
 			var run = Menu(("High Score Jail", 400));
 			run.Env["FACEBOOK_CONFIG"] = "Yes";
-			run.Play("wait 0.5", "click Facebook", "wait 0.2", "screen");
+			run.Play("wait 3.5", "click Facebook", "wait 0.2", "screen");
 			Assert.Contains("facebook post I just got a sentence of 1 years, 1 months, 5 days in ROBBERS! Can you beat that?", run.Output);
 			Assert.Contains("OpenURL https://www.facebook.com/", run.Output);
 			Assert.Contains("heard: animation FacebookAnim on UI Root/Camera/menuPanel/Facebook", run.LastScreen());
@@ -67,7 +67,7 @@ namespace Tests
 			{
 				var hidden = Menu(("Under13", under13));
 				hidden.Env["FACEBOOK_CONFIG"] = flag;
-				hidden.Play("wait 0.5", "click Facebook");
+				hidden.Play("wait 3.5", "click Facebook");
 				Assert.Contains("no active object named Facebook", hidden.Output);
 			}
 		}
@@ -76,7 +76,7 @@ namespace Tests
 		public void ThePacksAreBrowsedWithTheirAmountsAndPricesAndBuyWithoutTheStoreLeavesTheWalletAsItWas()
 		{
 			var run = Menu(("Number Of Diams", 500), ("Options Sound", 0));
-			run.Play("wait 0.5", "click bar_Booty", "wait 0.5", "click Button_BuyDiamonds", "wait 1.5", "click Button_Help_Ok", "wait 0.5", "screen",
+			run.Play("wait 3.5", "click bar_Booty", "wait 0.5", "click Button_BuyDiamonds", "wait 1.5", "click Button_Help_Ok", "wait 0.5", "screen",
 				"click Point 3", "wait 1", "screen", "click Button_Buy", "click Button_Buy_Grey", "wait 1", "screen");
 			string[] screens = run.Output.Split("> screen");
 			Assert.Contains("Panel_MoreDiamonds/Pack_Middle/Amount: 3 500", screens[1]);

@@ -12,12 +12,12 @@ namespace Tests
 		public void MusicOffAndValidateSavesItAndSilencesTheMusicAndOnRestartsIt()
 		{
 			var run = Menu();
-			run.Play("wait 1", "click bar_Options", "wait 0.5", "screen", "click Music On", "wait 0.1", "click Button Validate", "wait 0.5", "screen");
+			run.Play("wait 3.5", "click bar_Options", "wait 0.5", "screen", "click Music On", "wait 0.1", "click Button Validate", "wait 0.5", "screen");
 			Assert.Contains("optionPanel/Effects Off: Off", run.Output);
 			Assert.Contains("playing menu_music on Music (volume 0)", run.LastScreen());
 			Assert.Contains("menuPanel/bar_Options", run.LastScreen());
 			Assert.Equal("0", run.Pref("Options Music"));
-			run.Play("wait 0.2", "click bar_Options", "wait 0.5", "click Music On", "wait 0.1", "click Button Validate", "wait 0.5", "screen");
+			run.Play("wait 3.5", "click bar_Options", "wait 0.5", "click Music On", "wait 0.1", "click Button Validate", "wait 0.5", "screen");
 			Assert.Contains("heard: sound menu_music on Music", run.LastScreen());
 			Assert.DoesNotContain("(volume 0)", run.LastScreen());
 			Assert.Equal("1", run.Pref("Options Music"));
@@ -27,7 +27,7 @@ namespace Tests
 		public void BackForgetsTheChangesAndTheSoundAndEffectsOptionsAreFollowed()
 		{
 			var run = Menu(("Options Sound", 0), ("Options Effects", 0));
-			run.Play("wait 1", "click bar_Options", "wait 0.5", "click Music On", "click Effects On", "wait 0.1", "click Button Back", "wait 0.5", "screen");
+			run.Play("wait 3.5", "click bar_Options", "wait 0.5", "click Music On", "click Effects On", "wait 0.1", "click Button Back", "wait 0.5", "screen");
 			Assert.Equal("1", run.Pref("Options Music"));
 			Assert.Equal("0", run.Pref("Options Effects"));
 			Assert.DoesNotContain("heard: sound click", run.Output);
@@ -39,7 +39,7 @@ namespace Tests
 		public void HelpHasFivePagesAndLeadsBackToTheOptions()
 		{
 			var run = Menu();
-			run.Play("wait 1", "click Button_Help", "wait 0.5", "click Button Previous", "wait 0.5", "screen",
+			run.Play("wait 3.5", "click Button_Help", "wait 0.5", "click Button Previous", "wait 0.5", "screen",
 				"click Button Next", "wait 0.5", "click Button Next", "wait 0.5", "click Button Next", "wait 0.5", "click Button Next", "wait 0.5", "click Button Next", "wait 0.5", "screen",
 				"click Button Previous", "wait 0.5", "screen", "click Button Back", "wait 0.5", "screen");
 			string[] screens = run.Output.Split("> screen");
@@ -58,7 +58,7 @@ namespace Tests
 		public void TheCreditsPanelAndTheCreditsSceneLeadBack()
 		{
 			var run = Menu();
-			run.Play("wait 1", "click bar_Options", "wait 0.5", "click Button Credits", "wait 0.5", "screen", "click Label Credits", "wait 0.2", "screen", "click Button Main Menu", "wait 1.2", "scene");
+			run.Play("wait 3.5", "click bar_Options", "wait 0.5", "click Button Credits", "wait 0.5", "screen", "click Label Credits", "wait 0.2", "screen", "click Button Main Menu", "wait 1.2", "scene");
 			string[] screens = run.Output.Split("> screen");
 			Assert.Contains("CreditsPanel/Label AMA: AMA", screens[1]);
 			Assert.Contains("scene Credits", screens[2]);
@@ -71,7 +71,7 @@ namespace Tests
 		public void ThePrivacyLinksOpenTheirAddressOnATapOnly()
 		{
 			var run = new PlayerRun();
-			run.Play("wait 0.5", "key escape", "wait 1", "click bar_Options", "wait 0.5", "click Button Privacy", "wait 0.5");
+			run.Play("wait 3.5", "key escape", "wait 1", "click bar_Options", "wait 0.5", "click Button Privacy", "wait 0.5");
 			Assert.Equal(2, run.Output.Split("OpenURL").Length);
 			Assert.Contains("click Button Privacy\n> wait 0.5\nOpenURL http://www.game-publisher.example/privacy/", run.Output);
 			run = new PlayerRun();

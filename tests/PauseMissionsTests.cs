@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-	// J23 the pause menu, J24 missions, J25 continue, J26 the in-run promo (part P9), through the GamePlay scene.
+	// J23 the pause menu, J24 missions, J25 continue (part P9), through the GamePlay scene.
 	public class PauseMissionsTests
 	{
 		static readonly (string, object)[] Run = { ("CoppaAsked", 1), ("GamePlay Tips Displayed", 0) };
@@ -22,7 +22,7 @@ namespace Tests
 		public void ThePauseButtonStopsTheRunAndShowsTheMissionsAndBackResumesItThenRestartAndMainMenu()
 		{
 			var run = new PlayerRun().Saved(Run);
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 4", "tap 910 590", "wait 1", "tap", "wait 1", "screen",
+			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 4", "tap 910 590", "wait 1", "tap", "wait 1", "screen",
 				"click Pause Button", "wait 0.3", "screen", "wait 2", "click Missions", "wait 0.5", "screen",
 				"key escape", "wait 0.3", "click Back", "wait 0.5", "tap", "wait 1", "screen",
 				"key escape", "wait 0.3", "click Restart", "wait 3", "screen", "key escape", "wait 0.3", "click Menu", "wait 1", "scene");
@@ -44,7 +44,7 @@ namespace Tests
 		public void MusicAndSoundOffInThePauseOptionsAreSavedAndTheCreditsShow()
 		{
 			var run = new PlayerRun().Saved(Run);
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 3", "key escape", "wait 0.3", "click Options", "wait 0.5", "screen",
+			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 3", "key escape", "wait 0.3", "click Options", "wait 0.5", "screen",
 				"click musicOn", "click soundOn", "click OK", "wait 0.6", "click Options", "wait 0.5", "click Credits", "wait 0.5", "screen",
 				"key escape", "wait 0.3", "key escape", "wait 0.3", "key escape", "wait 1", "key escape", "wait 0.3", "screen");
 			string[] screens = run.Output.Split("> screen").Skip(1).ToArray();
@@ -63,17 +63,16 @@ namespace Tests
 		{
 			var run = new PlayerRun().Saved(Caught).Saved(("Gadget Smoke Number", 1));
 			run.Env["UNITY_RANDOM_SEED"] = "18";
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 3", "screen", "wait 4", "screen", "wait 6", "screen",
-				"click Continue No", "wait 1", "screen", "click No", "wait 0.5", "screen", "click Go Score", "wait 1");
+			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 3", "screen", "wait 4", "screen", "wait 6", "screen",
+				"click Continue No", "wait 1", "screen", "click Go Score", "wait 1");
 			string[] screens = run.Output.Split("> screen").Skip(1).ToArray();
 			Assert.Matches("MissionName: Dog Bait(.|\n)*Still: Still(.|\n)*StillNum: 03(.|\n)*Left: left", screens[0]);
 			Assert.Contains("Mission/MissionName: Early Arrest", screens[1]);
 			Assert.Contains("Mission/MissionName: Sprinter", screens[2]);
 			Assert.Contains("Continue/Title: Continue?", screens[2]);
 			Assert.Contains("Continue/Number: 1", screens[2]);
-			Assert.Contains("DisplayScoreMenu/GamePlayPromo/Title: Sale!", screens[3]);
+			Assert.Contains("DisplayScoreMenu/Go Score", screens[3]);
 			Assert.DoesNotContain("Continue/", screens[3]);
-			Assert.DoesNotContain("GamePlayPromo", screens[4]);
 			Assert.Contains("scene Score loaded", run.Output);
 			Assert.Equal("1", run.Pref("Mission 2 Times Achieved"));
 			Assert.Equal("1", run.Pref("Number Of Mission Completed"));
@@ -81,12 +80,12 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ASmokeGadgetLetsTheRunGoOnAndWithNoneLeftTheNextCatchEndsItThenThePromoLeadsToTheShops()
+		public void ASmokeGadgetLetsTheRunGoOnAndWithNoneLeftTheNextCatchEndsIt()
 		{
 			var run = new PlayerRun().Saved(Caught).Saved(("Gadget Smoke Number", 1));
 			run.Env["UNITY_RANDOM_SEED"] = "18";
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 13", "screen", "click Continue Yes", "wait 2", "screen",
-				"wait 2", "screen", "wait 12", "screen", "click Yes", "wait 1");
+			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 13", "screen", "click Continue Yes", "wait 2", "screen",
+				"wait 2", "screen", "wait 12", "screen");
 			string[] screens = run.Output.Split("> screen").Skip(1).ToArray();
 			Assert.Contains("Continue/Continue Yes", screens[0]);
 			Assert.Equal("0", run.Pref("Gadget Smoke Number"));
@@ -94,8 +93,7 @@ namespace Tests
 			Assert.Contains("Thief_Him_0_Run_Animation", screens[1]);
 			Assert.True(Distance(screens[1]) > Distance(screens[0]) + 10);
 			Assert.All(screens.Skip(1), s => Assert.DoesNotContain("Continue/", s));
-			Assert.Contains("DisplayScoreMenu/GamePlayPromo/Yes", screens[3]);
-			Assert.Contains("scene Booty loaded", run.Output);
+			Assert.Contains("DisplayScoreMenu/Go Score", screens[3]);
 		}
 	}
 

@@ -15,7 +15,7 @@ namespace Tests
 		public void ABoostGadgetIsSpentAtTheStartAndTheDiamondsOfAWholeRowFlashPerfect()
 		{
 			var run = new PlayerRun().Saved(("CoppaAsked", 1), ("GamePlay Tips Displayed", 0), ("Gadget Super Boost Number", 2));
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 3", "screen", "wait 2", "screen");
+			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 3", "screen", "wait 2", "screen");
 			Assert.Contains("Item Feedback: 8", run.Output);
 			string screen = run.LastScreen();
 			Assert.Contains("Item Feedback: 5", screen);

@@ -14,7 +14,7 @@ namespace Tests
 		public void ARunShowsTheTipsOnceThenScrollsTheLevelAndCountsTheDistance()
 		{
 			var run = new PlayerRun().Saved(("CoppaAsked", 1));
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 2.5", "screen", "click GamePlayTips", "wait 4", "screen");
+			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 2.5", "screen", "click GamePlayTips", "wait 4", "screen");
 			Assert.Contains("GamePlayTips [GamePlay-Tips]", run.Output);
 			string screen = run.LastScreen();
 			Assert.DoesNotContain("GamePlayTips", screen);
@@ -30,12 +30,12 @@ namespace Tests
 		public void ATapLiftsTheThiefAndHeLandsAndSheJumpsTwiceWithTheSkill()
 		{
 			var him = new PlayerRun().Saved(("CoppaAsked", 1), ("GamePlay Tips Displayed", 0));
-			him.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 3", "screen", "tap", "wait 0.15", "tap", "wait 0.8", "screen");
+			him.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 3", "screen", "tap", "wait 0.15", "tap", "wait 0.8", "screen");
 			string jump = him.LastScreen();
 			Assert.Matches("RunJump_Animation(.|\n)*HERO_LAND(.|\n)*HitGround_Animation(.|\n)*Run_Animation on Thief", jump);
 			Assert.Single(Regex.Matches(jump, "RunJump"));
 			var her = new PlayerRun().Saved(("CoppaAsked", 1), ("GamePlay Tips Displayed", 0), ("Skill Superjump Unlocked", 1));
-			her.Play("wait 0.3", "click Sprite (ThiefHer)", "wait 3", "screen", "tap", "wait 0.15", "tap", "wait 0.8", "screen");
+			her.Play("wait 3.5", "click Sprite (ThiefHer)", "wait 3", "screen", "tap", "wait 0.15", "tap", "wait 0.8", "screen");
 			Assert.Equal(2, Regex.Matches(her.LastScreen(), "Thief_Her_0_RunJump").Count);
 		}
 
@@ -44,7 +44,7 @@ namespace Tests
 		{
 			var run = new PlayerRun().Saved(("CoppaAsked", 1), ("GamePlay Tips Displayed", 0), ("Diamonds Spent", 500), ("Total Score Jail", 1000));
 			run.Env["UNITY_RANDOM_SEED"] = "3";
-			run.Play("wait 0.3", "click Sprite (ThiefHim)", "wait 12", "screen");
+			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 12", "screen");
 			string screen = run.LastScreen();
 			Assert.Matches("Robot Ball(.|\n)*PROPS_ALARME(.|\n)*Guard_Run_Animation(.|\n)*HERO_HURTWOOD(.|\n)*CaughtOnTheGround(.|\n)*gameover_jingle", screen);
 			Assert.Contains("DisplayScoreMenu/Background", screen);

@@ -7,8 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-	// J27 the score screen (part P10): a run played to its end in this process, then the Score scene it
-	// leads to, with what the run left (one at a time, with the other in-process scenes).
+	// J27 the score screen (part P10) and J26 the promo over it: a run played to its end in this process,
+	// then the Score scene it leads to, with what the run left (one at a time, with the other in-process scenes).
 	[Collection("In-process scenes")]
 	public class ScoreTests : IDisposable
 	{
@@ -81,6 +81,27 @@ namespace Tests
 				Assert.Equal(scene, Engine.LoadedLevel);
 			}
 			Assert.Equal("Help More Diamonds Displayed", OptionOutfits.str);
+		}
+
+		[Fact]
+		public void ThePromoOverTheBankedRunOpensTheBootyHubOnYesAndClosesOnNo()
+		{
+			PlayerPrefs.SetInt("Number Of Diams", 500);
+			GameManager.diamondNumber = 20;
+			MissionManager.IsPassMission = new bool[3];
+			Engine.LoadNow("Score");
+			Engine.Run(2);
+			Player.Commands.Run("click Yes");
+			Engine.Run(1);
+			Assert.Equal("Booty", Engine.LoadedLevel);
+			Assert.Equal(520, PlayerPrefs.GetInt("Number Of Diams"));
+
+			Engine.LoadNow("Score");
+			Engine.Run(2);
+			Player.Commands.Run("click No");
+			Engine.Run(0.5f);
+			Assert.Null(Player.Commands.Find("GamePlayPromo"));
+			Assert.Equal("Score", Engine.LoadedLevel);
 		}
 
 		[Fact]

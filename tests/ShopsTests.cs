@@ -9,7 +9,7 @@ namespace Tests
 	{
 		static readonly (string, object) Menu = ("CoppaAsked", 1), NoHelp = ("Help Popups Displayed", 0);
 
-		static string[] To(string button, params string[] then) { return new[] { "wait 0.5", "click bar_Booty", "wait 0.5", "click " + button, "wait 0.5" }.Concat(then).ToArray(); }
+		static string[] To(string button, params string[] then) { return new[] { "wait 3.5", "click bar_Booty", "wait 0.5", "click " + button, "wait 0.5" }.Concat(then).ToArray(); }
 
 		[Fact]
 		public void GadgetPacksAddOneThreeOrTenOfTheirRowAtTheirSalePriceAndBackOrNoBuyNothing()

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests
 {
-	// J1 the age question, J2 the menu, J3 choosing a thief (part P1).
+	// J1 the age question, J2 the menu and its opening cover (J7), J3 choosing a thief (part P1).
 	public class StartTests
 	{
 		[Fact]
@@ -63,7 +63,7 @@ namespace Tests
 		public void TheMenuShowsTheSavedBestScoresAndWalletInTheMachinesLanguage()
 		{
 			var run = new PlayerRun().Saved(("CoppaAsked", 1), ("High Score Distance", 4321), ("High Score Diams", 87), ("Number Of Diams", 12345));
-			run.Play("wait 1", "screen");
+			run.Play("wait 3.5", "screen");
 			string screen = run.LastScreen();
 			Assert.Contains("Best/HighScoreDistance: 4321", screen);
 			Assert.Contains("Best/HighScoreDiams: 87", screen);
@@ -75,13 +75,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheOpeningCoverHidesTheMenuUntilTheGameHasRunThreeSeconds()
+		{
+			var run = new PlayerRun().Saved(("CoppaAsked", 1));
+			run.Play("wait 0.5", "screen", "wait 3", "screen");
+			string[] screens = run.Output.Split("> screen");
+			Assert.Contains("Advertisement/Background [Advertisement]", screens[1]);
+			Assert.DoesNotContain("menuPanel", screens[1]);
+			Assert.Contains("menuPanel/bar_Booty/Label Booty: My Booty", screens[2]);
+			Assert.DoesNotContain("Advertisement", screens[2]);
+		}
+
+		[Fact]
 		public void TheLanguageFollowsTheSystemLanguage()
 		{
 			foreach (var (locale, lan) in new[] { ("de_DE.UTF-8", "de"), ("es_ES.UTF-8", "sp"), ("ja_JP.UTF-8", "en") })
 			{
 				var run = new PlayerRun().Saved(("CoppaAsked", 1));
 				run.Env["LANG"] = locale;
-				run.Play("wait 0.2", "screen");
+				run.Play("wait 3.5", "screen");
 				Assert.Equal(lan, run.Pref("lan"));
 				Assert.Contains("Label Booty: My Booty", run.LastScreen());
 			}
@@ -91,7 +103,7 @@ namespace Tests
 		public void BackOnTheMenuQuits()
 		{
 			var run = new PlayerRun().Saved(("CoppaAsked", 1));
-			run.Play("wait 0.5", "key escape", "scene");
+			run.Play("wait 3.5", "key escape", "scene");
 			Assert.Contains("Application.Quit", run.Output);
 			Assert.Equal("1", run.Pref("Times Of Come Back"));
 			Assert.DoesNotContain("> scene", run.Output);
@@ -101,7 +113,7 @@ namespace Tests
 		public void ChoosingHimStoresTheHeroStopsTheMusicAndStartsARun()
 		{
 			var run = new PlayerRun().Saved(("CoppaAsked", 1), ("Hero Selected", 1));
-			run.Play("wait 0.5", "click Sprite (ThiefHim)", "wait 1", "screen");
+			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 1", "screen");
 			Assert.Equal("0", run.Pref("Hero Selected"));
 			Assert.DoesNotContain("playing menu_music", run.LastScreen());
 			Assert.Contains("GamePlay", run.Output.Substring(run.Output.IndexOf("click Sprite (ThiefHim)")));
@@ -111,7 +123,7 @@ namespace Tests
 		public void ChoosingHerStoresHerAsTheHero()
 		{
 			var run = new PlayerRun().Saved(("CoppaAsked", 1));
-			run.Play("wait 0.5", "click Sprite (ThiefHer)", "wait 1");
+			run.Play("wait 3.5", "click Sprite (ThiefHer)", "wait 1");
 			Assert.Equal("1", run.Pref("Hero Selected"));
 		}
 	}

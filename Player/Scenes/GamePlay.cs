@@ -63,16 +63,14 @@ namespace Player
 			Pause(g);
 			Missions(g);
 			Continue(g);
-			Promo(g);
 		}
 
 		// What later parts put into this scene: the pickups, their effects and the diamond prefab (P8); the
-		// pause menu and what opens it, the mission banner, the continue and game-over panels, the promo (P9).
+		// pause menu and what opens it, the mission banner, the continue and game-over panels (P9).
 		static partial void Pickups(Parts g);
 		static partial void Pause(Parts g);
 		static partial void Missions(Parts g);
 		static partial void Continue(Parts g);
-		static partial void Promo(Parts g);
 
 		// An ex2D sprite from the scene's atlas.
 		static exSprite Sprite2D(Parts g, GameObject go, string name, float w, float h)

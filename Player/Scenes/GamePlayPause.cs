@@ -5,8 +5,8 @@ using static Player.Build;
 namespace Player
 {
 	// The pause menu and the button that opens it (missions, options with music and sound, credits, back,
-	// restart, main menu), the mission banner, the continue panel that spends a smoke gadget, the game-over
-	// panel that leads to Score, and the in-run promo popup.
+	// restart, main menu), the mission banner, the continue panel that spends a smoke gadget, and the game-over
+	// panel that leads to Score.
 	static partial class GamePlayScene
 	{
 		static readonly Color Yellow = new Color(1f, 0.8f, 0f), Gray = new Color(0.5f, 0.5f, 0.5f);
@@ -156,19 +156,6 @@ namespace Player
 
 			Tapped<ContinueButtonScore>(Button("Go Score", g.scoreMenu, "Button-Continue").At(380, -260));
 			Tapped<RePlay>(g.buttonReset);
-		}
-
-		// Nothing opens the promo: it stands in the game-over panel and opens with it; Yes goes to the shops.
-		static partial void Promo(Parts g)
-		{
-			GameObject popup = Obj("GamePlayPromo", g.scoreMenu);
-			Sprite("Background", popup, "Promo-Background").gameObject.Scaled(500, 300);
-			GamePlayPromo promo = popup.Add<GamePlayPromo>();
-			promo.labelTitle = Text("Title", popup, 0, 120);
-			promo.labelName = Text("Name", popup, 0, 70);
-			promo.labelContent = Text("Content", popup, 0, 10);
-			Tapped<GamePlayPromoYes>(Key("Yes", popup, -120, -100, out promo.labelYes));
-			Tapped<GamePlayPromoNo>(Key("No", popup, 120, -100, out promo.labelNo)).gamePromo = popup;
 		}
 	}
 }

@@ -6,11 +6,20 @@ namespace Player
 	// The menu's ads (free version, not under 13): the banner, the interstitial and the payout of the offer
 	// wall, whose scripts check the age themselves, on an object gone in the premium version; the offer wall
 	// behind the diamonds button with its free-diamonds hint, the cross-promo button and the Facebook button,
-	// hidden in the premium version or for under-13 players.
+	// hidden in the premium version or for under-13 players; the opening cover, over the menu for its first 3 s.
 	static partial class MenuScene
 	{
 		static partial void Ads(Parts m)
 		{
+			GameObject cover = Obj("Advertisement", m.cam);
+			Sprite("Background", cover, "Advertisement").gameObject.Scaled(960, 640);
+			Advertisement a = cover.Add<Advertisement>();
+			a.menuPanel = m.menuPanel;
+			a.optionPanel = m.optionPanel;
+			a.backPanel = m.backPanel;
+			a.helpPanel = m.helpPanel;
+			a.CreditsPanel = m.creditsPanel;
+
 			GameObject ads = Obj("Ads", m.cam);
 			ads.Add<DisableGOonPREMIUMbutNoChild>().go = ads;
 			ads.Add<Burstly>();

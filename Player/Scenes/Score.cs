@@ -4,7 +4,8 @@ using static Player.Build;
 namespace Player
 {
 	// The results of a run: the distance, the diamonds and the jail sentence, the three missions with
-	// their rewards, the collections completed; Replay, Main menu, Menu and My Booty; the banner shows.
+	// their rewards, the collections completed; Replay, Main menu, Menu and My Booty; the banner shows; over
+	// them the promo, whose Yes opens the Booty hub and No closes it.
 	static partial class ScoreScene
 	{
 		[Scene("Score")]
@@ -70,6 +71,26 @@ namespace Player
 			toMenu.audioClip = Clip("click");
 			Button("Button_Menu", panel, "Button-Menu").Scaled(64, 64).At(-420, 270).Add<ScoreGoMenu>().audioClip = Clip("click");
 			Button("Button_MyBooty", panel, "Button-MyBooty").At(0, -250).Add<ScoreGoMoreDiamands>().audioClip = Clip("click");
+
+			GameObject popup = Obj("GamePlayPromo", panel);
+			Sprite("Background", popup, "Promo-Background").gameObject.Scaled(500, 300);
+			GamePlayPromo promo = popup.Add<GamePlayPromo>();
+			promo.labelTitle = Label("Title", popup);
+			promo.labelTitle.gameObject.At(0, 120);
+			promo.labelName = Label("Name", popup);
+			promo.labelName.gameObject.At(0, 70);
+			promo.labelContent = Label("Content", popup);
+			GameObject yes = Button("Yes", popup, "Button-Yes").At(-120, -100);
+			promo.labelYes = Label("Label", yes);
+			GamePlayPromoYes toBooty = yes.Add<GamePlayPromoYes>();
+			toBooty.obj = yes;
+			toBooty.audioClip = Clip("click");
+			GameObject no = Button("No", popup, "Button-No").At(120, -100);
+			promo.labelNo = Label("Label", no);
+			GamePlayPromoNo close = no.Add<GamePlayPromoNo>();
+			close.obj = no;
+			close.audioClip = Clip("click");
+			close.gamePromo = popup;
 		}
 	}
 }
