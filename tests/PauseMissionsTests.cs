@@ -12,8 +12,8 @@ namespace Tests
 	public class PauseMissionsTests
 	{
 		static readonly (string, object)[] Run = { ("CoppaAsked", 1), ("GamePlay Tips Displayed", 0) };
-		// Seed 18 with the tutorial missions done: Dog Bait, Early Arrest (caught within 100 m) and Sprinter;
-		// with no taps the thief is caught at 92 m, about 13 s after the menu.
+		// Seed 104 with the tutorial missions done: Early Arrest (caught within 100 m), Escape Artist and
+		// Perfectionist; with no taps the thief is caught at 81 m, about 12 s after the menu.
 		static readonly (string, object)[] Caught = Run.Concat(new (string, object)[] { ("Mission19", 1), ("Mission20", 1), ("Mission21", 1) }).ToArray();
 
 		static int Distance(string screen) { return int.Parse(Regex.Match(screen, @"Distance: (\d+)").Groups[1].Value); }
@@ -59,16 +59,15 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ThreeMissionsAreShownAndOneDoneIsRecordedWhenThePlayerDeclinesToContinueThenScore()
+		public void TheMissionsAreShownInTurnAndOneDoneIsRecordedWhenThePlayerDeclinesToContinueThenScore()
 		{
 			var run = new PlayerRun().Saved(Caught).Saved(("Gadget Smoke Number", 1));
-			run.Env["UNITY_RANDOM_SEED"] = "18";
+			run.Env["UNITY_RANDOM_SEED"] = "104";
 			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 3", "screen", "wait 4", "screen", "wait 6", "screen",
 				"click Continue No", "wait 1", "screen", "click Go Score", "wait 1");
 			string[] screens = run.Output.Split("> screen").Skip(1).ToArray();
-			Assert.Matches("MissionName: Dog Bait(.|\n)*Still: Still(.|\n)*StillNum: 03(.|\n)*Left: left", screens[0]);
-			Assert.Contains("Mission/MissionName: Early Arrest", screens[1]);
-			Assert.Contains("Mission/MissionName: Sprinter", screens[2]);
+			Assert.Contains("Mission/MissionName: Early Arrest", screens[0]);
+			Assert.Matches("MissionName: Escape Artist(.|\n)*Still: Still(.|\n)*StillNum: 05(.|\n)*Left: left", screens[1]);
 			Assert.Contains("Continue/Title: Continue?", screens[2]);
 			Assert.Contains("Continue/Number: 1", screens[2]);
 			Assert.Contains("DisplayScoreMenu/Go Score", screens[3]);
@@ -83,7 +82,7 @@ namespace Tests
 		public void ASmokeGadgetLetsTheRunGoOnAndWithNoneLeftTheNextCatchEndsIt()
 		{
 			var run = new PlayerRun().Saved(Caught).Saved(("Gadget Smoke Number", 1));
-			run.Env["UNITY_RANDOM_SEED"] = "18";
+			run.Env["UNITY_RANDOM_SEED"] = "104";
 			run.Play("wait 3.5", "click Sprite (ThiefHim)", "wait 13", "screen", "click Continue Yes", "wait 2", "screen",
 				"wait 2", "screen", "wait 12", "screen");
 			string[] screens = run.Output.Split("> screen").Skip(1).ToArray();

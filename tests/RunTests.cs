@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -56,7 +57,30 @@ namespace Tests
 		}
 	}
 
+	// A long run of seed 33 (Cleaner Trouble and Vandal drawn): a tap every 1.2 s, and a smoke bomb at each
+	// catch, far enough for the dogs of the hard patterns (1 500 m).
+	public class CollisionTests
+	{
+		[Fact]
+		public void BitesBrokenStatuesAndCatchesAreCountedAndStepsOnTheCleanerCountDownItsMission()
+		{
+			var run = new PlayerRun().Saved(("CoppaAsked", 1), ("GamePlay Tips Displayed", 0), ("Gadget Smoke Number", 200), ("Mission19", 1), ("Mission20", 1), ("Mission21", 1));
+			run.Env["UNITY_RANDOM_SEED"] = "33";
+			var commands = new List<string> { "wait 3.5", "click Sprite (ThiefHim)", "wait 3" };
+			for (int i = 0; i < 125; i++) commands.AddRange(new[] { "tap", "wait 0.6", "click Continue Yes", "wait 0.6", "screen" });
+			run.Play(commands.ToArray());
+			Assert.Matches("MissionName: Cleaner Trouble\n.*\n.*Still: Still\n.*StillNum: 02", run.Output);
+			foreach (var (key, sound) in new[] { ("Times Bitten By Dogs", "ROBOTDOG_BITE"), ("Number Of Broken Statues", "PROPS_CHESTBROKEN"), ("Times Caught By Guards", "GUARD_CATCH") })
+			{
+				int heard = Regex.Matches(run.Output, "sound " + sound + " on Thief").Count;
+				Assert.True(heard > 0, sound);
+				Assert.Equal(heard.ToString(), run.Pref(key));
+			}
+		}
+	}
+
 	// The rules the run rests on, in the GamePlay scene built in this process (one at a time).
+	[Collection("In-process scenes")]
 	public class RunRuleTests
 	{
 		static GameManager Load()
@@ -112,6 +136,46 @@ namespace Tests
 			Engine.Run(1.5f);
 			Assert.True(GameManager.gameFinished);
 			Assert.True(GuardManager.catchFlag);
+			Assert.Equal(1, PlayerPrefs.GetInt("Times Caught By Guards"));
+		}
+
+		// A copy of a pattern template, laid that far ahead of the thief.
+		static GameObject Lay(GameObject template, float ahead, float y)
+		{
+			var p = (GameObject)UnityEngine.Object.Instantiate(template);
+			p.transform.position = new Vector3(GameManager.main.thief.transform.position.x + ahead, y, 0);
+			p.SetActive(true);
+			return p;
+		}
+
+		[Fact]
+		public void ADogBitesTheThiefInItsWayAndBouncesHimOffItsBackAndAStatueBreaksWithoutStoppingHim()
+		{
+			GameManager game = Load();
+			CharacterManager thief = game.thief;
+			Lay(game.eGamePatterns.ps_ch_0_di5_0, 200, 0);
+			Engine.Run(0.5f);
+			Assert.Equal(1, MissionManager.DestroyStatueNum);
+			Assert.Equal(1, PlayerPrefs.GetInt("Number Of Broken Statues"));
+			Assert.False(CharacterManager.blocked);
+			Assert.Equal(LevelID.None, GameManager.alarmLevel);
+
+			Lay(game.hGamePatterns.ps_do_0, 200, -300);
+			Engine.Run(0.5f);
+			Assert.Equal(1, MissionManager.BitByDogNum);
+			Assert.Equal(1, PlayerPrefs.GetInt("Times Bitten By Dogs"));
+			Assert.Equal(LevelID.Level1, GameManager.alarmLevel);
+
+			Engine.Run(1f);
+			InputQueue.Add(new FrameInput { down = true });
+			InputQueue.Add(new FrameInput { up = true });
+			Engine.Run(0.1f);
+			while (thief.getVPosition() > -170 || CharacterManager.deltaMove.y >= 0) Engine.Run(0.02f);
+			Lay(game.hGamePatterns.ps_do_0, -30, -300);
+			Engine.Run(0.1f);
+			Assert.Equal(1, MissionManager.StepOnDogNum);
+			Assert.Equal(1, MissionManager.BitByDogNum);
+			Assert.True(CharacterManager.deltaMove.y > 0);
 		}
 
 		[Fact]

@@ -202,6 +202,10 @@ namespace Player
 			hero.soundFall = Clip("HERO_LAND");
 			hero.HERO_HURTWOOD = Clip("HERO_HURTWOOD");
 			hero.PROPS_ALARME = Clip("PROPS_ALARME");
+			hero.ROBOTDOG_BITE = Clip("ROBOTDOG_BITE");
+			hero.PROPS_CHESTBROKEN = Clip("PROPS_CHESTBROKEN");
+			hero.PROPS_EJECTWOOD = Clip("PROPS_EJECTWOOD");
+			hero.GUARD_CATCH = Clip("GUARD_CATCH");
 			hero.trailPrefab = Effect(g, "Trail");
 			hero.PfxBoost1 = Effect(g, "Pfx Boost 1");
 			hero.PfxBoost2 = Effect(g, "Pfx Boost 2");

@@ -27,7 +27,7 @@ namespace Player
 		static GameObject Pattern(Parts g, GameObject pool, string field)
 		{
 			string name = field.StartsWith("item") ? "Item" : field == "painting1" ? "Painting1" : field == "ps_do_0" ? "PS_Do-0" : field.TrimEnd('_');
-			GameObject p = Obj(name, pool, false);
+			GameObject p = Obj(name, pool, false).At(0, 0);
 			MyPatternsShow show = p.Add<MyPatternsShow>();
 			show.myParent = pool;
 			show.myDiamonds = new GameObject[0];
@@ -164,7 +164,9 @@ namespace Player
 		static void Cart(Parts g, GameObject p, string name, float x, float floor)
 		{
 			GameObject cart = Part(g, p, name, x, floor, 160, 100);
-			Obstacle(cart, true, false, true).speedMultiplicator = new Vector2(-0.3f, 0);
+			ObstacleManager obstacle = Obstacle(cart, true, false, false);
+			obstacle.speedMultiplicator = new Vector2(-0.3f, 0);
+			obstacle.reboundOnTop = true;
 			cart.Add<AudioSource>();
 			if (name == "CleaningCar") cart.Add<SoundCleaningCart>().Walk = Clip("CLEANINGCART_WALK");
 			else cart.Add<SoundCrateCart>().Walk = Clip("CRATECART_WALK");
@@ -191,7 +193,9 @@ namespace Player
 			box.center = new Vector3(60, 60, 0);
 			box.size = new Vector3(120, 80, Depth);
 			Sprite2D(g, dog, "Dog", 120, 80);
-			Obstacle(dog, false, true, false).speedMultiplicator = new Vector2(-0.5f, 0);
+			ObstacleManager obstacle = Obstacle(dog, false, true, false);
+			obstacle.speedMultiplicator = new Vector2(-0.5f, 0);
+			obstacle.reboundOnTop = true;
 			dog.Add<AudioSource>();
 			dog.Add<DogSound>().ROBOTDOG_RUN = Clip("ROBOTDOG_RUN");
 			dog.Add<DogManager>();

@@ -455,6 +455,9 @@ public class GameManager : MonoBehaviour
 				//Crash up
 				guardJump = true;
 				caughtTime = Time.time;
+				PlayerPrefs.SetInt("Times Caught By Guards", PlayerPrefs.GetInt("Times Caught By Guards") + 1);
+				if(PlayerPrefs.GetInt("Options Sound") == 1)
+					thief.audio.PlayOneShot(thief.GUARD_CATCH);
 				
 				animGameOver(0);
 				

@@ -691,6 +691,33 @@ public class CharacterManager : MonoBehaviour {
 			}
 			if (o.type == ObjectType.Obstacle) {
 				ObstacleManager obstacle = (ObstacleManager)other.GetComponent (typeof(ObstacleManager));
+				if (obstacle.reboundOnTop && !insideHeightContact && deltaMove.y <= 0) {
+					//Landing on a dog or a cart: the thief bounces off it
+					if (other.GetComponent (typeof(DogManager)))
+						MissionManager.StepOnDogNum++;
+					else if (other.GetComponent (typeof(SoundCleaningCart)))
+						MissionManager.StepOnCleanerNum++;
+					bouncing = true;
+					jump ();
+					return;
+				}
+				if (insideHeightContact && other.GetComponent (typeof(DogManager))) {
+					//A dog's bite
+					MissionManager.BitByDogNum++;
+					PlayerPrefs.SetInt ("Times Bitten By Dogs", PlayerPrefs.GetInt ("Times Bitten By Dogs") + 1);
+					if (PlayerPrefs.GetInt ("Options Sound") == 1)
+						audio.PlayOneShot (ROBOTDOG_BITE);
+				}
+				if (insideHeightContact && other.GetComponent (typeof(ChestOnStageReset))) {
+					//A statue broken on its chest: the thief runs through it
+					MissionManager.DestroyStatueNum++;
+					PlayerPrefs.SetInt ("Number Of Broken Statues", PlayerPrefs.GetInt ("Number Of Broken Statues") + 1);
+					if (PlayerPrefs.GetInt ("Options Sound") == 1) {
+						audio.PlayOneShot (PROPS_CHESTBROKEN);
+						audio.PlayOneShot (PROPS_EJECTWOOD);
+					}
+					return;
+				}
 				if (obstacle.alarm) {
 					MissionManager.IsTriggerAlam = true;
 					if (PlayerPrefs.GetInt ("Options Sound") == 1)
