@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
 namespace Player
@@ -53,6 +54,32 @@ namespace Player
 			go.Add<UISprite>().spriteName = sprite ?? name;
 			go.Add<BoxCollider>();
 			return go;
+		}
+
+		// A label at a place.
+		public static UILabel Text(string name, GameObject parent, float x, float y)
+		{
+			UILabel l = Label(name, parent);
+			l.gameObject.At(x, y);
+			return l;
+		}
+
+		// A button with its label, its sprite named after it.
+		public static GameObject Key(string name, GameObject parent, float x, float y, out UILabel label)
+		{
+			GameObject b = Button(name, parent, "Button-" + name).At(x, y);
+			label = Label("Label", b);
+			return b;
+		}
+
+		// A button's script: the button it shrinks when tapped, and its click.
+		public static T Tapped<T>(GameObject button) where T : MonoBehaviour
+		{
+			T t = button.Add<T>();
+			typeof(T).GetField("obj").SetValue(t, button);
+			FieldInfo sound = typeof(T).GetField("audioClip");
+			if (sound != null) sound.SetValue(t, Clip("click"));
+			return t;
 		}
 
 		// A blank placeholder sound, one per name.

@@ -11,31 +11,6 @@ namespace Player
 	{
 		static readonly Color Yellow = new Color(1f, 0.8f, 0f), Gray = new Color(0.5f, 0.5f, 0.5f);
 
-		static UILabel Text(string name, GameObject parent, float x, float y)
-		{
-			UILabel l = Label(name, parent);
-			l.gameObject.At(x, y);
-			return l;
-		}
-
-		// A button of the pause menu and its panels, with its label.
-		static GameObject Key(string name, GameObject parent, float x, float y, out UILabel label)
-		{
-			GameObject b = Button(name, parent, "Button-" + name).At(x, y);
-			label = Label("Label", b);
-			return b;
-		}
-
-		// A button's script: the button it shrinks when tapped, and its click.
-		static T Tapped<T>(GameObject button) where T : MonoBehaviour
-		{
-			T t = button.Add<T>();
-			typeof(T).GetField("obj").SetValue(t, button);
-			FieldInfo sound = typeof(T).GetField("audioClip");
-			if (sound != null) sound.SetValue(t, Clip("click"));
-			return t;
-		}
-
 		static PauseMenuSwitch Switch(GameObject button, GameObject pause, PauseSwitchID id)
 		{
 			PauseMenuSwitch s = Tapped<PauseMenuSwitch>(button);

@@ -75,22 +75,11 @@ namespace Player
 			GameObject popup = Obj("GamePlayPromo", panel);
 			Sprite("Background", popup, "Promo-Background").gameObject.Scaled(500, 300);
 			GamePlayPromo promo = popup.Add<GamePlayPromo>();
-			promo.labelTitle = Label("Title", popup);
-			promo.labelTitle.gameObject.At(0, 120);
-			promo.labelName = Label("Name", popup);
-			promo.labelName.gameObject.At(0, 70);
-			promo.labelContent = Label("Content", popup);
-			GameObject yes = Button("Yes", popup, "Button-Yes").At(-120, -100);
-			promo.labelYes = Label("Label", yes);
-			GamePlayPromoYes toBooty = yes.Add<GamePlayPromoYes>();
-			toBooty.obj = yes;
-			toBooty.audioClip = Clip("click");
-			GameObject no = Button("No", popup, "Button-No").At(120, -100);
-			promo.labelNo = Label("Label", no);
-			GamePlayPromoNo close = no.Add<GamePlayPromoNo>();
-			close.obj = no;
-			close.audioClip = Clip("click");
-			close.gamePromo = popup;
+			promo.labelTitle = Text("Title", popup, 0, 120);
+			promo.labelName = Text("Name", popup, 0, 70);
+			promo.labelContent = Text("Content", popup, 0, 10);
+			Tapped<GamePlayPromoYes>(Key("Yes", popup, -120, -100, out promo.labelYes));
+			Tapped<GamePlayPromoNo>(Key("No", popup, 120, -100, out promo.labelNo)).gamePromo = popup;
 		}
 	}
 }
