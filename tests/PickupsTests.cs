@@ -53,7 +53,7 @@ namespace Tests
 		static string[] All() { return Bonuses.SelectMany(b => new[] { 1, 2, 3 }.Select(n => "Bonus " + b + " " + n + " Unlocked")).ToArray(); }
 
 		// A copy of a pattern template, laid that far ahead of the thief.
-		static GameObject Lay(GameObject template, float ahead, float y = 0)
+		internal static GameObject Lay(GameObject template, float ahead, float y = 0)
 		{
 			var p = (GameObject)UnityEngine.Object.Instantiate(template);
 			p.transform.position = new Vector3(GameManager.main.thief.transform.position.x + ahead, y, 0);

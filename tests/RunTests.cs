@@ -139,28 +139,19 @@ namespace Tests
 			Assert.Equal(1, PlayerPrefs.GetInt("Times Caught By Guards"));
 		}
 
-		// A copy of a pattern template, laid that far ahead of the thief.
-		static GameObject Lay(GameObject template, float ahead, float y)
-		{
-			var p = (GameObject)UnityEngine.Object.Instantiate(template);
-			p.transform.position = new Vector3(GameManager.main.thief.transform.position.x + ahead, y, 0);
-			p.SetActive(true);
-			return p;
-		}
-
 		[Fact]
 		public void ADogBitesTheThiefInItsWayAndBouncesHimOffItsBackAndAStatueBreaksWithoutStoppingHim()
 		{
 			GameManager game = Load();
 			CharacterManager thief = game.thief;
-			Lay(game.eGamePatterns.ps_ch_0_di5_0, 200, 0);
+			PickupRuleTests.Lay(game.eGamePatterns.ps_ch_0_di5_0, 200, 0);
 			Engine.Run(0.5f);
 			Assert.Equal(1, MissionManager.DestroyStatueNum);
 			Assert.Equal(1, PlayerPrefs.GetInt("Number Of Broken Statues"));
 			Assert.False(CharacterManager.blocked);
 			Assert.Equal(LevelID.None, GameManager.alarmLevel);
 
-			Lay(game.hGamePatterns.ps_do_0, 200, -300);
+			PickupRuleTests.Lay(game.hGamePatterns.ps_do_0, 200, -300);
 			Engine.Run(0.5f);
 			Assert.Equal(1, MissionManager.BitByDogNum);
 			Assert.Equal(1, PlayerPrefs.GetInt("Times Bitten By Dogs"));
@@ -171,7 +162,7 @@ namespace Tests
 			InputQueue.Add(new FrameInput { up = true });
 			Engine.Run(0.1f);
 			while (thief.getVPosition() > -170 || CharacterManager.deltaMove.y >= 0) Engine.Run(0.02f);
-			Lay(game.hGamePatterns.ps_do_0, -30, -300);
+			PickupRuleTests.Lay(game.hGamePatterns.ps_do_0, -30, -300);
 			Engine.Run(0.1f);
 			Assert.Equal(1, MissionManager.StepOnDogNum);
 			Assert.Equal(1, MissionManager.BitByDogNum);
