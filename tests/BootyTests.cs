@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
+using UnityStandIn;
 using Xunit;
 
 namespace Tests
@@ -152,6 +154,30 @@ namespace Tests
 				OUTFITS.OUTFIT_F_ANGELA_DAVIS, OUTFITS.OUTFIT_F_SCHOOL, OUTFITS.OUTFIT_F_BETTY_BOOP, OUTFITS.OUTFIT_F_SEXY }.Select(ItemsValueHandler.getOutfitPrice));
 			Assert.Equal(1000, ItemsValueHandlerPremium.getOutfitPrice(OUTFITS.OUTFIT_F_GOTHIC));
 			Assert.Equal(new[] { "0", "7", "1 000", "12 005", "1 234 567" }, new[] { 0, 7, 1000, 12005, 1234567 }.Select(TextFormattingTools.SpacingNumbers));
+		}
+	}
+
+	// The outfits shop built in this process: a press on Buy shrinks its sprites a little, then gives each one
+	// back its own size.
+	[Collection("In-process scenes")]
+	public class OutfitButtonTests
+	{
+		[Fact]
+		public void APressedButtonGivesEachOfItsSpritesBackItsOwnSize()
+		{
+			Engine.Output = null;
+			Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.GetTempFileName());
+			PlayerPrefs.DeleteAll();
+			PlayerPrefs.SetInt("Help Outfits Displayed", 0);
+			Engine.SceneBuilder = Player.Scenes.Build;
+			Engine.LoadNow("MenuTenues");
+			Engine.Run(0.5f);
+			TenuesObjectAtheter buy = (TenuesObjectAtheter)UnityEngine.Object.FindObjectOfType(typeof(TenuesObjectAtheter));
+			float[] widths = { 200, 180, 220 };
+			for (int i = 0; i < 3; i++) buy.obj[i].transform.localScale = new Vector3(widths[i], 60, 1);
+			buy.SendMessage("OnClick");
+			Engine.Run(0.5f);
+			for (int i = 0; i < 3; i++) Assert.Equal(widths[i], buy.obj[i].transform.localScale.x, 3);
 		}
 	}
 }

@@ -71,7 +71,7 @@ namespace Tests
 		public void ThePrivacyLinksOpenTheirAddressOnATapOnly()
 		{
 			var run = new PlayerRun();
-			run.Play("wait 3.5", "key escape", "wait 1", "click bar_Options", "wait 0.5", "click Button Privacy", "wait 0.5");
+			run.Play("wait 0.5", "click Button OK", "wait 3.5", "click bar_Options", "wait 0.5", "click Button Privacy", "wait 0.5");
 			Assert.Equal(2, run.Output.Split("OpenURL").Length);
 			Assert.Contains("click Button Privacy\n> wait 0.5\nOpenURL http://www.game-publisher.example/privacy/", run.Output);
 			run = new PlayerRun();

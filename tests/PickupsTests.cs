@@ -184,6 +184,51 @@ namespace Tests
 			Assert.All(kept, i => Assert.Equal(ItemType.Electro_Breaker_2, i.itemName));
 			Assert.Equal("ElectroBreaker2", kept[0].GetComponent<exSprite>().spriteName);
 			Assert.True(paintings.Where(p => p.sCollection == "Ixmelix").Select(p => p.iPainting).Distinct().Count() > 1);
+
+			// Laid in the same second, they are still drawn each on its own.
+			items.Clear();
+			paintings.Clear();
+			for (int t = 0; t < 20; t++)
+			{
+				items.Add(Lay(game.veGamePatterns.item_, 3000).GetComponent<ItemManager>());
+				paintings.Add(Lay(game.eGamePatterns.painting1, 3000).GetComponent<ItemManager>());
+			}
+			Engine.Run(0.02f);
+			Assert.InRange(items.Count(i => i), 1, 19);
+			Assert.True(paintings.Select(p => p.sCollection + p.iPainting).Distinct().Count() > 1);
+		}
+
+		static void Pause(float seconds)
+		{
+			GameManager.pauseGame = true;
+			Engine.Run(seconds);
+			GameManager.pauseGame = false;
+		}
+
+		// A pause stops the time of the items running, and only theirs; the rocket shoes slow down once when
+		// they run out.
+		[Fact]
+		public void AnItemsTimeStopsDuringAPauseAndTheRocketShoesSlowDownOnce()
+		{
+			GameManager game = Load(All());
+			PickUp(ItemType.Vacuum_1);
+			Engine.Run(1f);
+			Pause(2f);
+			Engine.Run(1f);
+			Pause(2f);
+			Engine.Run(2.4f);
+			Assert.True(CharacterManager.isVacuumActive);
+			Engine.Run(0.8f);
+			Assert.False(CharacterManager.isVacuumActive);
+			PickUp(ItemType.Vacuum_1);
+			Engine.Run(5.2f);
+			Assert.False(CharacterManager.isVacuumActive);
+
+			CharacterManager thief = game.thief;
+			thief.sprintSpeed = GameManager.levelSpeed * thief.boostSpeedFactor / 2; // two seconds to slow down
+			PickUp(ItemType.Rocket_Shoes_1);
+			Engine.Run(5f + 3f);
+			Assert.Equal(0, GameManager.extraSpeed);
 		}
 
 		// Each level lasts longer: 5, 10 and 20 seconds; the score multipliers 10.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityStandIn;
@@ -57,7 +58,7 @@ namespace Tests
 		}
 	}
 
-	// A long run of seed 33 (Cleaner Trouble and Vandal drawn): a tap every 1.2 s, and a smoke bomb at each
+	// A long run of seed 9 (Cleaner Trouble drawn): a tap every 1.2 s, and a smoke bomb at each
 	// catch, far enough for the dogs of the hard patterns (1 500 m).
 	public class CollisionTests
 	{
@@ -65,7 +66,7 @@ namespace Tests
 		public void BitesBrokenStatuesAndCatchesAreCountedAndStepsOnTheCleanerCountDownItsMission()
 		{
 			var run = new PlayerRun().Saved(("CoppaAsked", 1), ("GamePlay Tips Displayed", 0), ("Gadget Smoke Number", 200), ("Mission19", 1), ("Mission20", 1), ("Mission21", 1));
-			run.Env["UNITY_RANDOM_SEED"] = "33";
+			run.Env["UNITY_RANDOM_SEED"] = "9";
 			var commands = new List<string> { "wait 3.5", "click Sprite (ThiefHim)", "wait 3" };
 			for (int i = 0; i < 125; i++) commands.AddRange(new[] { "tap", "wait 0.6", "click Continue Yes", "wait 0.6", "screen" });
 			run.Play(commands.ToArray());
@@ -167,6 +168,29 @@ namespace Tests
 			Assert.Equal(1, MissionManager.StepOnDogNum);
 			Assert.Equal(1, MissionManager.BitByDogNum);
 			Assert.True(CharacterManager.deltaMove.y > 0);
+		}
+
+		// With the skill, a dog ahead has its sign at the screen's edge until it comes on screen, and again
+		// each time its pattern is laid anew: one sign a dog.
+		[Fact]
+		public void TheSixthSenseSignsADogAheadEachTimeItIsLaid()
+		{
+			GameManager game = Load();
+			PlayerPrefs.SetInt("Skill Dogsens Unlocked", 1);
+			Func<GameObject[]> signs = () => Engine.AllObjects().Where(o => o.name == "Dog Sense(Clone)").ToArray();
+			GameObject pattern = PickupRuleTests.Lay(game.hGamePatterns.ps_do_0, 2000, -300);
+			Engine.Run(0.1f);
+			GameObject sign = signs().Single();
+			Assert.True(sign.activeSelf);
+			pattern.transform.position = new Vector3(Camera.main.transform.position.x, -300, 0);
+			Engine.Run(0.1f);
+			Assert.False(sign.activeSelf);
+			pattern.SetActive(false);
+			pattern.transform.position = new Vector3(Camera.main.transform.position.x + 2000, -300, 0);
+			pattern.SetActive(true);
+			Engine.Run(0.1f);
+			Assert.Same(sign, signs().Single());
+			Assert.True(sign.activeSelf);
 		}
 
 		[Fact]

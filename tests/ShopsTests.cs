@@ -66,11 +66,14 @@ namespace Tests
 		[Fact]
 		public void TheFirstOilBottleIsUnlockedAtItsEarlySaleOnItsOwnPage()
 		{
-			var run = new PlayerRun().Saved(Menu, NoHelp, ("Number Of Diams", 450));
-			run.Play(To("Button_Bonus", "wait 1.5", "screen", "click Unlock", "wait 0.5", "click Button_No", "wait 0.5", "click Unlock", "wait 0.5", "click Button_Yes", "wait 0.5",
+			var run = new PlayerRun().Saved(Menu, NoHelp, ("Number Of Diams", 450), ("Bonus Oil 2 Unlocked", 1));
+			run.Play(To("Button_Bonus", "wait 1.5", "screen", "click Point 2", "wait 1.5", "screen", "click Point 1", "wait 1.5", "click Unlock", "wait 0.5", "click Button_No", "wait 0.5", "click Unlock", "wait 0.5", "click Button_Yes", "wait 0.5",
 				"screen", "click Point 4", "wait 1.5", "screen"));
 			Assert.Contains("Label_Name 1: Oil Bottle I", run.Output);
 			Assert.Contains("Object_Sale/LabelPrice_SP: 200", run.Output);
+			string unlocked = run.Output.Substring(run.Output.IndexOf("> click Point 2"), run.Output.IndexOf("> click Point 1") - run.Output.IndexOf("> click Point 2"));
+			Assert.Contains("Label_Name 2: Oil Bottle II", unlocked);
+			Assert.DoesNotContain("Object_Sale", unlocked);
 			Assert.Contains("Button_Unlock/Unlocked [Button-Unlocked]", run.Output);
 			Assert.Contains("Label_Name 4: Vacuum I", run.LastScreen());
 			Assert.Contains("Button_Unlock/Unlock_Gray [Button-Unlock_Gray]", run.LastScreen());

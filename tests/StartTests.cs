@@ -27,6 +27,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void BackOnTheAgeQuestionLeavesTheGameWithoutAnsweringAndTheNextLaunchAsksAgain()
+		{
+			var run = new PlayerRun();
+			run.Play("wait 0.5", "key escape", "scene");
+			Assert.Contains("Application.Quit", run.Output);
+			Assert.DoesNotContain("scene Menu", run.Output);
+			Assert.Equal("0", run.Pref("CoppaAsked"));
+			run.Play("wait 0.5", "screen");
+			Assert.Contains("Popup/Label Top: Are you 13 years old or older?", run.Output);
+		}
+
+		[Fact]
 		public void AnotherLocaleGoesStraightToTheMenuWithoutAsking()
 		{
 			var run = new PlayerRun();

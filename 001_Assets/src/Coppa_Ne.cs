@@ -41,6 +41,7 @@ public class Coppa_Ne : MonoBehaviour
 		
 		public virtual void  OnClick ()
 		{				
+				if(!go) return;
 					if(PlayerPrefs.GetInt("Options Sound")==1)
 				NGUITools.PlaySound(audioClip);
 			

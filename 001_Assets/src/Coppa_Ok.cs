@@ -36,7 +36,7 @@ public class Coppa_Ok : MonoBehaviour
 		public virtual void Update ()
 		{	
 			
-				if(Input.GetKeyUp(KeyCode.Escape))   outthis();
+				if(Input.GetKeyUp(KeyCode.Escape))   Application.Quit();
 				goes = false;
 		}		
 		
@@ -44,6 +44,7 @@ public class Coppa_Ok : MonoBehaviour
 		
 		public virtual void  OnClick ()
 		{				
+				if(!go) return;
 					if(PlayerPrefs.GetInt("Options Sound")==1)
 				NGUITools.PlaySound(audioClip);
 			

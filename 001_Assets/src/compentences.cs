@@ -258,7 +258,7 @@ public class Compentences : MonoBehaviour
 			case 0:
 				moveArrowRight();
 				break;
-			case 11:
+			case 7:
 				moveArrowLeft();
 				break;
 			default:

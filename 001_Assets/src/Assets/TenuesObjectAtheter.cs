@@ -16,7 +16,7 @@ public class TenuesObjectAtheter : MonoBehaviour
 	public static int temp_Tenues;
 	public OUTFITS id;
 	private TweenScale Ts;
-	private Vector3 V;
+	private Vector3[] V = new Vector3[3];
 	private bool go = true;
 	public AudioClip audioClip;
 	public GameObject popupBuy;
@@ -235,8 +235,8 @@ public class TenuesObjectAtheter : MonoBehaviour
 			
 			for (int j = 0; j < 3; j++)
 			{
-				this.V = this.obj[j].transform.localScale;
-				this.Ts = TweenScale.Begin(this.obj[j], 0.1f, this.V - new Vector3(0.3f, 0.3f, 0));
+				this.V[j] = this.obj[j].transform.localScale;
+				this.Ts = TweenScale.Begin(this.obj[j], 0.1f, this.V[j] - new Vector3(0.3f, 0.3f, 0));
 				this.Ts.eventReceiver = this.gameObject;
 				this.Ts.callWhenFinished = "onFinshed";
 			}
@@ -249,7 +249,7 @@ public class TenuesObjectAtheter : MonoBehaviour
 	{
 		for (int j = 0; j < 3; j++)
 		{
-			this.Ts = TweenScale.Begin(this.obj[j], 0.1f, this.V);
+			this.Ts = TweenScale.Begin(this.obj[j], 0.1f, this.V[j]);
 			this.Ts.eventReceiver = this.gameObject;
 			this.Ts.callWhenFinished = "outthis";
 		}

@@ -46,7 +46,7 @@ public class continueScript : MonoBehaviour {
 
 
 
-		this.V = this.obj.transform.localScale;
+		if (this.Ts == null || !this.Ts.enabled) this.V = this.obj.transform.localScale;
 
 		this.Ts = TweenScale.Begin(this.obj,0.1f,this.V-new Vector3(0.3f,0.3f,0));
 

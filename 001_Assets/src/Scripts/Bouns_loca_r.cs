@@ -344,6 +344,8 @@ public class BounsLocal : MonoBehaviour
 					removePromo();
 				}
 			}
+			else
+				removePromo();
 		}
 		
 		if((valid == 1) && (index_selected >= 0))

@@ -26,7 +26,7 @@ public class GamePlayPromoNo : MonoBehaviour
 		{
 			NGUITools.PlaySound(audioClip, 1f, 1f);
 		}
-		V = obj.transform.localScale;
+		if (Ts == null || !Ts.enabled) V = obj.transform.localScale;
 		Ts = TweenScale.Begin(obj, 0.1f, V - new Vector3(0.3f, 0.3f, 0));
 		Ts.eventReceiver = gameObject;
 		Ts.callWhenFinished = "onFinshed";

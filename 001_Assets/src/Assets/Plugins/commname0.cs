@@ -384,7 +384,7 @@ break;
             
             circlePoint_SP = obj.GetComponent("UISprite") as UISprite;
             if(i==index_selected){
-                  circlePoint_SP.spriteName = "Circle_Large_Yellow";
+                  circlePoint_SP.spriteName = UnityEngine.PlayerPrefs.GetInt("Number Of Diams") >= skillPrice[i] ? "Circle_Large_Yellow" : "Circle_Large_Gray";
                   continue;
                 }
             

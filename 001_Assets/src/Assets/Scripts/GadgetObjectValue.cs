@@ -25,7 +25,7 @@ public class GadgetObjectValue : MonoBehaviour {
 	public int v;
 	public GameObject[]obj ;
 	private TweenScale Ts;
-    private Vector3 V1;
+    private Vector3[] V1 = new Vector3[2];
 	
 	//====其他变量====
 	private bool go = true;
@@ -135,8 +135,8 @@ public class GadgetObjectValue : MonoBehaviour {
 		
 		for (int i=0; i<2; i++)
 		{
-		V1 = obj[i].transform.localScale;
-		Ts = TweenScale.Begin(obj[i],.1f,V1-new Vector3(0.3f,0.3f,0f));
+		V1[i] = obj[i].transform.localScale;
+		Ts = TweenScale.Begin(obj[i],.1f,V1[i]-new Vector3(0.3f,0.3f,0f));
 		Ts.eventReceiver =this.gameObject;
 		Ts.callWhenFinished ="onFinshed";
 		}
@@ -147,7 +147,7 @@ public class GadgetObjectValue : MonoBehaviour {
 	{
 		for (int i=0; i<2; i++)
 		{
-		Ts = TweenScale.Begin(obj[i],.1f,V1);
+		Ts = TweenScale.Begin(obj[i],.1f,V1[i]);
 		Ts.eventReceiver =this.gameObject;
 		Ts.callWhenFinished ="outthis";
 		}

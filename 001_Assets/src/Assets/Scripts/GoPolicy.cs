@@ -43,9 +43,6 @@
 			outthis();
 		else
 		{
-			if(PlayerPrefs.GetInt("Options Sound")==1)
-				NGUITools.PlaySound(audioClip,1,1);
-			
 		V = obj.transform.localScale;
 		Ts = TweenScale.Begin(obj,.1f,V-new Vector3(0.3f,0.3f,0f));
 		Ts.eventReceiver =this.gameObject;

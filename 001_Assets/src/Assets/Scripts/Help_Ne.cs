@@ -32,6 +32,7 @@ public class Help_Ne : MonoBehaviour
 	//====OnClick====
 	public void OnClick ()
 	{
+		if(!go) return;
 		if(PlayerPrefs.GetInt("Options Sound")==1)
             NGUITools.PlaySound(audioClip,1,1);
 	

@@ -35,6 +35,7 @@ public static bool goes = true;
 	//====OnClick====
 	public void OnClick ()
 	{
+		if(!go) return;
 		if(PlayerPrefs.GetInt("Options Sound")==1)
             NGUITools.PlaySound(audioClip,1,1);
 	

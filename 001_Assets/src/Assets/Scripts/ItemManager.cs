@@ -34,7 +34,7 @@ public class ItemManager : ObjectManager
 		bool itemUnlocked = false;
 		if (type == ObjectType.Painting)
 		{
-			Random.seed = ((int)(Time.time - GameManager.startTime));
+			Random.seed = ((int)(Time.time - GameManager.startTime)) + GetInstanceID();
 			float roll = (float)Random.Range((float)0, (float)1);
 			float ftRan = (float)Random.Range((float)0, (float)1);
 			this.iPainting = 1;
@@ -177,7 +177,7 @@ public class ItemManager : ObjectManager
 			string s = string.Empty;
 			if (!this.isBonusIG)
 			{
-				Random.seed = ((int)(Time.time - GameManager.startTime));
+				Random.seed = ((int)(Time.time - GameManager.startTime)) + GetInstanceID();
 				int itemRoll = Random.Range(0, 15);
 				switch (itemRoll)
 				{

@@ -27,6 +27,7 @@ public class LaserManager : MonoBehaviour
         {
             base.gameObject.renderer.enabled = true;
             base.gameObject.collider.enabled = true;
+            this.soundflag = true;
             return;
         }
         else

@@ -58,7 +58,7 @@ public class LevelManager : MonoBehaviour {
 	
 	
 	public void Awake(){
-		
+		this.layerPool = new GameObject("LayerPool");
 	}
 	
 	public void Start () {
@@ -157,7 +157,6 @@ public class LevelManager : MonoBehaviour {
 
 					
 					
-					difficulty = DifficultyLevel.Hard;
 					
 					
                     var lenPattern = this.gamePatterns[(int)difficulty].pattern.Length;
@@ -256,7 +255,7 @@ public class LevelManager : MonoBehaviour {
             if (init) {
                 for (j=0; j < this.decors[i].layerPicture.Length; j++) this.decors[i].layerPicture[j].available = true;
             }
-            displayDecor(decors[i], i, this.decorsSeedGenerator,init,false);
+            displayDecor(decors[i], i, this.decorsSeedGenerator,init,this.endLevel);
 		}
 		
 		//Aplica o ciclo de níveis
@@ -514,7 +513,7 @@ public class LevelManager : MonoBehaviour {
 						
                 if (LP.width == 0) {
                     spr = (exSprite)mr.gameObject.GetComponent(typeof(exSprite));
-                    if (!spr) return 0;
+                    if (!spr) continue;
                     var newWidth = mr.gameObject.transform.localPosition.x + spr.width;
                     if (newWidth > width) width = newWidth;
                 }

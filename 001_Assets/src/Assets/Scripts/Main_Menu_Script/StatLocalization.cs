@@ -248,7 +248,7 @@ public class StatLocalization : MonoBehaviour
 		label4_3.text = lDB.db.GetMessage(109) ;
 		label4_4.text = lDB.db.GetMessage(110) ;
 		label4_5.text = lDB.db.GetMessage(111) ;
-		label4_6.text = lDB.db.GetMessage(111) ;
+		label4_6.text = lDB.db.GetMessage(510) ;
 		DescriptionStr_right[18] = labeltext4_1.text = TextFormattingTools.SpacingNumbers(PlayerPrefs.GetInt ("Total Bonus Unlocked")) + " " + lDB.db.GetMessage(130);
 		DescriptionStr_right[19] = labeltext4_2.text = GetMostBonusUsed();
 		DescriptionStr_right[20] = labeltext4_3.text = TextFormattingTools.SpacingNumbers(PlayerPrefs.GetInt ("Total Gadget Bought")) + " " +  lDB.db.GetMessage(131) ;
@@ -600,7 +600,7 @@ public class StatLocalization : MonoBehaviour
 				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(141);
 				break;
 			case 3 :
-				str = "Energy";
+				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(522);
 				break;
 			case 4 :
 				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(142);

@@ -8,7 +8,7 @@ public class MoreDiamsRestoreButton : MonoBehaviour {
 	
 	private TweenScale Ts;
 	
-	private Vector3 V;
+	private Vector3[] V = new Vector3[2];
 	
 	private bool go=true;
 	
@@ -38,9 +38,9 @@ public class MoreDiamsRestoreButton : MonoBehaviour {
 			if(PlayerPrefs.GetInt ("Options Sound") == 1)
 				NGUITools.PlaySound(audioClip, 1f, 1f);
 			for(int i=0;i<2;i++){
-				V=obj[i].transform.localScale;
+				V[i]=obj[i].transform.localScale;
 			
-				Ts= TweenScale.Begin(obj[i],0.1f,V-new Vector3(0.3f,0.3f,0));
+				Ts= TweenScale.Begin(obj[i],0.1f,V[i]-new Vector3(0.3f,0.3f,0));
 			
 				Ts.eventReceiver=this.gameObject;
 				Ts.callWhenFinished="onFinshed";
@@ -54,7 +54,7 @@ public class MoreDiamsRestoreButton : MonoBehaviour {
 	{
 		for(int i=0;i<2;i++)
 			{
-				Ts=TweenScale.Begin(obj[i],0.1f,V);
+				Ts=TweenScale.Begin(obj[i],0.1f,V[i]);
 				
 				Ts.eventReceiver=this.gameObject;
 				Ts.callWhenFinished="outthis";

@@ -31,7 +31,7 @@ public class OpitionSet : MonoBehaviour {
 			if(PlayerPrefs.GetInt("Options Sound")==1)
 				NGUITools.PlaySound(audioClip,1f,1f);
 
-			V=obj.transform.localScale;
+			if(Ts==null||!Ts.enabled) V=obj.transform.localScale;
 			
 			Ts= TweenScale.Begin(obj,0.2f,V-new Vector3(0.3f,0.3f,0));
 			

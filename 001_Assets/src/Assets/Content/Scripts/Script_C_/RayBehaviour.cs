@@ -16,7 +16,7 @@ public class RayBehaviour : MonoBehaviour
 	public virtual void Start ()
 	{
 		soundflag = true;
-        Random.seed = ((int) Time.time);
+        Random.seed = ((int) Time.time) + GetInstanceID();
         var rotation = Random.Range(angleMin, angleMax);
         Quaternion newRotation = this.gameObject.transform.rotation;
         newRotation.z = rotation;
@@ -79,6 +79,7 @@ public class RayBehaviour : MonoBehaviour
 		}
 		else
 		{
+			soundflag = true;
 		    this.gameObject.renderer.enabled = true;
 		    try
 		    {

@@ -305,6 +305,15 @@ public class CharacterManager : MonoBehaviour {
 	{
 		if(!GameManager.gamePaused&&!GameManager.pauseGame){
 
+				//a pause has just ended: the items still running when it began go on for what they had left
+				if(timePause_2 > 0){
+					if(cameraActivated > timePause_1) cameraActivated += timePause_2;
+					if(vacuumActivated > timePause_1) vacuumActivated += timePause_2;
+					if(scoreX2Activated > timePause_1) scoreX2Activated += timePause_2;
+					if(scoreX3Activated > timePause_1) scoreX3Activated += timePause_2;
+					if(scoreX4Activated > timePause_1) scoreX4Activated += timePause_2;
+					timePause_2 = 0;
+				}
 				timePause_1 = 0;
 
 				timePause_1 = Time.time;
@@ -933,7 +942,7 @@ public class CharacterManager : MonoBehaviour {
 	{
 		if(PlayerPrefs.GetInt("Options Sound") == 1){
 		audio.Stop ();}
-		boosting = true;
+		boosting = false;
 		remainingBoostSpeedTime = 0;
 		iTween.ValueTo (gameObject, iTween.Hash ("from", GameManager.levelSpeed * boostSpeedFactor, "to", 0, "name", "decelerateBoost", "speed", sprintSpeed, "onupdate", "isBoosting", "oncomplete", "completeBoost", "easetype", "easeInOutCubic"));
 	}
