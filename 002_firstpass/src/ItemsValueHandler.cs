@@ -417,7 +417,7 @@ public class ItemsValueHandler : MonoBehaviour
 			}
 			r = r.AddSeconds((double)(60 - r.Second));
 			r = r.AddMinutes((double)(60 - r.Minute));
-			if (r.Hour < 12)
+			if (r.Hour <= 12)
 			{
 				r = r.AddHours((double)(12 - r.Hour));
 			}

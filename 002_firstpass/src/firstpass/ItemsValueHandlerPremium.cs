@@ -332,7 +332,7 @@ public class ItemsValueHandlerPremium : MonoBehaviour
 			//compute the next sale day, at 12 hours of the next Friday
 			currentTime = currentTime.AddSeconds(60-currentTime.Second);
 			currentTime = currentTime.AddMinutes(60-currentTime.Minute);
-			if (currentTime.Hour < 12)
+			if (currentTime.Hour <= 12)
 				currentTime = currentTime.AddHours(12-currentTime.Hour);
 			else
 				currentTime = currentTime.AddHours(24-(currentTime.Hour-12));
