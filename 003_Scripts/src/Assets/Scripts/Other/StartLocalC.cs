@@ -20,6 +20,8 @@ public class StartLocalC : MonoBehaviour {
 		LocCtrl.i.LoadDB();
 		labelStill.text = LocCtrl.i.db.GetMessage(75);
 		labelLeft.text = LocCtrl.i.db.GetMessage(76);
+		labelStill.enabled = idMap[id];
+		labelLeft.enabled = idMap[id];
 		
 		forwardId = id;
 		for(int i=0;i<18;i++)
