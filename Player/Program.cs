@@ -23,7 +23,7 @@ namespace Player
 				if (line.Length == 0 || line.StartsWith("#")) continue;
 				Print("> " + line);
 				try { Commands.Run(line); }
-				catch (Exception e) { Console.WriteLine("error: " + e.Message); }
+				catch (Exception e) { Print("error: " + e.Message); }
 				Print(null);
 			}
 			Print(null);
