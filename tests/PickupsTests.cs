@@ -172,7 +172,7 @@ namespace Tests
 			GameManager game = Load("Bonus Elec 2 Unlocked");
 			var items = new List<ItemManager>();
 			var paintings = new List<ItemManager>();
-			for (int t = 0; t < 40; t++)
+			for (int t = 0; t < 100; t++)
 			{
 				GameManager.startTime = Time.time - t;
 				items.Add(Lay(game.veGamePatterns.item_, 3000).GetComponent<ItemManager>());
@@ -180,12 +180,13 @@ namespace Tests
 				Engine.Run(0.02f);
 			}
 			List<ItemManager> kept = items.Where(i => i).ToList();
-			Assert.InRange(kept.Count, 1, 39);
+			Assert.InRange(kept.Count, 1, 99);
 			Assert.All(kept, i => Assert.Equal(ItemType.Electro_Breaker_2, i.itemName));
 			Assert.Equal("ElectroBreaker2", kept[0].GetComponent<exSprite>().spriteName);
 			Assert.True(paintings.Where(p => p.sCollection == "Ixmelix").Select(p => p.iPainting).Distinct().Count() > 1);
 
 			// Laid in the same second, they are still drawn each on its own.
+			foreach (string key in All()) PlayerPrefs.SetInt(key, 1);
 			items.Clear();
 			paintings.Clear();
 			for (int t = 0; t < 20; t++)
@@ -194,7 +195,7 @@ namespace Tests
 				paintings.Add(Lay(game.eGamePatterns.painting1, 3000).GetComponent<ItemManager>());
 			}
 			Engine.Run(0.02f);
-			Assert.InRange(items.Count(i => i), 1, 19);
+			Assert.True(items.Select(i => i.itemName).Distinct().Count() > 1);
 			Assert.True(paintings.Select(p => p.sCollection + p.iPainting).Distinct().Count() > 1);
 		}
 
