@@ -254,7 +254,7 @@ public class ItemsValueHandler : MonoBehaviour
 	private static void FirstSale()
 	{
 		bool q = false;
-		System.DateTime r = DateTime.UtcNow.AddHours((double)2);
+		System.DateTime r = DateTime.UtcNow.AddHours(2);
 		int s = PlayerPrefs.GetInt("Next Sale", 0);
 		System.DateTime t;
 		if (s == 0)
@@ -263,7 +263,7 @@ public class ItemsValueHandler : MonoBehaviour
 		}
 		else
 		{
-			t = DateTime.FromOADate((double)s + 0.5);
+			t = DateTime.FromOADate(s + 0.5);
 			if (DateTime.Compare(r, t) < 0)
 			{
 				if (PlayerPrefs.GetInt("Smoke1 Sale") == 1)
@@ -323,9 +323,9 @@ public class ItemsValueHandler : MonoBehaviour
 			}
 			for (u = 0; u < 3; u++)
 			{
-				v = UnityEngine.Random.Range((int)0, ((System.Collections.CollectionBase)ItemsList).Count);
+				v = UnityEngine.Random.Range(0, ItemsList.Count);
 				ItemsOnSaleIndex[u] = RuntimeServices.UnboxInt32(ItemsList[v]);
-				((System.Collections.CollectionBase)ItemsList).RemoveAt(v);
+				ItemsList.RemoveAt(v);
 			}
 			if (ItemsOnSaleIndex[0] == 0 || ItemsOnSaleIndex[1] == 0 || ItemsOnSaleIndex[2] == 0)
 			{
@@ -415,15 +415,15 @@ public class ItemsValueHandler : MonoBehaviour
 				PlayerPrefs.SetInt("Giga Boost3 Sale", 0);
 				setGadgetOnSale(GADGETS.GigaBoost3, false);
 			}
-			r = r.AddSeconds((double)(60 - r.Second));
-			r = r.AddMinutes((double)(60 - r.Minute));
+			r = r.AddSeconds(60 - r.Second);
+			r = r.AddMinutes(60 - r.Minute);
 			if (r.Hour <= 12)
 			{
-				r = r.AddHours((double)(12 - r.Hour));
+				r = r.AddHours(12 - r.Hour);
 			}
 			else
 			{
-				r = r.AddHours((double)(24 - (r.Hour - 12)));
+				r = r.AddHours(24 - (r.Hour - 12));
 			}
 			for (; r.DayOfWeek.ToString() != "Friday"; r = r.AddDays(1.0))
 			{
