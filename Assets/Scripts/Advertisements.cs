@@ -11,7 +11,7 @@ public class Advertisements : MonoBehaviour {
 	
 	public void Update()
 	{
-		if (Time.time>=(float)3)
+		if (Time.time>=3)
 		{		
 			menuPanel.gameObject.SetActive(true);
 			this.gameObject.SetActive(false);

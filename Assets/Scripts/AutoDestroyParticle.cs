@@ -14,6 +14,6 @@ public class AutoDestroyParticle : MonoBehaviour
     public void Update()
     {
         if ((bool)ps && !ps.IsAlive())
-            ((Component)this).gameObject.SetActive(false);
+            this.gameObject.SetActive(false);
     }
 }

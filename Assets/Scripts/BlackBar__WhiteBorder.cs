@@ -30,9 +30,9 @@ public class BlackBar__WhiteBorder : MonoBehaviour
             if (PlayerPrefs.GetInt("Options Sound") == 1)
                 NGUITools.PlaySound(audioClip, 1f, 1f);
             V = this.obj.transform.localScale;
-            Ts = TweenScale.Begin(this.obj, 0.1f, V - new Vector3(0.3f, 0.3f, (float)0));
-            ((UITweener)Ts).eventReceiver = ((Component)this).gameObject;
-            ((UITweener)Ts).callWhenFinished = "onFinshed";
+            Ts = TweenScale.Begin(this.obj, 0.1f, V - new Vector3(0.3f, 0.3f, 0));
+            Ts.eventReceiver = this.gameObject;
+            Ts.callWhenFinished = "onFinshed";
             this.go = false;
         }
     }
@@ -40,8 +40,8 @@ public class BlackBar__WhiteBorder : MonoBehaviour
     public void onFinshed()
     {
         Ts = TweenScale.Begin(this.obj, 0.1f, V);
-        ((UITweener)Ts).eventReceiver = ((Component)this).gameObject;
-        ((UITweener)Ts).callWhenFinished = "outthis";
+        Ts.eventReceiver = this.gameObject;
+        Ts.callWhenFinished = "outthis";
     }
 
     public void outthis()

@@ -273,7 +273,7 @@ public class BounsLocal : MonoBehaviour
 			
 			// last circle point alpha
 			TweenAlpha last = null;
-			last = TweenAlpha.Begin(labelName[lastIndex],duration_circlePoint,(float)0);
+			last = TweenAlpha.Begin(labelName[lastIndex],duration_circlePoint,0);
 			last.eventReceiver = gameObject;
 			last.callWhenFinished = "updateNameAlpha";
 			
@@ -647,7 +647,7 @@ public class BounsLocal : MonoBehaviour
 	public virtual void updateNameAlpha()
 	{
 		TweenAlpha aTween = null;
-		aTween = TweenAlpha.Begin(labelName[index_selected],duration_circlePoint,(float)1);
+		aTween = TweenAlpha.Begin(labelName[index_selected],duration_circlePoint,1);
 	}
 	
 	public virtual void updatePriceAlpha()

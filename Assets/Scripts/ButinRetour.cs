@@ -22,7 +22,7 @@ public class ButinRetour : MonoBehaviour
     public void Update()
     {
         if (Input.GetKeyUp(KeyCode.Escape))
-            if ((UnityEngine.Object)buyPanel == (UnityEngine.Object)null || !buyPanel.gameObject.activeSelf)
+            if (buyPanel == null || !buyPanel.gameObject.activeSelf)
                 if (Help_Ok.goes)
                     this.outthis();
         Help_Ok.goes = true;
@@ -35,17 +35,17 @@ public class ButinRetour : MonoBehaviour
             if (PlayerPrefs.GetInt("Options Sound") == 1)
                 NGUITools.PlaySound(audioClip, 1f, 1f);
             V = this.transform.localScale;
-            Ts = TweenScale.Begin(((Component)this).gameObject, 0.1f, V - new Vector3(0.3f, 0.3f, (float)0));
-            ((UITweener)Ts).eventReceiver = ((Component)this).gameObject;
-            ((UITweener)Ts).callWhenFinished = "onFinshed";
+            Ts = TweenScale.Begin(this.gameObject, 0.1f, V - new Vector3(0.3f, 0.3f, 0));
+            Ts.eventReceiver = this.gameObject;
+            Ts.callWhenFinished = "onFinshed";
         }
     }
 
     public void onFinshed()
     {
-        Ts = TweenScale.Begin(((Component)this).gameObject, 0.1f, V);
-        ((UITweener)Ts).eventReceiver = ((Component)this).gameObject;
-        ((UITweener)Ts).callWhenFinished = "outthis";
+        Ts = TweenScale.Begin(this.gameObject, 0.1f, V);
+        Ts.eventReceiver = this.gameObject;
+        Ts.callWhenFinished = "outthis";
     }
 
     public void outthis()

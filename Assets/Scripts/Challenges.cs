@@ -74,12 +74,12 @@ public class Challenges : MonoBehaviour
 			Pop_Help.gameObject.SetActive(false);
 			pupupValid=false;
 		}
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		retour.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(13);
-		mon_Butin.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(63);
-		challenges.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(29);
+		LocCtrl.i.LoadDB();
+		retour.text = LocCtrl.i.db.GetMessage(13);
+		mon_Butin.text = LocCtrl.i.db.GetMessage(63);
+		challenges.text = LocCtrl.i.db.GetMessage(29);
 		GameCenter.SetActive(false);
-		Label_GameCenter.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(23);
+		Label_GameCenter.text = LocCtrl.i.db.GetMessage(23);
 
 		for(int i=0;i<6;i++)
 		{
@@ -111,15 +111,15 @@ public class Challenges : MonoBehaviour
 		for (int k = 1; k <= 18; k++)
 			missionAchievedNum += PlayerPrefs.GetInt("Mission " + k + " Times Achieved");
 		
-		Rec_Achievesl.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(293) + " " + succesUnlockedNum; 
-		Rec_Missions.text = missionAchievedNum + " " +  ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(294);
+		Rec_Achievesl.text = LocCtrl.i.db.GetMessage(293) + " " + succesUnlockedNum; 
+		Rec_Missions.text = missionAchievedNum + " " + LocCtrl.i.db.GetMessage(294);
 			
 
 		for(int q=0;q<36;q++){
 			int index1 = (q >= 18 ? (233+q-18) : (173+q));
 			int index2 = (q >= 18 ? (263+q-18) : (203+q));
-			textL[q] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(index1);
-			textM[q] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(index2);
+			textL[q] = LocCtrl.i.db.GetMessage(index1);
+			textM[q] = LocCtrl.i.db.GetMessage(index2);
 			if(q < 18)
 				textR[q] = ""+ItemsValueHandler.GetMissionDia(q);
 			else
@@ -138,7 +138,7 @@ public class Challenges : MonoBehaviour
 
 			int stt = (p>=3 ? (165+p) : (163+p));
 			UILabel labelT=title[p].GetComponent("UILabel") as UILabel;
-			labelT.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(stt);
+			labelT.text = LocCtrl.i.db.GetMessage(stt);
 		}
 		lastIndex=index_selected;
 		arrowRightAnim.setAction(true);

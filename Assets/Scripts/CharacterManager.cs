@@ -177,7 +177,7 @@ public class CharacterManager : MonoBehaviour {
 
 	public virtual void  Awake ()
 	{
-		perfectAnimation = (Animation)newPerfectGO.GetComponent(typeof(Animation)) as Animation;
+		perfectAnimation = (Animation)newPerfectGO.GetComponent(typeof(Animation));
 
 		initGameData();
 		
@@ -196,12 +196,12 @@ public class CharacterManager : MonoBehaviour {
 		green.a = 1;
         green.r = (float)0.58;
         green.g = (float)0.8;
-        green.b = (float)0;
+        green.b = 0;
 		
 		red.a = 1;
         red.r = (float)0.8;
-        red.g = (float)0;
-        red.b = (float)0;
+        red.g = 0;
+        red.b = 0;
 		
 		isVacuumActive = false;
 		particleDiams = (ParticleSystem)particleDiamsObj.GetComponent(typeof(ParticleSystem));
@@ -237,7 +237,7 @@ public class CharacterManager : MonoBehaviour {
 		timesOfJump = 0;
 		useNumOfbonus = 0;
 		LastJumpPlatform = null;
-		selfBoxCollider = (BoxCollider)gameObject.GetComponent (typeof(BoxCollider)) as BoxCollider;
+		selfBoxCollider = (BoxCollider)gameObject.GetComponent (typeof(BoxCollider));
 		sDoubleJump = doubleJump;
 		sSuperJump = superJump;
 		sPlatformCollision = platformCollision;
@@ -255,7 +255,7 @@ public class CharacterManager : MonoBehaviour {
 			heroName = "Her";
 			outfitID = (PlayerPrefs.GetInt ("Outfit F Current")-7).ToString ();
 		}
-		anim = (exSpriteAnimation)GetComponent(typeof(exSpriteAnimation)) as exSpriteAnimation;
+		anim = (exSpriteAnimation)GetComponent(typeof(exSpriteAnimation));
 		iTween.Init(gameObject);
 	}
 
@@ -681,7 +681,7 @@ public class CharacterManager : MonoBehaviour {
 	
 	public virtual void OnTriggerEnter (Collider other)
 	{
-		ObjectManager o = (ObjectManager)other.GetComponent (typeof(ObjectManager)) as ObjectManager;
+		ObjectManager o = (ObjectManager)other.GetComponent (typeof(ObjectManager));
 		if (o) {
 			objectCollisionBounds = other.bounds;
 			insideHeightContact = getVPosition () - deltaMove.y < objectCollisionBounds.max.y - contactMarginY;
@@ -837,7 +837,7 @@ public class CharacterManager : MonoBehaviour {
 	
 	public virtual void OnTriggerExit (Collider other)
 	{
-		ObjectManager o = (ObjectManager)other.GetComponent (typeof(ObjectManager)) as ObjectManager;
+		ObjectManager o = (ObjectManager)other.GetComponent (typeof(ObjectManager));
 		if (o) {
 			if (o.type == ObjectType.Platform || o.type == ObjectType.RemovedPlatform || (o.type == ObjectType.Obstacle && ((ObstacleManager)other.GetComponent (typeof(ObstacleManager))).platform)) {
 				if (!jumping && onTheGround && GameManager.currentGroundLevel > GameManager.originalGroundLevel) {

@@ -28,20 +28,20 @@ public class CompentencLoca : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		labelRetuor.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(13);
-		labelMonbutin.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(63);
-		labelCompete.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(28);
-		labelAchet.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(51);
-		labelLtp.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(17);
-		labelRtp.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(17);
-		labelUne.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(80);
+		LocCtrl.i.LoadDB();
+		labelRetuor.text = LocCtrl.i.db.GetMessage(13);
+		labelMonbutin.text = LocCtrl.i.db.GetMessage(63);
+		labelCompete.text = LocCtrl.i.db.GetMessage(28);
+		labelAchet.text = LocCtrl.i.db.GetMessage(51);
+		labelLtp.text = LocCtrl.i.db.GetMessage(17);
+		labelRtp.text = LocCtrl.i.db.GetMessage(17);
+		labelUne.text = LocCtrl.i.db.GetMessage(80);
 		int num = default(int);
 		num = 0;
 		while (num < 7)
 		{
-			labelSuper[num].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(472 + num);
-			labelLe[num].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(480 + num);
+			labelSuper[num].text = LocCtrl.i.db.GetMessage(472 + num);
+			labelLe[num].text = LocCtrl.i.db.GetMessage(480 + num);
 			num++;
 		}
 	}

@@ -130,17 +130,17 @@ public class Compentences : MonoBehaviour
 			pupupValid = false;
 		}
 		sale_position = new Vector3(Object_Sale.transform.position.x, Object_Sale.transform.position.y, Object_Sale.transform.position.z);
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		labelPromo.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(16);
-		labelRetuor.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(13);
-		labelMonbutin.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(63);
-		labelCompete.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(28);
-		labelAchButton[0].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(46);
-		labelAchButton[1].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(52);
-		labelAchButton[2].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(46);
-		labelLtp.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(17);
-		labelRtp.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(17);
-		labelUne.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(80);
+		LocCtrl.i.LoadDB();
+		labelPromo.text = LocCtrl.i.db.GetMessage(16);
+		labelRetuor.text = LocCtrl.i.db.GetMessage(13);
+		labelMonbutin.text = LocCtrl.i.db.GetMessage(63);
+		labelCompete.text = LocCtrl.i.db.GetMessage(28);
+		labelAchButton[0].text = LocCtrl.i.db.GetMessage(46);
+		labelAchButton[1].text = LocCtrl.i.db.GetMessage(52);
+		labelAchButton[2].text = LocCtrl.i.db.GetMessage(46);
+		labelLtp.text = LocCtrl.i.db.GetMessage(17);
+		labelRtp.text = LocCtrl.i.db.GetMessage(17);
+		labelUne.text = LocCtrl.i.db.GetMessage(80);
 		mySKILLS[0] = SKILLS.BUYER;
 		mySKILLS[1] = SKILLS.COMPATRIOT;
 		mySKILLS[2] = SKILLS.TRADER;
@@ -166,8 +166,8 @@ public class Compentences : MonoBehaviour
 		num = 0;
 		while (num < 8)
 		{
-			((UILabel)(object)labelName[num].GetComponent(typeof(UILabel))).text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(472 + num);
-			DescriptionStr[num] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(480 + num);
+			((UILabel)(object)labelName[num].GetComponent(typeof(UILabel))).text = LocCtrl.i.db.GetMessage(472 + num);
+			DescriptionStr[num] = LocCtrl.i.db.GetMessage(480 + num);
 			GameObject gameObject = objects[num];
 			UISprite obj = (UISprite)gameObject.GetComponent("UISprite");
 			PointSpriteName(obj, skillNamestr[num], num);
@@ -178,7 +178,7 @@ public class Compentences : MonoBehaviour
 		arrowRightAnim.setAction(true);
 		arrowLeftAnim.pauseAnimation();
 		((UILabel)(object)labelPageNum.GetComponent(typeof(UILabel))).text = "1";
-		((Behaviour)((UILabel)(object)labelName[index_selected].GetComponent(typeof(UILabel)))).enabled = true;
+		((UILabel)(object)labelName[index_selected].GetComponent(typeof(UILabel))).enabled = true;
 		DescriptionCurrent.text = DescriptionStr[index_selected];
 		((UILabel)(object)labelPrice.GetComponent(typeof(UILabel))).text = TextFormattingTools.SpacingNumbers(skillPrice[index_selected]);
 		if (PlayerPrefs.GetInt(skillNamestr[index_selected]) != 0)
@@ -206,7 +206,7 @@ public class Compentences : MonoBehaviour
 			hash.Add("oncompletetarget", base.gameObject);
 			hash.Add("easetype", "linear");
 			hash.Add("name", "showSale");
-			iTween.MoveTo(obj4, (Hashtable)hash);
+			iTween.MoveTo(obj4, hash);
 			if (PlayerPrefs.GetInt("BuyButNoPromoItem") == 0)
 			{
 				BounsLocal.judgeTime = Time.time;
@@ -233,10 +233,10 @@ public class Compentences : MonoBehaviour
 		{
 			TweenAlpha obj2 = TweenAlpha.Begin(labelName[lastIndex], duration_circlePoint, 0f);
 			obj2.eventReceiver = base.gameObject;
-			((UITweener)obj2).callWhenFinished = "updateNameAlpha";
+			obj2.callWhenFinished = "updateNameAlpha";
 			TweenAlpha obj3 = TweenAlpha.Begin(labelPrice, duration_circlePoint, 0f);
 			obj3.eventReceiver = base.gameObject;
-			((UITweener)obj3).callWhenFinished = "updatePriceAlpha";
+			obj3.callWhenFinished = "updatePriceAlpha";
 			if (index_selected == 0)
 			{
 				showArrowLeft(false);
@@ -287,7 +287,7 @@ public class Compentences : MonoBehaviour
 				hash.Add("oncompletetarget", base.gameObject);
 				hash.Add("easetype", "linear");
 				hash.Add("name", "showSale");
-				iTween.MoveTo(obj6, (Hashtable)hash);
+				iTween.MoveTo(obj6, hash);
 				if (PlayerPrefs.GetInt("BuyButNoPromoItem") == 0)
 				{
 					BounsLocal.judgeTime = Time.time;
@@ -359,7 +359,7 @@ public class Compentences : MonoBehaviour
 			valid = 0;
 			ts = TweenScale.Begin(objects[lastIndex], duration_circlePoint, vector_Small_Gray);
 			ts.eventReceiver = base.gameObject;
-			((UITweener)ts).callWhenFinished = "turnLeftZoomOut";
+			ts.callWhenFinished = "turnLeftZoomOut";
 		}
 		else
 		{
@@ -421,7 +421,7 @@ public class Compentences : MonoBehaviour
 			valid = 0;
 			ts = TweenScale.Begin(objects[lastIndex], duration_circlePoint, vector_Small_Gray);
 			ts.eventReceiver = base.gameObject;
-			((UITweener)ts).callWhenFinished = "turnRightZoomIn";
+			ts.callWhenFinished = "turnRightZoomIn";
 		}
 	}
 
@@ -458,7 +458,7 @@ public class Compentences : MonoBehaviour
 		{
 			second = Event.current.mousePosition;
 			offset = second.x - first.x;
-			if (direction != 0 && !(Mathf.Abs(offset) <= (float)distanceOffset))
+			if (direction != 0 && !(Mathf.Abs(offset) <= distanceOffset))
 			{
 				lastIndex = index_selected;
 				if (direction == 1)
@@ -489,8 +489,8 @@ public class Compentences : MonoBehaviour
 			index = 0;
 			while (index < 3)
 			{
-				((Behaviour)AchButton[index]).enabled = index == 1;
-				((Behaviour)labelAchButton[index]).enabled = index == 1;
+				AchButton[index].enabled = index == 1;
+				labelAchButton[index].enabled = index == 1;
 				index++;
 			}
 		}
@@ -500,8 +500,8 @@ public class Compentences : MonoBehaviour
 			index = 0;
 			while (index < 3)
 			{
-				((Behaviour)AchButton[index]).enabled = index == 0;
-				((Behaviour)labelAchButton[index]).enabled = index == 0;
+				AchButton[index].enabled = index == 0;
+				labelAchButton[index].enabled = index == 0;
 				index++;
 			}
 		}
@@ -511,8 +511,8 @@ public class Compentences : MonoBehaviour
 			index = 0;
 			while (index < 3)
 			{
-				((Behaviour)AchButton[index]).enabled = index == 2;
-				((Behaviour)labelAchButton[index]).enabled = index == 2;
+				AchButton[index].enabled = index == 2;
+				labelAchButton[index].enabled = index == 2;
 				index++;
 			}
 		}
@@ -544,7 +544,7 @@ public class Compentences : MonoBehaviour
 		PointLocalScale(uISprite2);
 		ts = TweenScale.Begin(gameObject2, duration_circlePoint, vector_Big);
 		ts.eventReceiver = base.gameObject;
-		((UITweener)ts).callWhenFinished = "updateIsValid";
+		ts.callWhenFinished = "updateIsValid";
 	}
 
 	public virtual void turnLeftZoomOut()
@@ -573,7 +573,7 @@ public class Compentences : MonoBehaviour
 		PointLocalScale(uISprite2);
 		ts = TweenScale.Begin(gameObject2, duration_circlePoint, vector_Big);
 		ts.eventReceiver = base.gameObject;
-		((UITweener)ts).callWhenFinished = "updateIsValid";
+		ts.callWhenFinished = "updateIsValid";
 	}
 
 	public virtual void updateNameAlpha()
@@ -591,11 +591,11 @@ public class Compentences : MonoBehaviour
 	{
 		if (obj.spriteName.Equals("Circle_Small_Gray"))
 		{
-			((Component)obj).transform.localScale = vector_Small_Gray;
+			obj.transform.localScale = vector_Small_Gray;
 		}
 		if (obj.spriteName.Equals("Circle_Small_Yellow"))
 		{
-			((Component)obj).transform.localScale = vector_Small_Yellow;
+			obj.transform.localScale = vector_Small_Yellow;
 		}
 	}
 
@@ -631,7 +631,7 @@ public class Compentences : MonoBehaviour
 	{
 		TweenAlpha obj = TweenAlpha.Begin(labelPageNum, duration_circlePoint, 0f);
 		obj.eventReceiver = base.gameObject;
-		((UITweener)obj).callWhenFinished = "updateLabelPageNumAlpha";
+		obj.callWhenFinished = "updateLabelPageNumAlpha";
 	}
 
 	public virtual void updateLabelPageNumAlpha()
@@ -683,11 +683,11 @@ public class Compentences : MonoBehaviour
 		UISprite uISprite = (UISprite)(object)arrowLeft.GetComponent(typeof(UISprite));
 		if (show)
 		{
-			((UIWidget)uISprite).alpha = 1f;
+			uISprite.alpha = 1f;
 		}
 		else
 		{
-			((UIWidget)uISprite).alpha = 0f;
+			uISprite.alpha = 0f;
 		}
 	}
 

@@ -13,18 +13,18 @@ public class ContinueLabelNumber : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("Gadget Smoke Number") < 1)
         {
-            UILabel label = (UILabel)((Component)this).GetComponent(typeof(UILabel));
+            UILabel label = (UILabel)this.GetComponent(typeof(UILabel));
             label.text = "Il ne vous reste pas de continu";
         }
         if (PlayerPrefs.GetInt("Gadget Smoke Number") == 1)
         {
-            UILabel label2 = (UILabel)((Component)this).GetComponent(typeof(UILabel));
+            UILabel label2 = (UILabel)this.GetComponent(typeof(UILabel));
             label2.text = "Il vous reste 1 continu";
         }
         if (PlayerPrefs.GetInt("Gadget Smoke Number") > 1)
         {
-            UILabel label3 = (UILabel)((Component)this).GetComponent(typeof(UILabel));
-            label3.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Il vous reste ", (object)PlayerPrefs.GetInt("Gadget Smoke Number")), " continus");
+            UILabel label3 = (UILabel)this.GetComponent(typeof(UILabel));
+            label3.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Il vous reste ", PlayerPrefs.GetInt("Gadget Smoke Number")), " continus");
         }
     }
 }

@@ -24,13 +24,13 @@ public class ContinueLoca : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		lableContinue.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(67);
-		lableText.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(77);
-		lablePoint1.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(75);
-		lablePoint2.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(76);
-		labelContinue.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(57);
-		labelReturnMenu.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(432);
+		LocCtrl.i.LoadDB();
+		lableContinue.text = LocCtrl.i.db.GetMessage(67);
+		lableText.text = LocCtrl.i.db.GetMessage(77);
+		lablePoint1.text = LocCtrl.i.db.GetMessage(75);
+		lablePoint2.text = LocCtrl.i.db.GetMessage(76);
+		labelContinue.text = LocCtrl.i.db.GetMessage(57);
+		labelReturnMenu.text = LocCtrl.i.db.GetMessage(432);
 		lableNumber.text = string.Empty + PlayerPrefs.GetInt("Gadget Smoke Number");
 	}
 

@@ -16,7 +16,7 @@ public class ConvertCurrencies : MonoBehaviour
     {
         while (true)
         {
-            yield return new WaitForSeconds((float)10);
+            yield return new WaitForSeconds(10);
             MainMenuAdsAndroid.validateOfferWallBalance();
         }
     }

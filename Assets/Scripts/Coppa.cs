@@ -18,9 +18,9 @@ public class Coppa : MonoBehaviour
 		if (PlayerPrefs.GetInt("CoppaAsked") == 0)
 		{
 			AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-			AndroidJavaObject @static = ((AndroidJavaObject)obj).GetStatic<AndroidJavaObject>("currentActivity");
+			AndroidJavaObject @static = obj.GetStatic<AndroidJavaObject>("currentActivity");
 			AndroidJavaClass obj3 = new AndroidJavaClass("com.melvifen.robbers.BeldenixAndroidADActivity");
-			((AndroidJavaObject)obj3).CallStatic("getLocal", new object[1] { @static });
+			obj3.CallStatic("getLocal", new object[1] { @static });
 		}
 		else
 		{

@@ -24,12 +24,12 @@ public class CoppaLoca : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		labelOk.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(544);
-		labelNe.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(545);
-		labelTop.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(542);
-		labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(543);
-		labelPrivacyPolicy.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(546);
+		LocCtrl.i.LoadDB();
+		labelOk.text = LocCtrl.i.db.GetMessage(544);
+		labelNe.text = LocCtrl.i.db.GetMessage(545);
+		labelTop.text = LocCtrl.i.db.GetMessage(542);
+		labelTop_back.text = LocCtrl.i.db.GetMessage(543);
+		labelPrivacyPolicy.text = LocCtrl.i.db.GetMessage(546);
 	}
 
 	public virtual void Main()

@@ -15,7 +15,7 @@ public class DestroyPatterns:MonoBehaviour{
 		switch(GameManager.currentDifficultyLevel){
 			case DifficultyLevel.Easy:
 				if(this.count_FPS>10){
-					if((double)this.distance>50.0){
+					if(this.distance>50.0){
 						if((double)Time.deltaTime<0.017000000923872){
 							this.count_FPS=0;
 							this.veryEasyGamePatterns.DestroyGameObjects();
@@ -25,7 +25,7 @@ public class DestroyPatterns:MonoBehaviour{
 				break;
 			case DifficultyLevel.Normal:
 				if(this.count_FPS>10){
-					if((double)this.distance>50.0){
+					if(this.distance>50.0){
 						if((double)Time.deltaTime<0.017000000923872){
 							this.count_FPS=0;
 							this.easyGamePatterns.DestroyGameObjects();
@@ -35,7 +35,7 @@ public class DestroyPatterns:MonoBehaviour{
 				break;
 			case DifficultyLevel.Hard:
 				if(this.count_FPS>10){
-					if((double)this.distance>50.0){
+					if(this.distance>50.0){
 						if((double)Time.deltaTime<0.017000000923872){
 							this.count_FPS=0;
 							this.normalGamePatterns.DestroyGameObjects();
@@ -45,7 +45,7 @@ public class DestroyPatterns:MonoBehaviour{
 				break;
 			case DifficultyLevel.VeryHard:
 				if(this.count_FPS>10){
-					if((double)this.distance>50.0){
+					if(this.distance>50.0){
 						if((double)Time.deltaTime<0.017000000923872){
 							this.count_FPS=0;
 						}//if

@@ -28,7 +28,7 @@ public class DisableOnLowFPS : MonoBehaviour
         else
         {
             if (GameManager.myFps < Config.fpsLimit)
-                ((Component)this).gameObject.SetActive(false);
+                this.gameObject.SetActive(false);
             cnt2 = 0;
         }
     }

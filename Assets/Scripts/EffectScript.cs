@@ -19,12 +19,12 @@ public class EffectScript : MonoBehaviour
 		if (this.IntOn)
 		{
 			this.IntOn = false;
-			((UILabel)((Component)this).GetComponent(typeof(UILabel))).text = "EFFET PELLICULE : OFF";
+			((UILabel)this.GetComponent(typeof(UILabel))).text = "EFFET PELLICULE : OFF";
 		}
 		else
 		{
 			this.IntOn = true;
-			((UILabel)((Component)this).GetComponent(typeof(UILabel))).text = "EFFET PELLICULE : ON";
+			((UILabel)this.GetComponent(typeof(UILabel))).text = "EFFET PELLICULE : ON";
 		}
 	}
 	

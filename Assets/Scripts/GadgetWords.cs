@@ -72,22 +72,22 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
 		pupupValid2 = false;
   }
  sale_position = new UnityEngine.Vector3(Object_Sale.transform.position.x,Object_Sale.transform.position.y,Object_Sale.transform.position.z);
- ((LocalizationDBLoader)LocCtrl.i).LoadDB();
- labelPromo.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(16);
+ LocCtrl.i.LoadDB();
+ labelPromo.text = LocCtrl.i.db.GetMessage(16);
 
- labelBackToMenu.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(13);
- labelGadget.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(27);
- labelMonButin.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(63);
- labelAcheterOne.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(46);
- labelAcheterTwo.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(46);
- labelDans.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(376);
- labelFumigene.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(367);
- labelSmall.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(369);
- labelSuper.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(370);
- labelGiga.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(371);
- labelBoost1.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(368);
- labelBoost2.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(368);
- labelBoost3.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(368);
+ labelBackToMenu.text = LocCtrl.i.db.GetMessage(13);
+ labelGadget.text = LocCtrl.i.db.GetMessage(27);
+ labelMonButin.text = LocCtrl.i.db.GetMessage(63);
+ labelAcheterOne.text = LocCtrl.i.db.GetMessage(46);
+ labelAcheterTwo.text = LocCtrl.i.db.GetMessage(46);
+ labelDans.text = LocCtrl.i.db.GetMessage(376);
+ labelFumigene.text = LocCtrl.i.db.GetMessage(367);
+ labelSmall.text = LocCtrl.i.db.GetMessage(369);
+ labelSuper.text = LocCtrl.i.db.GetMessage(370);
+ labelGiga.text = LocCtrl.i.db.GetMessage(371);
+ labelBoost1.text = LocCtrl.i.db.GetMessage(368);
+ labelBoost2.text = LocCtrl.i.db.GetMessage(368);
+ labelBoost3.text = LocCtrl.i.db.GetMessage(368);
     
         this.myGADGETS[0] = GADGETS.GADGET_1;
     this.myGADGETS[1] = GADGETS.GADGET_1_2;
@@ -108,8 +108,8 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
 			skillPrice[i] = ItemsValueHandlerPremium.isGadgetOnSale(myGADGETS[i]) ? ItemsValueHandlerPremium.getGadgetSale(myGADGETS[i]) : ItemsValueHandlerPremium.getGadgetPrice(myGADGETS[i]);
     }
  for (int i = 0; i < 12;i++) {
-   labelName[i].GetComponent<UILabel>().text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(355+i);
-   DescriptionStr[i/3] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(372+i/3);
+   labelName[i].GetComponent<UILabel>().text = LocCtrl.i.db.GetMessage(355+i);
+   DescriptionStr[i/3] = LocCtrl.i.db.GetMessage(372+i/3);
  }
 
 

@@ -12,7 +12,7 @@ public class GuardShadow : MonoBehaviour
     {
         if (GameManager.alarmLevel == LevelID.Level2)
         {
-            ((Component)this).gameObject.renderer.enabled = false;
+            this.gameObject.renderer.enabled = false;
         }
     }
 }

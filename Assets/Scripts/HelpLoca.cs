@@ -9,37 +9,37 @@ public class HelpLoca :  UnityEngine.MonoBehaviour {
    public string langue = "en";
   public virtual void Start() {}
   public virtual void Update() {
-    ((LocalizationDBLoader)LocCtrl.i).LoadDB();
-    labelOk.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(533);
-    labelNe.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(534);
-    labelTop.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(506);
+    LocCtrl.i.LoadDB();
+    labelOk.text = LocCtrl.i.db.GetMessage(533);
+    labelNe.text = LocCtrl.i.db.GetMessage(534);
+    labelTop.text = LocCtrl.i.db.GetMessage(506);
 	switch(OptionOutfits.str){
 	case "Help Outfits Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(524);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(524);
 	break;
 	case "Help Bonus Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(525);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(525);
 	break;
 	case "Help Gadgets1 Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(526);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(526);
 	break;
 	case "Help Gadgets2 Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(527);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(527);
 	break;
 	case "Help Skills Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(528);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(528);
 	break;
 	case "Help Challenges Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(529);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(529);
 	break;
 	case "Help Collections Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(530);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(530);
 	break;
 	case "Help Statistics Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(531);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(531);
 	break;
 	case "Help More Diamonds Displayed":
-	labelTop_back.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(532);
+	labelTop_back.text = LocCtrl.i.db.GetMessage(532);
 	break;
 	}
   }

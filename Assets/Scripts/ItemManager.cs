@@ -35,8 +35,8 @@ public class ItemManager : ObjectManager
 		if (type == ObjectType.Painting)
 		{
 			Random.seed = ((int)(Time.time - GameManager.startTime)) + GetInstanceID();
-			float roll = (float)Random.Range((float)0, (float)1);
-			float ftRan = (float)Random.Range((float)0, (float)1);
+			float roll = Random.Range(0f, 1f);
+			float ftRan = Random.Range(0f, 1f);
 			this.iPainting = 1;
 			int collectionIndex = 1;
 			this.sCollection = string.Empty;
@@ -391,7 +391,7 @@ public class ItemManager : ObjectManager
 		{
 			int numP = -75;
 			Vector3 vectorP = base.gameObject.transform.position;
-			vectorP.z = (float)numP;
+			vectorP.z = numP;
 			base.gameObject.transform.position = vectorP;
 			base.gameObject.GetComponent<BoxCollider>().enabled = true;
 		}
@@ -407,9 +407,9 @@ public class ItemManager : ObjectManager
 		{
 			try
 			{
-				if (base.gameObject.transform.position.x >= Camera.main.transform.position.x - (float)this.screenWidthOfHalf)
+				if (base.gameObject.transform.position.x >= Camera.main.transform.position.x - this.screenWidthOfHalf)
 				{
-					if (base.gameObject.transform.position.x <= Camera.main.transform.position.x + (float)this.screenWidthOfHalf)
+					if (base.gameObject.transform.position.x <= Camera.main.transform.position.x + this.screenWidthOfHalf)
 					{
 						float newX = base.gameObject.transform.position.x - (this.screenWidthOfHalf - 50);
 						Vector3 vector = base.gameObject.transform.position;

@@ -145,7 +145,7 @@ public class IxmelixLoca : MonoBehaviour
             move[1].animation.Play("L_TurnLeft");
             move[2].animation.Play("L_RightTurnLeft");
             qiehuanzi.animation.Play("L_Down");
-            Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3((float)22, 24f, 1f));
+            Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3(22, 24f, 1f));
             Ts.eventReceiver = this.gameObject;
             Ts.callWhenFinished = "onFinshedleft";
             Pnum += chaju;
@@ -155,7 +155,7 @@ public class IxmelixLoca : MonoBehaviour
             move[1].animation.Play("L_TurnRight");
             move[0].animation.Play("L_LeftTurnRight");
             qiehuanzi.animation.Play("L_Down");
-            Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3((float)22, 24f, 1f));
+            Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3(22, 24f, 1f));
             Ts.eventReceiver = this.gameObject;
             Ts.callWhenFinished = "onFinshedright";
             Pnum -= chaju;
@@ -261,19 +261,19 @@ public class IxmelixLoca : MonoBehaviour
     {
         byd[Pnum - chaju].enabled = false;
         yd[Pnum - chaju].enabled = true;
-        Ts = TweenScale.Begin(ObjBy[Pnum], (float)0, new Vector3((float)22, 24f, 1f));
+        Ts = TweenScale.Begin(ObjBy[Pnum], 0, new Vector3(22, 24f, 1f));
         byd[Pnum].enabled = true;
         yd[Pnum].enabled = false;
-        Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3((float)38, 37f, 1f));
+        Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3(38, 37f, 1f));
     }
     public virtual void onFinshedright()
     {
         byd[Pnum + chaju].enabled = false;
         yd[Pnum + chaju].enabled = true;
-        Ts = TweenScale.Begin(ObjBy[Pnum], (float)0, new Vector3((float)22, 24f, 1f));
+        Ts = TweenScale.Begin(ObjBy[Pnum], 0, new Vector3(22, 24f, 1f));
         byd[Pnum].enabled = true;
         yd[Pnum].enabled = false;
-        Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3((float)38, 37f, 1f));
+        Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3(38, 37f, 1f));
     }
     public virtual void Main()
     {

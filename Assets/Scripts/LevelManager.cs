@@ -270,7 +270,7 @@ public class LevelManager : MonoBehaviour {
             if (!this.endLevel) {
                 bool fc = this.currentLevelCycleStep < this.levelCycle.Length - 1;
                 if (fc) {
-                    nextStepT = (int)this.currentLevelCycleStep + 1;
+                    nextStepT = this.currentLevelCycleStep + 1;
                 }
                 else {
                     nextStepT = 0;
@@ -282,7 +282,7 @@ public class LevelManager : MonoBehaviour {
                 else {
                     this.currentLevelCycleStep = 0;
                 }
-                this.nextGameLevel = this.levelCycle[(int)nextStepT].levelID;
+                this.nextGameLevel = this.levelCycle[nextStepT].levelID;
             }
             this.endLevel = true;
         }
@@ -331,7 +331,7 @@ public class LevelManager : MonoBehaviour {
                     var found = false;
                     var value = 0f;
                     var rChoose = UnityEngine.Random.Range(0, DL.layerPicture.Length);
-                    var probab = (int)UnityEngine.Random.Range(0, (int)ProbabilityLevel.Normal + 1);
+                    var probab = UnityEngine.Random.Range(0, (int)ProbabilityLevel.Normal + 1);
                     int GameObjectpoolLength = DL.layerPicture.Length;
 
                     for (i = rChoose; i < GameObjectpoolLength && found == false; i++) {

@@ -33,27 +33,27 @@ public class LookMissionsLoc :  UnityEngine.MonoBehaviour {
 	return theString;
  }
   public virtual void Start() {
- ((LocalizationDBLoader)LocCtrl.i).LoadDB();
+ LocCtrl.i.LoadDB();
   }
 
   public virtual void Display() {
     for (int i = 0; i < 3; i++)
         {
             UILabel missionNameLabel = missionNames[i];
-            missionNameLabel.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(439 + MissionManager.MissionIndex[i]);
+            missionNameLabel.text = LocCtrl.i.db.GetMessage(439 + MissionManager.MissionIndex[i]);
             notPassArray[i].SetActive(false);
             passArray[i].SetActive(false);
             // 显示已完成或尚未完成的任务
             if (MissionManager.IsPassMission[i])
             {
                 passArray[i].SetActive(true);
-				passArray[i].transform.FindChild("LabelComplate").GetComponent<UILabel>().text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(469);
+				passArray[i].transform.FindChild("LabelComplate").GetComponent<UILabel>().text = LocCtrl.i.db.GetMessage(469);
                 passArray[i].transform.FindChild("LabelRemNum").GetComponent<UILabel>().text = "+ " + ItemsValueHandler.GetMissionDia(MissionManager.MissionIndex[i]);
             }
             else
             {
                 notPassArray[i].SetActive(true);
-                notPassArray[i].transform.FindChild("MissionText").GetComponent<UILabel>().text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(203 + MissionManager.MissionIndex[i]);
+                notPassArray[i].transform.FindChild("MissionText").GetComponent<UILabel>().text = LocCtrl.i.db.GetMessage(203 + MissionManager.MissionIndex[i]);
 				int theIndex = MissionManager.MissionIndex[i]+1;
 			int a = -1;
 			if (theIndex == 1)a = 50 - GameManager.diamondNumber;
@@ -71,8 +71,8 @@ public class LookMissionsLoc :  UnityEngine.MonoBehaviour {
 			if (theIndex == 20)a = 20 - GameManager.diamondNumber;
 			if (theIndex == 21)a = 5 - MissionManager.JumpToPlatfomNum;
 			if (a != -1){
-				notPassArray[i].transform.FindChild("StillLabel_1").GetComponent<UILabel>().text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(75);
-                notPassArray[i].transform.FindChild("StillLabel_2").GetComponent<UILabel>().text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(76);
+				notPassArray[i].transform.FindChild("StillLabel_1").GetComponent<UILabel>().text = LocCtrl.i.db.GetMessage(75);
+                notPassArray[i].transform.FindChild("StillLabel_2").GetComponent<UILabel>().text = LocCtrl.i.db.GetMessage(76);
                 notPassArray[i].transform.FindChild("StillNum").GetComponent<UILabel>().text = NumProcess(a); 
 			}
 			else

@@ -92,17 +92,17 @@ public class MenuLoca : MonoBehaviour
 		// For labels
 		
 		
-			((LocalizationDBLoader)LocCtrl.i).LoadDB ();
+			LocCtrl.i.LoadDB ();
 	
-			labelBackBooty.text = labelBooty.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (11));
-			labelBackOption.text = labelOption.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (12));
+			labelBackBooty.text = labelBooty.text = (LocCtrl.i.db.GetMessage (11));
+			labelBackOption.text = labelOption.text = (LocCtrl.i.db.GetMessage (12));
 			
-			labelTips.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (504));
-			labelGoLeft.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (505));
-			labelGoRight.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (505));
+			labelTips.text = (LocCtrl.i.db.GetMessage (504));
+			labelGoLeft.text = (LocCtrl.i.db.GetMessage (505));
+			labelGoRight.text = (LocCtrl.i.db.GetMessage (505));
 			
 			
-			labelBackHelp.text = labelHelp.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (506));
+			labelBackHelp.text = labelHelp.text = (LocCtrl.i.db.GetMessage (506));
 
 			
 			if (comeBackTimes) {
@@ -115,59 +115,59 @@ public class MenuLoca : MonoBehaviour
 	
 			BackToOptions.text = labelHelpRetour.text = 
 					labelRetour.text = 
-				(((LocalizationDBLoader)LocCtrl.i).db.GetMessage (13));
+				(LocCtrl.i.db.GetMessage (13));
 		
-		labelOptionOk.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (68));
-		labelMusique.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (33));
-		labelCredit.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (36));
-		labelSon.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (34));
-		labelValider.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (56));
+		labelOptionOk.text = (LocCtrl.i.db.GetMessage (68));
+		labelMusique.text = (LocCtrl.i.db.GetMessage (33));
+		labelCredit.text = (LocCtrl.i.db.GetMessage (36));
+		labelSon.text = (LocCtrl.i.db.GetMessage (34));
+		labelValider.text = (LocCtrl.i.db.GetMessage (56));
 		
-		labelColorful.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (23));
+		labelColorful.text = (LocCtrl.i.db.GetMessage (23));
 		
 		
 		for (int i = 0; i < 3; i++) {
-			LabelOn [i].text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (14));
-			LabelOff [i].text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (15));
+			LabelOn [i].text = (LocCtrl.i.db.GetMessage (14));
+			LabelOff [i].text = (LocCtrl.i.db.GetMessage (15));
 		}
 		
 		GameCenterObj.gameObject.SetActive (false);
 		
 		
-		LabelHelpAide.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (506));
-		LabelHelpPrecedent.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (513));
-		LabelHelpSuivant.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (514));
+		LabelHelpAide.text = (LocCtrl.i.db.GetMessage (506));
+		LabelHelpPrecedent.text = (LocCtrl.i.db.GetMessage (513));
+		LabelHelpSuivant.text = (LocCtrl.i.db.GetMessage (514));
 		
 		
-		labelHelpAsp.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (520));
-		LabelHelpMul.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (521));
-		LabelHelpCha.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (522));
-		LabelHelpBro.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (523));
+		labelHelpAsp.text = (LocCtrl.i.db.GetMessage (520));
+		LabelHelpMul.text = (LocCtrl.i.db.GetMessage (521));
+		LabelHelpCha.text = (LocCtrl.i.db.GetMessage (522));
+		LabelHelpBro.text = (LocCtrl.i.db.GetMessage (523));
 		
 		for (int i = 0; i < 5; i++) {
-			LabelHelpDescription [i].text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (515+i));
+			LabelHelpDescription [i].text = (LocCtrl.i.db.GetMessage (515+i));
 		}
 		
-		credits.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (502));
-		original.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (490));
-		assistant.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (494));
-		Created.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (500));
-		Ixmelix.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (495));
-		designer.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (496));
-		Karim.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (493));
-		Mando.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (491));
-		Philippe.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (499));
-		Produced.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (489));
-		Prokect.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (492));
-		robbers.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (488));
-		Yoann.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (497));
-		publish.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (535));
+		credits.text = (LocCtrl.i.db.GetMessage (502));
+		original.text = (LocCtrl.i.db.GetMessage (490));
+		assistant.text = (LocCtrl.i.db.GetMessage (494));
+		Created.text = (LocCtrl.i.db.GetMessage (500));
+		Ixmelix.text = (LocCtrl.i.db.GetMessage (495));
+		designer.text = (LocCtrl.i.db.GetMessage (496));
+		Karim.text = (LocCtrl.i.db.GetMessage (493));
+		Mando.text = (LocCtrl.i.db.GetMessage (491));
+		Philippe.text = (LocCtrl.i.db.GetMessage (499));
+		Produced.text = (LocCtrl.i.db.GetMessage (489));
+		Prokect.text = (LocCtrl.i.db.GetMessage (492));
+		robbers.text = (LocCtrl.i.db.GetMessage (488));
+		Yoann.text = (LocCtrl.i.db.GetMessage (497));
+		publish.text = (LocCtrl.i.db.GetMessage (535));
 
-		AMA.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (536));
+		AMA.text = (LocCtrl.i.db.GetMessage (536));
 	
 		
-		artdirector.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (498));
-		Retour.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (58));
+		artdirector.text = (LocCtrl.i.db.GetMessage (498));
+		Retour.text = (LocCtrl.i.db.GetMessage (58));
 		
 		
 		helpAnimation = true;

@@ -156,35 +156,35 @@ public class MenuTenues01 : MonoBehaviour
 		                             Object_Sale.transform.position.z);
 		
 		
-		((LocalizationDBLoader)LocCtrl.i).LoadDB ();
+		LocCtrl.i.LoadDB ();
 		
 		PlayerPrefs.SetInt ("Outfit F Robber Unlocked", 1);
 		
 		PlayerPrefs.SetInt ("Outfit M Robber Unlocked", 1);
 		
 		
-		labelPromo.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (16));
+		labelPromo.text = (LocCtrl.i.db.GetMessage (16));
 		
-		labelRetuor.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (13));
-		labelMonbutin.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (63));
+		labelRetuor.text = (LocCtrl.i.db.GetMessage (13));
+		labelMonbutin.text = (LocCtrl.i.db.GetMessage (63));
 
-		labelTenues.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (25));
+		labelTenues.text = (LocCtrl.i.db.GetMessage (25));
 		
-		labelAcq.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (52));
-		labelPor.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (53));
+		labelAcq.text = (LocCtrl.i.db.GetMessage (52));
+		labelPor.text = (LocCtrl.i.db.GetMessage (53));
 		
-		labelPourlui.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (323));
-		labelPourelle.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (324));
-		labelLeft.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (325));
-		labelRight.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (326));
+		labelPourlui.text = (LocCtrl.i.db.GetMessage (323));
+		labelPourelle.text = (LocCtrl.i.db.GetMessage (324));
+		labelLeft.text = (LocCtrl.i.db.GetMessage (325));
+		labelRight.text = (LocCtrl.i.db.GetMessage (326));
 		
 		
 		
-		labelAcheterCan.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (46));
-		labelAcheterCant.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (46));
+		labelAcheterCan.text = (LocCtrl.i.db.GetMessage (46));
+		labelAcheterCant.text = (LocCtrl.i.db.GetMessage (46));
 		
-		labelEquiperCan.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (49));
-		labelEquiperCant.text = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (49));
+		labelEquiperCan.text = (LocCtrl.i.db.GetMessage (49));
+		labelEquiperCant.text = (LocCtrl.i.db.GetMessage (49));
 		
 		
 		myGOUTFITS [0] = OUTFITS.OUTFIT_M_ROBBER;
@@ -214,8 +214,8 @@ public class MenuTenues01 : MonoBehaviour
 		
 		for (int i = 0; i < 14; i++) {
 			((UILabel)labelName [i].GetComponent (typeof(UILabel))).text 
-			= (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (295 + i));
-			DescriptionStr [i] = (((LocalizationDBLoader)LocCtrl.i).db.GetMessage (309 + i));
+			= (LocCtrl.i.db.GetMessage (295 + i));
+			DescriptionStr [i] = (LocCtrl.i.db.GetMessage (309 + i));
 		}
 		
 		lastIndex = index_selected;

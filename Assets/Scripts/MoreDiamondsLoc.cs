@@ -85,10 +85,10 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		isInternetOn = false;
 		index_selected = 0;
 		// Do the text side of things
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		Dediamants.text   = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(32);
-		Mon_Butin.text    = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(63);
-		Return.text       = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(13);
+		LocCtrl.i.LoadDB();
+		Dediamants.text   = LocCtrl.i.db.GetMessage(32);
+		Mon_Butin.text    = LocCtrl.i.db.GetMessage(63);
+		Return.text       = LocCtrl.i.db.GetMessage(13);
 		
 		qian[0] = EuroObjectValue.label_PackDollars1.ToString() + " $";
 		qian[1] = EuroObjectValue.label_PackDollars2.ToString() + " $";
@@ -125,8 +125,8 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		jiage.text = qian[0];
 		for (int i = 0; i<5; i++)
 		{
-		jieshao[i] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(425+i);
-		mingzi[i] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(419+i);		
+		jieshao[i] = LocCtrl.i.db.GetMessage(425+i);
+		mingzi[i] = LocCtrl.i.db.GetMessage(419+i);		
 		SpriteBy1[i].enabled = false;
 		}
 		SpriteBy1[index_selected].enabled =true;
@@ -134,14 +134,14 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		
 		qiehuanzi[1].text=jieshao[0];
 		
-		Text.text                = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(81);
+		Text.text                = LocCtrl.i.db.GetMessage(81);
 		
-		LabelBuy.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(46);
-		LabelRestore.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(503);
-		LabelBuyGrey.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(46);
-		LabelRestoreGrey.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(503);
-		Tip_1.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(17);
-		Tip_2.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(17);
+		LabelBuy.text = LocCtrl.i.db.GetMessage(46);
+		LabelRestore.text = LocCtrl.i.db.GetMessage(503);
+		LabelBuyGrey.text = LocCtrl.i.db.GetMessage(46);
+		LabelRestoreGrey.text = LocCtrl.i.db.GetMessage(503);
+		Tip_1.text = LocCtrl.i.db.GetMessage(17);
+		Tip_2.text = LocCtrl.i.db.GetMessage(17);
 		name1.text = mingzi[index_selected];
 		SpriteBy1[0].enabled=true;
 		SpriteY[0].enabled=false;

@@ -19,12 +19,12 @@ public class MusicScript : MonoBehaviour
 		if (this.IntOn)
 		{
 			this.IntOn = false;
-			((UILabel)((UILabel)((Component)this).GetComponent(typeof(UILabel)))).text = "MUSIC : OFF";
+			((UILabel)this.GetComponent(typeof(UILabel))).text = "MUSIC : OFF";
 		}
 		else
 		{
 			this.IntOn = true;
-			((UILabel)((UILabel)((Component)this).GetComponent(typeof(UILabel)))).text = "MUSIC : ON";
+			((UILabel)this.GetComponent(typeof(UILabel))).text = "MUSIC : ON";
 		}
 	}
 	

@@ -87,7 +87,7 @@ public class MyLayerGeneration : MonoBehaviour
 
 	public virtual void displayGameLayer()
 	{
-		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f <= (float)(gameLayerStep - 560))
+		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f <= gameLayerStep - 560)
 		{
 			return;
 		}
@@ -122,20 +122,20 @@ public class MyLayerGeneration : MonoBehaviour
 		{
 			int x = gameLayerStep;
 			Vector3 position = museumEnd.transform.position;
-			float num = position.x = (float)x;
+			float num = position.x = x;
 			Vector3 vector = museumEnd.transform.position = position;
 			int y = positionY;
 			Vector3 position2 = museumEnd.transform.position;
-			float num2 = position2.y = (float)y;
+			float num2 = position2.y = y;
 			Vector3 vector2 = museumEnd.transform.position = position2;
 			gameLayerStep += 160;
 			int x2 = gameLayerStep;
 			Vector3 position3 = transitionFull.transform.position;
-			float num3 = position3.x = (float)x2;
+			float num3 = position3.x = x2;
 			Vector3 vector3 = transitionFull.transform.position = position3;
 			int y2 = positionY;
 			Vector3 position4 = transitionFull.transform.position;
-			float num4 = position4.y = (float)y2;
+			float num4 = position4.y = y2;
 			Vector3 vector4 = transitionFull.transform.position = position4;
 			gameLayerStep += 6400;
 			museumStartTime = 0f;
@@ -159,11 +159,11 @@ public class MyLayerGeneration : MonoBehaviour
 			}
 			int x3 = gameLayerStep;
 			Vector3 position5 = museums[museumsIndex].transform.position;
-			float num5 = position5.x = (float)x3;
+			float num5 = position5.x = x3;
 			Vector3 vector5 = museums[museumsIndex].transform.position = position5;
 			int y3 = positionY;
 			Vector3 position6 = museums[museumsIndex].transform.position;
-			float num6 = position6.y = (float)y3;
+			float num6 = position6.y = y3;
 			Vector3 vector6 = museums[museumsIndex].transform.position = position6;
 			museumsIndex++;
 			gameLayerStep += 1920;
@@ -176,20 +176,20 @@ public class MyLayerGeneration : MonoBehaviour
 		{
 			int x = gameLayerStep;
 			Vector3 position = egyptEnd.transform.position;
-			float num = position.x = (float)x;
+			float num = position.x = x;
 			Vector3 vector = egyptEnd.transform.position = position;
 			int y = positionY;
 			Vector3 position2 = egyptEnd.transform.position;
-			float num2 = position2.y = (float)y;
+			float num2 = position2.y = y;
 			Vector3 vector2 = egyptEnd.transform.position = position2;
 			gameLayerStep += 160;
 			int x2 = gameLayerStep;
 			Vector3 position3 = transitionFull.transform.position;
-			float num3 = position3.x = (float)x2;
+			float num3 = position3.x = x2;
 			Vector3 vector3 = transitionFull.transform.position = position3;
 			int y2 = positionY;
 			Vector3 position4 = transitionFull.transform.position;
-			float num4 = position4.y = (float)y2;
+			float num4 = position4.y = y2;
 			Vector3 vector4 = transitionFull.transform.position = position4;
 			gameLayerStep += 6400;
 			egyptStartTime = 0f;
@@ -213,11 +213,11 @@ public class MyLayerGeneration : MonoBehaviour
 			}
 			int x3 = gameLayerStep;
 			Vector3 position5 = egypts[egyptIndex].transform.position;
-			float num5 = position5.x = (float)x3;
+			float num5 = position5.x = x3;
 			Vector3 vector5 = egypts[egyptIndex].transform.position = position5;
 			int y3 = positionY;
 			Vector3 position6 = egypts[egyptIndex].transform.position;
-			float num6 = position6.y = (float)y3;
+			float num6 = position6.y = y3;
 			Vector3 vector6 = egypts[egyptIndex].transform.position = position6;
 			egyptIndex++;
 			gameLayerStep += 1920;
@@ -230,20 +230,20 @@ public class MyLayerGeneration : MonoBehaviour
 		{
 			int x = gameLayerStep;
 			Vector3 position = archiveEnd.transform.position;
-			float num = position.x = (float)x;
+			float num = position.x = x;
 			Vector3 vector = archiveEnd.transform.position = position;
 			int y = positionY;
 			Vector3 position2 = archiveEnd.transform.position;
-			float num2 = position2.y = (float)y;
+			float num2 = position2.y = y;
 			Vector3 vector2 = archiveEnd.transform.position = position2;
 			gameLayerStep += 480;
 			int x2 = gameLayerStep;
 			Vector3 position3 = transitionFull.transform.position;
-			float num3 = position3.x = (float)x2;
+			float num3 = position3.x = x2;
 			Vector3 vector3 = transitionFull.transform.position = position3;
 			int y2 = positionY;
 			Vector3 position4 = transitionFull.transform.position;
-			float num4 = position4.y = (float)y2;
+			float num4 = position4.y = y2;
 			Vector3 vector4 = transitionFull.transform.position = position4;
 			gameLayerStep += 6400;
 			archiveStartTime = 0f;
@@ -267,11 +267,11 @@ public class MyLayerGeneration : MonoBehaviour
 			}
 			int x3 = gameLayerStep;
 			Vector3 position5 = archives[archiveIndex].transform.position;
-			float num5 = position5.x = (float)x3;
+			float num5 = position5.x = x3;
 			Vector3 vector5 = archives[archiveIndex].transform.position = position5;
 			int y3 = positionY;
 			Vector3 position6 = archives[archiveIndex].transform.position;
-			float num6 = position6.y = (float)y3;
+			float num6 = position6.y = y3;
 			Vector3 vector6 = archives[archiveIndex].transform.position = position6;
 			archiveIndex++;
 			gameLayerStep += 480;
@@ -289,11 +289,11 @@ public class MyLayerGeneration : MonoBehaviour
 				{
 					int x = gameLayerStep;
 					Vector3 position = archiveStart.transform.position;
-					float num = position.x = (float)x;
+					float num = position.x = x;
 					Vector3 vector = archiveStart.transform.position = position;
 					int y = positionY;
 					Vector3 position2 = archiveStart.transform.position;
-					float num2 = position2.y = (float)y;
+					float num2 = position2.y = y;
 					Vector3 vector2 = archiveStart.transform.position = position2;
 				}
 			}
@@ -301,11 +301,11 @@ public class MyLayerGeneration : MonoBehaviour
 			{
 				int x2 = gameLayerStep;
 				Vector3 position3 = egyptStart.transform.position;
-				float num3 = position3.x = (float)x2;
+				float num3 = position3.x = x2;
 				Vector3 vector3 = egyptStart.transform.position = position3;
 				int y2 = positionY;
 				Vector3 position4 = egyptStart.transform.position;
-				float num4 = position4.y = (float)y2;
+				float num4 = position4.y = y2;
 				Vector3 vector4 = egyptStart.transform.position = position4;
 			}
 		}
@@ -313,11 +313,11 @@ public class MyLayerGeneration : MonoBehaviour
 		{
 			int x3 = gameLayerStep;
 			Vector3 position5 = museumStart.transform.position;
-			float num5 = position5.x = (float)x3;
+			float num5 = position5.x = x3;
 			Vector3 vector5 = museumStart.transform.position = position5;
 			int y3 = positionY;
 			Vector3 position6 = museumStart.transform.position;
-			float num6 = position6.y = (float)y3;
+			float num6 = position6.y = y3;
 			Vector3 vector6 = museumStart.transform.position = position6;
 		}
 		gameLayerStep += 480;
@@ -345,7 +345,7 @@ public class MyLayerGeneration : MonoBehaviour
 		{
 			if (farObjects[num].transform.position.x < GameManager.levelOffset - 800f)
 			{
-				float num2 = myTransform.position.x + (float)(sw / 2) + 161f;
+				float num2 = myTransform.position.x + sw / 2 + 161f;
 				Vector3 position = farObjects[num].transform.position;
 				float num3 = position.x = num2;
 				Vector3 vector = farObjects[num].transform.position = position;
@@ -376,7 +376,7 @@ public class MyLayerGeneration : MonoBehaviour
 		{
 			if (midFarObjects[num].transform.position.x < GameManager.levelOffset - 800f)
 			{
-				float num2 = myTransform.position.x + (float)(sw / 2) + 240f;
+				float num2 = myTransform.position.x + sw / 2 + 240f;
 				Vector3 position = midFarObjects[num].transform.position;
 				float num3 = position.x = num2;
 				Vector3 vector = midFarObjects[num].transform.position = position;
@@ -391,9 +391,9 @@ public class MyLayerGeneration : MonoBehaviour
 		Vector3 position = midNearRoot.transform.position;
 		float num2 = position.x = num;
 		Vector3 vector = midNearRoot.transform.position = position;
-		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f > (float)(midNearObjectNextStep + this.midNearObjectWidth[midNearObjectIndex] / 2))
+		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f > midNearObjectNextStep + this.midNearObjectWidth[midNearObjectIndex] / 2)
 		{
-			midNearObjectNextStep = (int)(midNearObjects[midNearObjectIndex].transform.position.x + (float)this.midNearObjectWidth[midNearObjectIndex]);
+			midNearObjectNextStep = (int)(midNearObjects[midNearObjectIndex].transform.position.x + this.midNearObjectWidth[midNearObjectIndex]);
 			this.midNearObjectNextStep += midNearObjectDefaultStep;
 			this.midNearObjectIndex++;
 			if (midNearObjectIndex >= 14)
@@ -402,11 +402,11 @@ public class MyLayerGeneration : MonoBehaviour
 			}
 			int x = midNearObjectNextStep;
 			Vector3 position2 = midNearObjects[midNearObjectIndex].transform.position;
-			float num4 = position2.x = (float)x;
+			float num4 = position2.x = x;
 			Vector3 vector2 = midNearObjects[midNearObjectIndex].transform.position = position2;
 			int y = -197;
 			Vector3 position3 = midNearObjects[midNearObjectIndex].transform.position;
-			float num5 = position3.y = (float)y;
+			float num5 = position3.y = y;
 			Vector3 vector3 = midNearObjects[midNearObjectIndex].transform.position = position3;
 		}
 	}
@@ -417,7 +417,7 @@ public class MyLayerGeneration : MonoBehaviour
 		Vector3 position = nearRoot.transform.position;
 		float num2 = position.x = num;
 		Vector3 vector = nearRoot.transform.position = position;
-		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f > (float)(nearObjectNextStep + 56 / 2))
+		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f > nearObjectNextStep + 56 / 2)
 		{
 			nearObjectNextStep = (int)(nearObjects[nearObjectIndex].transform.position.x + 500f + 56f);
 			nearObjectIndex++;
@@ -427,7 +427,7 @@ public class MyLayerGeneration : MonoBehaviour
 			}
 			int x = nearObjectNextStep;
 			Vector3 position2 = nearObjects[nearObjectIndex].transform.position;
-			float num4 = position2.x = (float)x;
+			float num4 = position2.x = x;
 			Vector3 vector2 = nearObjects[nearObjectIndex].transform.position = position2;
 		}
 	}
@@ -494,7 +494,7 @@ public class MyLayerGeneration : MonoBehaviour
 						Vector3 vector = section.transform.position = position;
 						int z = 0;
 						Vector3 localPosition = section.transform.localPosition;
-						float num3 = localPosition.z = (float)z;
+						float num3 = localPosition.z = z;
 						Vector3 vector2 = section.transform.localPosition = localPosition;
 						StartCoroutine("threadActive", section);
 					}
@@ -518,7 +518,7 @@ public class MyLayerGeneration : MonoBehaviour
 					if (num4 == 3)
 					{
 						num += 128;
-						float x2 = gameObject.transform.position.x + (float)num;
+						float x2 = gameObject.transform.position.x + num;
 						Vector3 position2 = gameObject.transform.position;
 						float num6 = position2.x = x2;
 						Vector3 vector3 = gameObject.transform.position = position2;
@@ -527,7 +527,7 @@ public class MyLayerGeneration : MonoBehaviour
 					if (num4 == 4)
 					{
 						num += 356;
-						float x3 = gameObject.transform.position.x + (float)num;
+						float x3 = gameObject.transform.position.x + num;
 						Vector3 position3 = gameObject.transform.position;
 						float num7 = position3.x = x3;
 						Vector3 vector4 = gameObject.transform.position = position3;
@@ -538,7 +538,7 @@ public class MyLayerGeneration : MonoBehaviour
 						num = 431;
 						num5 = 296;
 						num += 128;
-						float x4 = gameObject.transform.position.x + (float)(num + 64);
+						float x4 = gameObject.transform.position.x + (num + 64);
 						Vector3 position4 = gameObject.transform.position;
 						float num8 = position4.x = x4;
 						Vector3 vector5 = gameObject.transform.position = position4;
@@ -549,7 +549,7 @@ public class MyLayerGeneration : MonoBehaviour
 						num = 440;
 						num5 = 159;
 						num += 128;
-						float x5 = gameObject.transform.position.x + (float)num;
+						float x5 = gameObject.transform.position.x + num;
 						Vector3 position5 = gameObject.transform.position;
 						float num9 = position5.x = x5;
 						Vector3 vector6 = gameObject.transform.position = position5;
@@ -560,7 +560,7 @@ public class MyLayerGeneration : MonoBehaviour
 						num = 440;
 						num5 = 400;
 						num += 128;
-						float x6 = gameObject.transform.position.x + (float)num;
+						float x6 = gameObject.transform.position.x + num;
 						Vector3 position6 = gameObject.transform.position;
 						float num10 = position6.x = x6;
 						Vector3 vector7 = gameObject.transform.position = position6;
@@ -596,13 +596,13 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 247;
 						num13 = 296;
 						num += 128;
-						float x7 = gameObject2.transform.position.x + (float)num;
+						float x7 = gameObject2.transform.position.x + num;
 						Vector3 position7 = gameObject2.transform.position;
 						float num14 = position7.x = x7;
 						Vector3 vector8 = gameObject2.transform.position = position7;
 						num += num12;
 						num += 128;
-						float x8 = gameObject3.transform.position.x + (float)num;
+						float x8 = gameObject3.transform.position.x + num;
 						Vector3 position8 = gameObject3.transform.position;
 						float num15 = position8.x = x8;
 						Vector3 vector9 = gameObject3.transform.position = position8;
@@ -614,13 +614,13 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 247;
 						num13 = 247;
 						num += 356;
-						float x9 = gameObject2.transform.position.x + (float)num;
+						float x9 = gameObject2.transform.position.x + num;
 						Vector3 position9 = gameObject2.transform.position;
 						float num16 = position9.x = x9;
 						Vector3 vector10 = gameObject2.transform.position = position9;
 						num += num12;
 						num += 356;
-						float x10 = gameObject3.transform.position.x + (float)num;
+						float x10 = gameObject3.transform.position.x + num;
 						Vector3 position10 = gameObject3.transform.position;
 						float num17 = position10.x = x10;
 						Vector3 vector11 = gameObject3.transform.position = position10;
@@ -632,13 +632,13 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 247;
 						num13 = 296;
 						num += 128;
-						float x11 = gameObject2.transform.position.x + (float)num;
+						float x11 = gameObject2.transform.position.x + num;
 						Vector3 position11 = gameObject2.transform.position;
 						float num18 = position11.x = x11;
 						Vector3 vector12 = gameObject2.transform.position = position11;
 						num += num12;
 						num += 356;
-						float x12 = gameObject3.transform.position.x + (float)num;
+						float x12 = gameObject3.transform.position.x + num;
 						Vector3 position12 = gameObject3.transform.position;
 						float num19 = position12.x = x12;
 						Vector3 vector13 = gameObject3.transform.position = position12;
@@ -650,13 +650,13 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 247;
 						num13 = 159;
 						num += 128;
-						float x13 = gameObject2.transform.position.x + (float)num;
+						float x13 = gameObject2.transform.position.x + num;
 						Vector3 position13 = gameObject2.transform.position;
 						float num20 = position13.x = x13;
 						Vector3 vector14 = gameObject2.transform.position = position13;
 						num += num12;
 						num += 128;
-						float x14 = gameObject3.transform.position.x + (float)num;
+						float x14 = gameObject3.transform.position.x + num;
 						Vector3 position14 = gameObject3.transform.position;
 						float num21 = position14.x = x14;
 						Vector3 vector15 = gameObject3.transform.position = position14;
@@ -668,13 +668,13 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 150;
 						num13 = 310;
 						num += 128;
-						float x15 = gameObject2.transform.position.x + (float)num;
+						float x15 = gameObject2.transform.position.x + num;
 						Vector3 position15 = gameObject2.transform.position;
 						float num22 = position15.x = x15;
 						Vector3 vector16 = gameObject2.transform.position = position15;
 						num += num12;
 						num += 128;
-						float x16 = gameObject3.transform.position.x + (float)num;
+						float x16 = gameObject3.transform.position.x + num;
 						Vector3 position16 = gameObject3.transform.position;
 						float num23 = position16.x = x16;
 						Vector3 vector17 = gameObject3.transform.position = position16;
@@ -686,13 +686,13 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 296;
 						num13 = 216;
 						num += 356;
-						float x17 = gameObject2.transform.position.x + (float)num;
+						float x17 = gameObject2.transform.position.x + num;
 						Vector3 position17 = gameObject2.transform.position;
 						float num24 = position17.x = x17;
 						Vector3 vector18 = gameObject2.transform.position = position17;
 						num += num12;
 						num += 356;
-						float x18 = gameObject3.transform.position.x + (float)num;
+						float x18 = gameObject3.transform.position.x + num;
 						Vector3 position18 = gameObject3.transform.position;
 						float num25 = position18.x = x18;
 						Vector3 vector19 = gameObject3.transform.position = position18;
@@ -720,7 +720,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject4.transform.parent = levelNode.transform;
 						gameObject4.transform.position = gameObject4.transform.position + levelNode.transform.position;
 						num += 128;
-						float x19 = gameObject4.transform.position.x + (float)num;
+						float x19 = gameObject4.transform.position.x + num;
 						Vector3 position19 = gameObject4.transform.position;
 						float num30 = position19.x = x19;
 						Vector3 vector20 = gameObject4.transform.position = position19;
@@ -728,7 +728,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject5.transform.parent = levelNode.transform;
 						gameObject5.transform.position = gameObject5.transform.position + levelNode.transform.position;
 						num += 128;
-						float x20 = gameObject5.transform.position.x + (float)num;
+						float x20 = gameObject5.transform.position.x + num;
 						Vector3 position20 = gameObject5.transform.position;
 						float num31 = position20.x = x20;
 						Vector3 vector21 = gameObject5.transform.position = position20;
@@ -736,7 +736,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject6.transform.parent = levelNode.transform;
 						gameObject6.transform.position = gameObject6.transform.position + levelNode.transform.position;
 						num += 128;
-						float x21 = gameObject6.transform.position.x + (float)num;
+						float x21 = gameObject6.transform.position.x + num;
 						Vector3 position21 = gameObject6.transform.position;
 						float num32 = position21.x = x21;
 						Vector3 vector22 = gameObject6.transform.position = position21;
@@ -757,24 +757,24 @@ public class MyLayerGeneration : MonoBehaviour
 					{
 						int y = -230;
 						Vector3 position22 = section.transform.position;
-						float num33 = position22.y = (float)y;
+						float num33 = position22.y = y;
 						Vector3 vector23 = section.transform.position = position22;
 					}
 					else if (section.name.Equals("PS_Do-0(Clone)") || section.name.Equals("PS_Do-0"))
 					{
 						int y2 = -300;
 						Vector3 position23 = section.transform.position;
-						float num34 = position23.y = (float)y2;
+						float num34 = position23.y = y2;
 						Vector3 vector24 = section.transform.position = position23;
 					}
 					else
 					{
 						int y3 = 0;
 						Vector3 position24 = section.transform.position;
-						float num35 = position24.y = (float)y3;
+						float num35 = position24.y = y3;
 						Vector3 vector25 = section.transform.position = position24;
 					}
-					nextStep = section.transform.position.x + (float)num;
+					nextStep = section.transform.position.x + num;
 					if (isDebug)
 					{
 						Debug.Log(RuntimeServices.op_Addition("displayGamePatterns---------------->", nextStep));
@@ -877,7 +877,7 @@ public class MyLayerGeneration : MonoBehaviour
 			level = 4;
 		}
 		dist = GameManager.main.distanceForDifficultyLevel[level] - GameManager.distance;
-		if (count_FPS > 5 && dist < (float)(100 * (diff + 1)) && Time.deltaTime < 0.017f)
+		if (count_FPS > 5 && dist < 100 * (diff + 1) && Time.deltaTime < 0.017f)
 		{
 			DifficultyLevel currentDifficultyLevel = GameManager.currentDifficultyLevel;
 			if (currentDifficultyLevel != DifficultyLevel.VeryEasy)

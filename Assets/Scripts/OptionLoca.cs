@@ -18,18 +18,18 @@ public class OptionLoca : MonoBehaviour {
 	public string langue="en";
 	// Use this for initialization
 	public void Start () {
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		labelOption.text       = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(68);
-		labelMusique.text       = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(33);
-		labelCredit.text       = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(36);
-		labelSon.text      = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(34);
-		labelValider.text      = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(56);
-		labelColorful.text      = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(23);
+		LocCtrl.i.LoadDB();
+		labelOption.text       = LocCtrl.i.db.GetMessage(68);
+		labelMusique.text       = LocCtrl.i.db.GetMessage(33);
+		labelCredit.text       = LocCtrl.i.db.GetMessage(36);
+		labelSon.text      = LocCtrl.i.db.GetMessage(34);
+		labelValider.text      = LocCtrl.i.db.GetMessage(56);
+		labelColorful.text      = LocCtrl.i.db.GetMessage(23);
 
-		musicOn.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(14);
-		soundOn.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(14);
-		musicOff.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(15);
-		soundOff.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(15);
+		musicOn.text = LocCtrl.i.db.GetMessage(14);
+		soundOn.text = LocCtrl.i.db.GetMessage(14);
+		musicOff.text = LocCtrl.i.db.GetMessage(15);
+		soundOff.text = LocCtrl.i.db.GetMessage(15);
 
 		GameCenterObj.gameObject.SetActive(false);
 

@@ -26,7 +26,7 @@ public class ParticlePickUpDiamsPoolScript : MonoBehaviour
 	{
 	    if (selected + 1 > 10)
 			selected = 0;
-		GameObject obj = particleArray[selected] as GameObject;
+		GameObject obj = particleArray[selected];
 		obj.transform.position = position;
 		obj.transform.rotation = rotation;
 		selected++;

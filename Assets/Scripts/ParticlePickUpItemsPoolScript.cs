@@ -26,7 +26,7 @@ public class ParticlePickUpItemsPoolScript : MonoBehaviour
 	{
 	    if (selected + 1 > 2)
 			selected = 0;
-		GameObject obj = particleArray[selected] as GameObject;
+		GameObject obj = particleArray[selected];
 		obj.transform.position = position;
 		obj.transform.rotation = rotation;
 		selected++;

@@ -34,7 +34,7 @@ public class PauseLocal : MonoBehaviour {
 	public void InLookMissions()
 	{
 		transform.FindChild("Idel").gameObject.SetActive(false);
-		labelNb.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(512);
+		labelNb.text = LocCtrl.i.db.GetMessage(512);
 		curState = PauseState.LookMissons;
 		transform.FindChild("LookMissions").gameObject.SendMessage("Display");
 
@@ -69,7 +69,7 @@ public class PauseLocal : MonoBehaviour {
 		else if(curMenu == PauseState.LookMissons)
 		{
 			transform.FindChild("LookMissions").gameObject.SetActive(false);
-			labelNb.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(74);
+			labelNb.text = LocCtrl.i.db.GetMessage(74);
 			InIdle();
 		}
 		else if(curMenu == PauseState.Opitions)
@@ -116,14 +116,14 @@ public class PauseLocal : MonoBehaviour {
 	
 	// Use this for initialization
 	public void Start () {
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		labelReturn.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(13);
-		LabelPause.text                 = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(66);
-		labelNb.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(74);
-		labelReplay.text                = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(60);
-		labelOptions.text               = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(59);
-		labelReturnToMain.text          = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(58);
-		labelMission.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(511);
+		LocCtrl.i.LoadDB();
+		labelReturn.text = LocCtrl.i.db.GetMessage(13);
+		LabelPause.text                 = LocCtrl.i.db.GetMessage(66);
+		labelNb.text = LocCtrl.i.db.GetMessage(74);
+		labelReplay.text                = LocCtrl.i.db.GetMessage(60);
+		labelOptions.text               = LocCtrl.i.db.GetMessage(59);
+		labelReturnToMain.text          = LocCtrl.i.db.GetMessage(58);
+		labelMission.text = LocCtrl.i.db.GetMessage(511);
 	}
 	
 	

@@ -67,11 +67,11 @@ public class PbruegeLoca : MonoBehaviour
 	public void Start()
 	{
 		bool flag = true;
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		this.tuname[0] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(415);
-		this.tuname[1] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(417);
-		this.tuname[2] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(416);
-		this.tuname[3] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(418);
+		LocCtrl.i.LoadDB();
+		this.tuname[0] = LocCtrl.i.db.GetMessage(415);
+		this.tuname[1] = LocCtrl.i.db.GetMessage(417);
+		this.tuname[2] = LocCtrl.i.db.GetMessage(416);
+		this.tuname[3] = LocCtrl.i.db.GetMessage(418);
 		for (int i = 0; i < 4; i++)
 		{
 			this.num[i].enabled = false;
@@ -242,7 +242,7 @@ public class PbruegeLoca : MonoBehaviour
 			{
 				float x3 = this.second.x;
 				Vector2 vector3 = this.first;
-				if (Mathf.Abs(x3 - vector3.x) > (float)this.distanceOffset)
+				if (Mathf.Abs(x3 - vector3.x) > this.distanceOffset)
 				{
 					bool flag2 = this.direction == -1;
 					if (flag2)

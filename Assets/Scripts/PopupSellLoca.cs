@@ -27,11 +27,11 @@ public class PopupSellLoca : MonoBehaviour
 
 	public void Start()
 	{
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		this.lableSellTitle.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(65);
-		this.lableSellTex.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(73);
-		this.labelYes.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(54);
-		this.labelNo.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(55);
+		LocCtrl.i.LoadDB();
+		this.lableSellTitle.text = LocCtrl.i.db.GetMessage(65);
+		this.lableSellTex.text = LocCtrl.i.db.GetMessage(73);
+		this.labelYes.text = LocCtrl.i.db.GetMessage(54);
+		this.labelNo.text = LocCtrl.i.db.GetMessage(55);
 	}
 
 	public void Update()

@@ -67,11 +67,11 @@ public class PpicassoLoca : MonoBehaviour
 	public void Start()
 	{
 		bool flag = true;
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		this.tuname[0] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(414);
-		this.tuname[1] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(413);
-		this.tuname[2] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(412);
-		this.tuname[3] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(411);
+		LocCtrl.i.LoadDB();
+		this.tuname[0] = LocCtrl.i.db.GetMessage(414);
+		this.tuname[1] = LocCtrl.i.db.GetMessage(413);
+		this.tuname[2] = LocCtrl.i.db.GetMessage(412);
+		this.tuname[3] = LocCtrl.i.db.GetMessage(411);
 		for (int i = 0; i < 4; i++)
 		{
 			this.num[i].enabled = false;
@@ -242,7 +242,7 @@ public class PpicassoLoca : MonoBehaviour
 			{
 				float x3 = this.second.x;
 				Vector2 vector3 = this.first;
-				if (Mathf.Abs(x3 - vector3.x) > (float)this.distanceOffset)
+				if (Mathf.Abs(x3 - vector3.x) > this.distanceOffset)
 				{
 					bool flag2 = this.direction == -1;
 					if (flag2)

@@ -69,13 +69,13 @@ public class RayBehaviour : MonoBehaviour
 			this.gameObject.renderer.enabled = false;
 			
 			if (cameraLink != null)
-			   ((cameraLink as GameObject).GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = false;
+			   (cameraLink.GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = false;
             if (cameraLink != null)
-               ((cameraLink as GameObject).GetComponent(typeof(MeshRenderer)) as MeshRenderer).enabled = false;
+               (cameraLink.GetComponent(typeof(MeshRenderer)) as MeshRenderer).enabled = false;
 			if (cameraFx != null)
-			   ((cameraFx as GameObject).GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = false;
+			   (cameraFx.GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = false;
             if (cameraFx != null)
-               ((cameraFx as GameObject).GetComponent(typeof(MeshRenderer)) as MeshRenderer).enabled = false;
+               (cameraFx.GetComponent(typeof(MeshRenderer)) as MeshRenderer).enabled = false;
 		}
 		else
 		{
@@ -84,16 +84,16 @@ public class RayBehaviour : MonoBehaviour
 		    try
 		    {
                 if (cameraLink != null)
-                   ((cameraLink as GameObject).GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = true;
+                   (cameraLink.GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = true;
                 if (cameraLink != null)
-                   ((cameraLink as GameObject).GetComponent(typeof(MeshRenderer)) as MeshRenderer).enabled = true;
+                   (cameraLink.GetComponent(typeof(MeshRenderer)) as MeshRenderer).enabled = true;
             }
 			catch (System.Exception  ){
 				}
 			if (cameraFx != null)
-                ((cameraFx as GameObject).GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = true;
+                (cameraFx.GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = true;
             if (cameraFx != null)
-                ((cameraFx as GameObject).GetComponent(typeof(MeshRenderer)) as MeshRenderer).enabled = true;
+                (cameraFx.GetComponent(typeof(MeshRenderer)) as MeshRenderer).enabled = true;
 		}
 	
 	}

@@ -88,16 +88,16 @@ public class ScoreLoc : MonoBehaviour
 
 	public virtual IEnumerator DisplayScore()
 	{
-		labelScore.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(437);
-		labelDistance.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(470);
-		labelSentence.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(438);
-		labelDiam.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(8);
-		labelmetres.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(4);
-		labelAnnees.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(5);
-		labelMois.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(6);
-		labelSemaine.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(7);
-		labelRejouer.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(471);
-		labelRetour.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(58);
+		labelScore.text = LocCtrl.i.db.GetMessage(437);
+		labelDistance.text = LocCtrl.i.db.GetMessage(470);
+		labelSentence.text = LocCtrl.i.db.GetMessage(438);
+		labelDiam.text = LocCtrl.i.db.GetMessage(8);
+		labelmetres.text = LocCtrl.i.db.GetMessage(4);
+		labelAnnees.text = LocCtrl.i.db.GetMessage(5);
+		labelMois.text = LocCtrl.i.db.GetMessage(6);
+		labelSemaine.text = LocCtrl.i.db.GetMessage(7);
+		labelRejouer.text = LocCtrl.i.db.GetMessage(471);
+		labelRetour.text = LocCtrl.i.db.GetMessage(58);
 		labelDiamNumber.text = RuntimeServices.op_Addition(string.Empty, GameManager.diamondNumber);
 		labelmetresNumber.text = RuntimeServices.op_Addition(string.Empty, GameManager.distance);
 		labelAnneesNumber.text = RuntimeServices.op_Addition(string.Empty, GameManager.score_year);
@@ -105,14 +105,14 @@ public class ScoreLoc : MonoBehaviour
 		LabelSemNumber.text = RuntimeServices.op_Addition(string.Empty, GameManager.score_day);
 		for (int i = 0; i < 3; i++)
 		{
-			LabelMissionNames[i].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(439 + MissionManager.MissionIndex[i]);
+			LabelMissionNames[i].text = LocCtrl.i.db.GetMessage(439 + MissionManager.MissionIndex[i]);
 			LabelMissionNotPasses[i].gameObject.SetActive(false);
 			SpriteMissionNotPasses[i].gameObject.SetActive(false);
 			SpriteMissionPasses[i].gameObject.SetActive(false);
 			LabelMissionPasses[i].gameObject.SetActive(false);
 			SpriteDiamonds[i].gameObject.SetActive(false);
 		}
-		LableColle.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(43);
+		LableColle.text = LocCtrl.i.db.GetMessage(43);
 		SpriteColleNot.gameObject.SetActive(false);
 		SpriteColleYes.gameObject.SetActive(false);
 		int numBuf = 0;
@@ -164,7 +164,7 @@ public class ScoreLoc : MonoBehaviour
 			else
 			{
 				LabelMissionNotPasses[j].gameObject.SetActive(true);
-				LabelMissionNotPasses[j].text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(434);
+				LabelMissionNotPasses[j].text = LocCtrl.i.db.GetMessage(434);
 			}
 			yield return new WaitForSeconds(0.3f);
 		}
@@ -173,14 +173,14 @@ public class ScoreLoc : MonoBehaviour
 			LabelColleYes_Num.animation.Play();
 			LabelColleNot.gameObject.SetActive(false);
 			LabelColleYes_Num.text = numBuf.ToString();
-			LableColleYes_Complated.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(436);
+			LableColleYes_Complated.text = LocCtrl.i.db.GetMessage(436);
 		}
 		else
 		{
 			LabelColleNot.animation.Play();
 			LabelColleYes_Num.gameObject.SetActive(false);
 			LableColleYes_Complated.gameObject.SetActive(false);
-			LabelColleNot.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(435);
+			LabelColleNot.text = LocCtrl.i.db.GetMessage(435);
 		}
 		for (int i = 0; i < 3; i++)
 		{
@@ -207,7 +207,7 @@ public class ScoreLoc : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
+		LocCtrl.i.LoadDB();
 		StartCoroutine(DisplayScore());
 	}
 }

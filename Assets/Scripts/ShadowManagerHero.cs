@@ -50,7 +50,7 @@ public class ShadowManagerHero : MonoBehaviour
             newRotation.z = identityAngle;
             this.gameObject.transform.rotation = newRotation;
 		}
-		else if (crateScript as ObstacleManager && zSave == -1)
+		else if (crateScript && zSave == -1)
 		{
 		    if (crateScript.type == ObjectType.RemovedPlatform)
 			{
@@ -60,7 +60,7 @@ public class ShadowManagerHero : MonoBehaviour
                 this.gameObject.transform.localPosition = newLocalPos;
             }
 		}
-		else if (crateScript as ObstacleManager && zSave != -1 && crateScript.type != ObjectType.RemovedPlatform)
+		else if (crateScript && zSave != -1 && crateScript.type != ObjectType.RemovedPlatform)
 		{
 		    Vector3 newLocalPos = this.gameObject.transform.localPosition;
 		    newLocalPos.z = zSave;

@@ -17,7 +17,7 @@ public class SixthSense : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt("Skill Dogsens Unlocked") == 1)
 		{
-			if (dogSens_1 == null) dogSens_1 = (GameObject) ((GameObject) Object.Instantiate(dogSens));
+			if (dogSens_1 == null) dogSens_1 = (GameObject)Object.Instantiate(dogSens);
 			dogSens_1.SetActive(true);
 			dogSens_1.transform.parent = Camera.mainCamera.transform;
 			dogSens_1.transform.localPosition = new Vector3((GameManager.main.screenWidthReference / 2) - 80, 0, 21);

@@ -103,27 +103,27 @@ public class StartLocal : MonoBehaviour
 					break;
 			}
 			StillNum.text = self.NumProcess(stillValue);
-			MissionDislabel.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(MissionId + 203);
+			MissionDislabel.text = LocCtrl.i.db.GetMessage(MissionId + 203);
 		}
 		else if (Type == DisplayType.RemindMission && DisplayValue != 0)
 		{
 			transform.FindChild("[Mission]Still").gameObject.SetActive(true);
 			StillNum.text = self.NumProcess(DisplayValue);
-			MissionDislabel.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(MissionId + 203);
+			MissionDislabel.text = LocCtrl.i.db.GetMessage(MissionId + 203);
 		}
 		else if (Type == DisplayType.FinishMission)
 		{
 			transform.FindChild("[Mission]Still").gameObject.SetActive(false);
-			MissionDislabel.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(469);
+			MissionDislabel.text = LocCtrl.i.db.GetMessage(469);
 		}
-		MissionNamelabel.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(MissionId + 439);
+		MissionNamelabel.text = LocCtrl.i.db.GetMessage(MissionId + 439);
 	}
 
 	public virtual void Awake()
 	{
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		Stilllabel_1.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(75);
-		Stilllabel_2.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(76);
+		LocCtrl.i.LoadDB();
+		Stilllabel_1.text = LocCtrl.i.db.GetMessage(75);
+		Stilllabel_2.text = LocCtrl.i.db.GetMessage(76);
 		gameObject.SetActive(false);
 	}
 }

@@ -23,11 +23,11 @@ public class StartLocalization : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((LocalizationDBLoader)LocCtrl.i).LoadDB();
-		labelMission1.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(439);
-		labelCrush.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(203);
-		labelStill.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(75);
-		labelLeft.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(76);
+		LocCtrl.i.LoadDB();
+		labelMission1.text = LocCtrl.i.db.GetMessage(439);
+		labelCrush.text = LocCtrl.i.db.GetMessage(203);
+		labelStill.text = LocCtrl.i.db.GetMessage(75);
+		labelLeft.text = LocCtrl.i.db.GetMessage(76);
 	}
 
 	public virtual void Update()

@@ -213,7 +213,7 @@ public class StatLocalization : MonoBehaviour
 
 		//SECOND PAGE LABELS VALUE
 		totalscore = PlayerPrefs.GetInt ("Total Score Jail");
-		DescriptionStr_right[6] = labeltext2_1.text =  GetTotalAns((float)totalscore, "year") + " " +  lDB.db.GetMessage(124) + ", " + GetTotalAns((float)totalscore, "month") + " " +  lDB.db.GetMessage(125) + ", " + GetTotalAns((float)totalscore, "day") + " " +  lDB.db.GetMessage(126) ;
+		DescriptionStr_right[6] = labeltext2_1.text =  GetTotalAns(totalscore, "year") + " " +  lDB.db.GetMessage(124) + ", " + GetTotalAns(totalscore, "month") + " " +  lDB.db.GetMessage(125) + ", " + GetTotalAns(totalscore, "day") + " " +  lDB.db.GetMessage(126) ;
 		DescriptionStr_right[7] = labeltext2_2.text =  TextFormattingTools.SpacingNumbers(PlayerPrefs.GetInt ("Total Score Distance")) + " " +  lDB.db.GetMessage(127);
 		DescriptionStr_right[8] = labeltext2_3.text =  TextFormattingTools.SpacingNumbers(PlayerPrefs.GetInt ("Total Score Diams")) + " " +  lDB.db.GetMessage(128);
 		DescriptionStr_right[9] = labeltext2_4.text =  TextFormattingTools.SpacingNumbers(PlayerPrefs.GetInt ("Total Score Paint")) + " " +  lDB.db.GetMessage(129);
@@ -591,19 +591,19 @@ public class StatLocalization : MonoBehaviour
 				str = "-" ;
 				break;
 			case 0 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(139) ;
+				str = LocCtrl.i.db.GetMessage(139) ;
 				break;
 			case 1 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(140);
+				str = LocCtrl.i.db.GetMessage(140);
 				break;
 			case 2 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(141);
+				str = LocCtrl.i.db.GetMessage(141);
 				break;
 			case 3 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(522);
+				str = LocCtrl.i.db.GetMessage(522);
 				break;
 			case 4 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(142);
+				str = LocCtrl.i.db.GetMessage(142);
 				break;
 			default :
 				Debug.LogError("StatLocalization / GetMostbonusUsed : switch went through the default value, it should be a problem");
@@ -632,16 +632,16 @@ public class StatLocalization : MonoBehaviour
 				str = "-" ;
 				break;
 			case 0 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(367);
+				str = LocCtrl.i.db.GetMessage(367);
 				break;
 			case 1 :
-				str =  ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(369) + " " + ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(368);
+				str = LocCtrl.i.db.GetMessage(369) + " " + LocCtrl.i.db.GetMessage(368);
 				break;
 			case 2 :
-				str =  ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(370) + " " + ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(368);
+				str = LocCtrl.i.db.GetMessage(370) + " " + LocCtrl.i.db.GetMessage(368);
 				break;
 			case 3 :
-				str =  ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(371) + " " + ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(368);
+				str = LocCtrl.i.db.GetMessage(371) + " " + LocCtrl.i.db.GetMessage(368);
 				break;
 			default :
 				Debug.LogError("StatLocalization / GetMostGadgetUsed : switch went through the default value, it should be a problem");
@@ -704,46 +704,46 @@ public class StatLocalization : MonoBehaviour
 				str = "-" ;
 				break;
 			case 0 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(295) ;
+				str = LocCtrl.i.db.GetMessage(295) ;
 				break;
 			case 1 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(296) ;
+				str = LocCtrl.i.db.GetMessage(296) ;
 				break;
 			case 2 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(297) ;
+				str = LocCtrl.i.db.GetMessage(297) ;
 				break;
 			case 3 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(298) ;
+				str = LocCtrl.i.db.GetMessage(298) ;
 				break;
 			case 4 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(299) ;
+				str = LocCtrl.i.db.GetMessage(299) ;
 				break;
 			case 5 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(300) ;
+				str = LocCtrl.i.db.GetMessage(300) ;
 				break;
 			case 6 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(301) ;
+				str = LocCtrl.i.db.GetMessage(301) ;
 				break;
 			case 7 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(302) ;
+				str = LocCtrl.i.db.GetMessage(302) ;
 				break;
 			case 8 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(303) ;
+				str = LocCtrl.i.db.GetMessage(303) ;
 				break;
 			case 9 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(304) ;
+				str = LocCtrl.i.db.GetMessage(304) ;
 				break;
 			case 10 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(305) ;
+				str = LocCtrl.i.db.GetMessage(305) ;
 				break;
 			case 11 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(306) ;
+				str = LocCtrl.i.db.GetMessage(306) ;
 				break;
 			case 12 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(307) ;
+				str = LocCtrl.i.db.GetMessage(307) ;
 				break;
 			case 13 :
-				str = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(308) ;
+				str = LocCtrl.i.db.GetMessage(308) ;
 				break;
 			default :
 				Debug.LogError("StatLocalization / GetSwitch >> switch went in the default value, should be a problem");

@@ -35,19 +35,19 @@ public class TitleWords : MonoBehaviour
 	public string langue= "en";
 	
 	public void  Start (){
-	 ((LocalizationDBLoader)LocCtrl.i).LoadDB();
-	 labelScore.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(437);
-	 labelDistance.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(470);
-	 labelSentence.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(438);
-	 labelDiam.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(8);
-	 labelmetres.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(4);
-	 labelAnnees.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(5);
-	 labelMois.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(6);
-	 labelSemaine.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(7);
-	 labelRejouer.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(471);
-	 labelRetour.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(58);
-	 LabelMoreDiamands.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(11);
-	 LabelMenu.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(537);
+	 LocCtrl.i.LoadDB();
+	 labelScore.text= LocCtrl.i.db.GetMessage(437);
+	 labelDistance.text=LocCtrl.i.db.GetMessage(470);
+	 labelSentence.text= LocCtrl.i.db.GetMessage(438);
+	 labelDiam.text=LocCtrl.i.db.GetMessage(8);
+	 labelmetres.text=LocCtrl.i.db.GetMessage(4);
+	 labelAnnees.text=LocCtrl.i.db.GetMessage(5);
+	 labelMois.text=LocCtrl.i.db.GetMessage(6);
+	 labelSemaine.text=LocCtrl.i.db.GetMessage(7);
+	 labelRejouer.text=LocCtrl.i.db.GetMessage(471);
+	 labelRetour.text= LocCtrl.i.db.GetMessage(58);
+	 LabelMoreDiamands.text= LocCtrl.i.db.GetMessage(11);
+	 LabelMenu.text= LocCtrl.i.db.GetMessage(537);
 	
 	 labelDiamNumber.text= "0";
 	 labelmetresNumber.text= "0";

@@ -35,12 +35,12 @@ public class VvanLoca : MonoBehaviour
 	
 	public void  Start (){
 	bool show = true;
-	 ((LocalizationDBLoader)LocCtrl.i).LoadDB();
+	 LocCtrl.i.LoadDB();
 	 int i;
-	 tuname[0] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(402);
-	 tuname[1] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(399);
-	 tuname[2] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(400);
-	 tuname[3] = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(401);
+	 tuname[0] = LocCtrl.i.db.GetMessage(402);
+	 tuname[1] = LocCtrl.i.db.GetMessage(399);
+	 tuname[2] = LocCtrl.i.db.GetMessage(400);
+	 tuname[3] = LocCtrl.i.db.GetMessage(401);
 	 for(i=0;i<4;i++){
 	 num[i].enabled = false;
 	 numy[i].enabled = false;

@@ -24,22 +24,22 @@ public class zhizuoren : MonoBehaviour
 	public UILabel Retour;
 	public string langue= "en";
 	public void  Start (){
-	((LocalizationDBLoader)LocCtrl.i).LoadDB();
-	credits.text = ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(36);
-	original.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(490);
-	assistant.text= ((LocalizationDBLoader)LocCtrl.i).db.GetMessage(494);
-	Created.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(500);
-	Ixmelix.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(495);
-	designer.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(496);
-	Sysalin.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(493);
-	Valbezo.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(491);
-	Evdetix.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(499);
-	Produced.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(489);
-	Prokect.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(492);
-	robbers.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(488);
-	Torrolio.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(497);
-	artdirector.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(498);
-	Retour.text=((LocalizationDBLoader)LocCtrl.i).db.GetMessage(58);
+	LocCtrl.i.LoadDB();
+	credits.text = LocCtrl.i.db.GetMessage(36);
+	original.text= LocCtrl.i.db.GetMessage(490);
+	assistant.text= LocCtrl.i.db.GetMessage(494);
+	Created.text=LocCtrl.i.db.GetMessage(500);
+	Ixmelix.text=LocCtrl.i.db.GetMessage(495);
+	designer.text=LocCtrl.i.db.GetMessage(496);
+	Sysalin.text=LocCtrl.i.db.GetMessage(493);
+	Valbezo.text=LocCtrl.i.db.GetMessage(491);
+	Evdetix.text=LocCtrl.i.db.GetMessage(499);
+	Produced.text=LocCtrl.i.db.GetMessage(489);
+	Prokect.text=LocCtrl.i.db.GetMessage(492);
+	robbers.text=LocCtrl.i.db.GetMessage(488);
+	Torrolio.text=LocCtrl.i.db.GetMessage(497);
+	artdirector.text=LocCtrl.i.db.GetMessage(498);
+	Retour.text=LocCtrl.i.db.GetMessage(58);
 	}
 	
 	public void  Update (){
