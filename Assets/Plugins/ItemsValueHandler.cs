@@ -233,38 +233,36 @@ public class ItemsValueHandler : MonoBehaviour
 
 	private static int getGameTime()
 	{
-		int q = default(int);
-		q = PlayerPrefs.GetInt("Outfit M Robber Time") + PlayerPrefs.GetInt("Outfit M Santaclaus Time") + PlayerPrefs.GetInt("Outfit M Student Time") + PlayerPrefs.GetInt("Outfit M Hitech Time") + PlayerPrefs.GetInt("Outfit M Robin Time") + PlayerPrefs.GetInt("Outfit M Gangster Time") + PlayerPrefs.GetInt("Outfit M Fox Time") + PlayerPrefs.GetInt("Outfit F Robber Time") + PlayerPrefs.GetInt("Outfit F Secret Time") + PlayerPrefs.GetInt("Outfit F Davis Time") + PlayerPrefs.GetInt("Outfit F Jogger Time") + PlayerPrefs.GetInt("Outfit F Gothic Time") + PlayerPrefs.GetInt("Outfit F School Time") + PlayerPrefs.GetInt("Outfit F Sexy Time");
-		return q;
+		return PlayerPrefs.GetInt("Outfit M Robber Time") + PlayerPrefs.GetInt("Outfit M Santaclaus Time") + PlayerPrefs.GetInt("Outfit M Student Time") + PlayerPrefs.GetInt("Outfit M Hitech Time") + PlayerPrefs.GetInt("Outfit M Robin Time") + PlayerPrefs.GetInt("Outfit M Gangster Time") + PlayerPrefs.GetInt("Outfit M Fox Time") + PlayerPrefs.GetInt("Outfit F Robber Time") + PlayerPrefs.GetInt("Outfit F Secret Time") + PlayerPrefs.GetInt("Outfit F Davis Time") + PlayerPrefs.GetInt("Outfit F Jogger Time") + PlayerPrefs.GetInt("Outfit F Gothic Time") + PlayerPrefs.GetInt("Outfit F School Time") + PlayerPrefs.GetInt("Outfit F Sexy Time");
 	}
 
 	private static bool aMaleAndFemaleOutfitsUnlocked()
 	{
-		bool q = false;
+		bool unlocked = false;
 		if (PlayerPrefs.GetInt("Outfit M Santaclaus Unlocked") == 1 || PlayerPrefs.GetInt("Outfit M Student Unlocked") == 1 || PlayerPrefs.GetInt("Outfit M Hitech Unlocked") == 1 || PlayerPrefs.GetInt("Outfit M Robin Unlocked") == 1 || PlayerPrefs.GetInt("Outfit M Gangster Unlocked") == 1 || PlayerPrefs.GetInt("Outfit M Fox Unlocked") == 1)
 		{
 			if (PlayerPrefs.GetInt("Outfit F Secret Unlocked") == 1 || PlayerPrefs.GetInt("Outfit F Davis Unlocked") == 1 || PlayerPrefs.GetInt("Outfit F Jogger Unlocked") == 1 || PlayerPrefs.GetInt("Outfit F Gothic Unlocked") == 1 || PlayerPrefs.GetInt("Outfit F School Unlocked") == 1 || PlayerPrefs.GetInt("Outfit F Sexy Unlocked") == 1)
 			{
-				q = true;
+				unlocked = true;
 			}
 		}
-		return q;
+		return unlocked;
 	}
 
 	private static void FirstSale()
 	{
-		bool q = false;
-		System.DateTime r = DateTime.UtcNow.AddHours(2);
-		int s = PlayerPrefs.GetInt("Next Sale", 0);
-		System.DateTime t;
-		if (s == 0)
+		bool doSale = false;
+		System.DateTime currentTime = DateTime.UtcNow.AddHours(2);
+		int savedNextSale = PlayerPrefs.GetInt("Next Sale", 0);
+		System.DateTime nextSale;
+		if (savedNextSale == 0)
 		{
-			q = true;
+			doSale = true;
 		}
 		else
 		{
-			t = DateTime.FromOADate(s + 0.5);
-			if (DateTime.Compare(r, t) < 0)
+			nextSale = DateTime.FromOADate(savedNextSale + 0.5);
+			if (DateTime.Compare(currentTime, nextSale) < 0)
 			{
 				if (PlayerPrefs.GetInt("Smoke1 Sale") == 1)
 				{
@@ -309,23 +307,23 @@ public class ItemsValueHandler : MonoBehaviour
 			}
 			else
 			{
-				q = true;
+				doSale = true;
 			}
 		}
-		int u;
-		int v;
-		if (q)
+		int i;
+		int index;
+		if (doSale)
 		{
 			ItemsList.Clear();
-			for (u = 0; u < 8; u++)
+			for (i = 0; i < 8; i++)
 			{
-				ItemsList.Add(u);
+				ItemsList.Add(i);
 			}
-			for (u = 0; u < 3; u++)
+			for (i = 0; i < 3; i++)
 			{
-				v = UnityEngine.Random.Range(0, ItemsList.Count);
-				ItemsOnSaleIndex[u] = RuntimeServices.UnboxInt32(ItemsList[v]);
-				ItemsList.RemoveAt(v);
+				index = UnityEngine.Random.Range(0, ItemsList.Count);
+				ItemsOnSaleIndex[i] = RuntimeServices.UnboxInt32(ItemsList[index]);
+				ItemsList.RemoveAt(index);
 			}
 			if (ItemsOnSaleIndex[0] == 0 || ItemsOnSaleIndex[1] == 0 || ItemsOnSaleIndex[2] == 0)
 			{
@@ -415,20 +413,20 @@ public class ItemsValueHandler : MonoBehaviour
 				PlayerPrefs.SetInt("Giga Boost3 Sale", 0);
 				setGadgetOnSale(GADGETS.GigaBoost3, false);
 			}
-			r = r.AddSeconds(60 - r.Second);
-			r = r.AddMinutes(60 - r.Minute);
-			if (r.Hour <= 12)
+			currentTime = currentTime.AddSeconds(60 - currentTime.Second);
+			currentTime = currentTime.AddMinutes(60 - currentTime.Minute);
+			if (currentTime.Hour <= 12)
 			{
-				r = r.AddHours(12 - r.Hour);
+				currentTime = currentTime.AddHours(12 - currentTime.Hour);
 			}
 			else
 			{
-				r = r.AddHours(24 - (r.Hour - 12));
+				currentTime = currentTime.AddHours(24 - (currentTime.Hour - 12));
 			}
-			for (; r.DayOfWeek.ToString() != "Friday"; r = r.AddDays(1.0))
+			for (; currentTime.DayOfWeek.ToString() != "Friday"; currentTime = currentTime.AddDays(1.0))
 			{
 			}
-			PlayerPrefs.SetInt("Next Sale", (int)r.ToOADate());
+			PlayerPrefs.SetInt("Next Sale", (int)currentTime.ToOADate());
 		}
 	}
 
