@@ -27,8 +27,7 @@ public class TextFormattingTools : MonoBehaviour
 			if (number == 0) break;
 		}
 		
-		var result = "";
-		result = stack[i--].ToString();
+		var result = stack[i--].ToString();
 		
 		for (; i >= 0; --i) {
 			if ((int)stack[i] < 10) 
