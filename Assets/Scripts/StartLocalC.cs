@@ -10,7 +10,7 @@ public class StartLocalC : MonoBehaviour {
 	public int id;
 	public string langue = "en";
 	private int time;
-	private int forwardId;
+	private int shownId;
 	bool[] idMap = new bool[18] {true, false, false, false, true, true, true, false, true, false, true, true, true, true, false, true, false, false};
 	
 	// Use this for initialization
@@ -23,7 +23,7 @@ public class StartLocalC : MonoBehaviour {
 		labelStill.enabled = idMap[id];
 		labelLeft.enabled = idMap[id];
 		
-		forwardId = id;
+		shownId = id;
 		for(int i=0;i<18;i++)
 		{
 			labelMission[i].text = LocCtrl.i.db.GetMessage(439+i);
@@ -40,12 +40,12 @@ public class StartLocalC : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(id != forwardId)
+		if(id != shownId)
 		{
 
 			
-			labelMission[forwardId].enabled = false;
-			labelCrush[forwardId].enabled = false;
+			labelMission[shownId].enabled = false;
+			labelCrush[shownId].enabled = false;
 			
 			labelMission[id].enabled = true;
 			labelCrush[id].enabled = true;
@@ -54,7 +54,7 @@ public class StartLocalC : MonoBehaviour {
 			labelLeft.enabled = idMap[id];
 		
 		}
-		forwardId = id;
+		shownId = id;
 	}
 
 	
