@@ -70,7 +70,7 @@ public class Diamonds : MonoBehaviour
     }
 
 
-    IEnumerator MyMethod()
+    IEnumerator WaitFiveSeconds()
     {
         yield return new WaitForSeconds(5);        
     }

@@ -83,7 +83,7 @@ public class FacebookButtonHandler : MonoBehaviour
 	
 	
 	
-	IEnumerator BLABLA()
+	IEnumerator GetFacebookConfigLater()
 	{
         yield return new WaitForSeconds(1);
 		MainMenuAdsAndroid.getFacebookConfig();
