@@ -18,7 +18,7 @@ public class HelpButtons : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		pageIndex = 0;
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < maxNumber; i++)
         {
             if (i != pageIndex)
             {
