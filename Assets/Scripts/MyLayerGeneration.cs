@@ -79,10 +79,9 @@ public class MyLayerGeneration : MonoBehaviour
 
 	public virtual void displaySky()
 	{
-		float num = myTransform.position.x - 560f;
 		Vector3 position = skyTransform.position;
-		float num2 = position.x = num;
-		Vector3 vector = skyTransform.position = position;
+		position.x = myTransform.position.x - 560f;
+		skyTransform.position = position;
 	}
 
 	public virtual void displayGameLayer()
@@ -120,23 +119,19 @@ public class MyLayerGeneration : MonoBehaviour
 	{
 		if (museumStartTime != 0f && Time.time - museumStartTime > levelCycle[currentLevelCycleStep].duration)
 		{
-			int x = gameLayerStep;
 			Vector3 position = museumEnd.transform.position;
-			float num = position.x = x;
-			Vector3 vector = museumEnd.transform.position = position;
-			int y = positionY;
+			position.x = gameLayerStep;
+			museumEnd.transform.position = position;
 			Vector3 position2 = museumEnd.transform.position;
-			float num2 = position2.y = y;
-			Vector3 vector2 = museumEnd.transform.position = position2;
+			position2.y = positionY;
+			museumEnd.transform.position = position2;
 			gameLayerStep += 160;
-			int x2 = gameLayerStep;
 			Vector3 position3 = transitionFull.transform.position;
-			float num3 = position3.x = x2;
-			Vector3 vector3 = transitionFull.transform.position = position3;
-			int y2 = positionY;
+			position3.x = gameLayerStep;
+			transitionFull.transform.position = position3;
 			Vector3 position4 = transitionFull.transform.position;
-			float num4 = position4.y = y2;
-			Vector3 vector4 = transitionFull.transform.position = position4;
+			position4.y = positionY;
+			transitionFull.transform.position = position4;
 			gameLayerStep += 6400;
 			museumStartTime = 0f;
 			currentLevelCycleStep++;
@@ -157,14 +152,12 @@ public class MyLayerGeneration : MonoBehaviour
 			{
 				museumsIndex = 0;
 			}
-			int x3 = gameLayerStep;
 			Vector3 position5 = museums[museumsIndex].transform.position;
-			float num5 = position5.x = x3;
-			Vector3 vector5 = museums[museumsIndex].transform.position = position5;
-			int y3 = positionY;
+			position5.x = gameLayerStep;
+			museums[museumsIndex].transform.position = position5;
 			Vector3 position6 = museums[museumsIndex].transform.position;
-			float num6 = position6.y = y3;
-			Vector3 vector6 = museums[museumsIndex].transform.position = position6;
+			position6.y = positionY;
+			museums[museumsIndex].transform.position = position6;
 			museumsIndex++;
 			gameLayerStep += 1920;
 		}
@@ -174,23 +167,19 @@ public class MyLayerGeneration : MonoBehaviour
 	{
 		if (egyptStartTime != 0f && Time.time - egyptStartTime > levelCycle[currentLevelCycleStep].duration)
 		{
-			int x = gameLayerStep;
 			Vector3 position = egyptEnd.transform.position;
-			float num = position.x = x;
-			Vector3 vector = egyptEnd.transform.position = position;
-			int y = positionY;
+			position.x = gameLayerStep;
+			egyptEnd.transform.position = position;
 			Vector3 position2 = egyptEnd.transform.position;
-			float num2 = position2.y = y;
-			Vector3 vector2 = egyptEnd.transform.position = position2;
+			position2.y = positionY;
+			egyptEnd.transform.position = position2;
 			gameLayerStep += 160;
-			int x2 = gameLayerStep;
 			Vector3 position3 = transitionFull.transform.position;
-			float num3 = position3.x = x2;
-			Vector3 vector3 = transitionFull.transform.position = position3;
-			int y2 = positionY;
+			position3.x = gameLayerStep;
+			transitionFull.transform.position = position3;
 			Vector3 position4 = transitionFull.transform.position;
-			float num4 = position4.y = y2;
-			Vector3 vector4 = transitionFull.transform.position = position4;
+			position4.y = positionY;
+			transitionFull.transform.position = position4;
 			gameLayerStep += 6400;
 			egyptStartTime = 0f;
 			currentLevelCycleStep++;
@@ -211,14 +200,12 @@ public class MyLayerGeneration : MonoBehaviour
 			{
 				egyptIndex = 0;
 			}
-			int x3 = gameLayerStep;
 			Vector3 position5 = egypts[egyptIndex].transform.position;
-			float num5 = position5.x = x3;
-			Vector3 vector5 = egypts[egyptIndex].transform.position = position5;
-			int y3 = positionY;
+			position5.x = gameLayerStep;
+			egypts[egyptIndex].transform.position = position5;
 			Vector3 position6 = egypts[egyptIndex].transform.position;
-			float num6 = position6.y = y3;
-			Vector3 vector6 = egypts[egyptIndex].transform.position = position6;
+			position6.y = positionY;
+			egypts[egyptIndex].transform.position = position6;
 			egyptIndex++;
 			gameLayerStep += 1920;
 		}
@@ -228,23 +215,19 @@ public class MyLayerGeneration : MonoBehaviour
 	{
 		if (archiveStartTime != 0f && Time.time - archiveStartTime > levelCycle[currentLevelCycleStep].duration)
 		{
-			int x = gameLayerStep;
 			Vector3 position = archiveEnd.transform.position;
-			float num = position.x = x;
-			Vector3 vector = archiveEnd.transform.position = position;
-			int y = positionY;
+			position.x = gameLayerStep;
+			archiveEnd.transform.position = position;
 			Vector3 position2 = archiveEnd.transform.position;
-			float num2 = position2.y = y;
-			Vector3 vector2 = archiveEnd.transform.position = position2;
+			position2.y = positionY;
+			archiveEnd.transform.position = position2;
 			gameLayerStep += 480;
-			int x2 = gameLayerStep;
 			Vector3 position3 = transitionFull.transform.position;
-			float num3 = position3.x = x2;
-			Vector3 vector3 = transitionFull.transform.position = position3;
-			int y2 = positionY;
+			position3.x = gameLayerStep;
+			transitionFull.transform.position = position3;
 			Vector3 position4 = transitionFull.transform.position;
-			float num4 = position4.y = y2;
-			Vector3 vector4 = transitionFull.transform.position = position4;
+			position4.y = positionY;
+			transitionFull.transform.position = position4;
 			gameLayerStep += 6400;
 			archiveStartTime = 0f;
 			currentLevelCycleStep++;
@@ -265,14 +248,12 @@ public class MyLayerGeneration : MonoBehaviour
 			{
 				archiveIndex = 0;
 			}
-			int x3 = gameLayerStep;
 			Vector3 position5 = archives[archiveIndex].transform.position;
-			float num5 = position5.x = x3;
-			Vector3 vector5 = archives[archiveIndex].transform.position = position5;
-			int y3 = positionY;
+			position5.x = gameLayerStep;
+			archives[archiveIndex].transform.position = position5;
 			Vector3 position6 = archives[archiveIndex].transform.position;
-			float num6 = position6.y = y3;
-			Vector3 vector6 = archives[archiveIndex].transform.position = position6;
+			position6.y = positionY;
+			archives[archiveIndex].transform.position = position6;
 			archiveIndex++;
 			gameLayerStep += 480;
 		}
@@ -287,48 +268,41 @@ public class MyLayerGeneration : MonoBehaviour
 			{
 				if (levelID == LevelID.Level3)
 				{
-					int x = gameLayerStep;
 					Vector3 position = archiveStart.transform.position;
-					float num = position.x = x;
-					Vector3 vector = archiveStart.transform.position = position;
-					int y = positionY;
+					position.x = gameLayerStep;
+					archiveStart.transform.position = position;
 					Vector3 position2 = archiveStart.transform.position;
-					float num2 = position2.y = y;
-					Vector3 vector2 = archiveStart.transform.position = position2;
+					position2.y = positionY;
+					archiveStart.transform.position = position2;
 				}
 			}
 			else
 			{
-				int x2 = gameLayerStep;
 				Vector3 position3 = egyptStart.transform.position;
-				float num3 = position3.x = x2;
-				Vector3 vector3 = egyptStart.transform.position = position3;
-				int y2 = positionY;
+				position3.x = gameLayerStep;
+				egyptStart.transform.position = position3;
 				Vector3 position4 = egyptStart.transform.position;
-				float num4 = position4.y = y2;
-				Vector3 vector4 = egyptStart.transform.position = position4;
+				position4.y = positionY;
+				egyptStart.transform.position = position4;
 			}
 		}
 		else
 		{
-			int x3 = gameLayerStep;
 			Vector3 position5 = museumStart.transform.position;
-			float num5 = position5.x = x3;
-			Vector3 vector5 = museumStart.transform.position = position5;
-			int y3 = positionY;
+			position5.x = gameLayerStep;
+			museumStart.transform.position = position5;
 			Vector3 position6 = museumStart.transform.position;
-			float num6 = position6.y = y3;
-			Vector3 vector6 = museumStart.transform.position = position6;
+			position6.y = positionY;
+			museumStart.transform.position = position6;
 		}
 		gameLayerStep += 480;
 	}
 
 	public virtual void displayFar()
 	{
-		float num = GameManager.levelOffset * 0.9f;
 		Vector3 position = farRoot.transform.position;
-		float num2 = position.x = num;
-		Vector3 vector = farRoot.transform.position = position;
+		position.x = GameManager.levelOffset * 0.9f;
+		farRoot.transform.position = position;
 		if (farCount > 30)
 		{
 			farCount = 0;
@@ -345,10 +319,9 @@ public class MyLayerGeneration : MonoBehaviour
 		{
 			if (farObjects[num].transform.position.x < GameManager.levelOffset - 800f)
 			{
-				float num2 = myTransform.position.x + sw / 2 + 161f;
 				Vector3 position = farObjects[num].transform.position;
-				float num3 = position.x = num2;
-				Vector3 vector = farObjects[num].transform.position = position;
+				position.x = myTransform.position.x + sw / 2 + 161f;
+				farObjects[num].transform.position = position;
 			}
 			num++;
 		}
@@ -356,10 +329,9 @@ public class MyLayerGeneration : MonoBehaviour
 
 	public virtual void displayMidFar()
 	{
-		float num = GameManager.levelOffset * 0.8f;
 		Vector3 position = midFarRoot.transform.position;
-		float num2 = position.x = num;
-		Vector3 vector = midFarRoot.transform.position = position;
+		position.x = GameManager.levelOffset * 0.8f;
+		midFarRoot.transform.position = position;
 		if (midFarCount > 45)
 		{
 			midFarCount = 0;
@@ -376,10 +348,9 @@ public class MyLayerGeneration : MonoBehaviour
 		{
 			if (midFarObjects[num].transform.position.x < GameManager.levelOffset - 800f)
 			{
-				float num2 = myTransform.position.x + sw / 2 + 240f;
 				Vector3 position = midFarObjects[num].transform.position;
-				float num3 = position.x = num2;
-				Vector3 vector = midFarObjects[num].transform.position = position;
+				position.x = myTransform.position.x + sw / 2 + 240f;
+				midFarObjects[num].transform.position = position;
 			}
 			num++;
 		}
@@ -387,10 +358,9 @@ public class MyLayerGeneration : MonoBehaviour
 
 	public virtual void displayMidNear()
 	{
-		float num = GameManager.levelOffset * 0.5f;
 		Vector3 position = midNearRoot.transform.position;
-		float num2 = position.x = num;
-		Vector3 vector = midNearRoot.transform.position = position;
+		position.x = GameManager.levelOffset * 0.5f;
+		midNearRoot.transform.position = position;
 		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f > midNearObjectNextStep + this.midNearObjectWidth[midNearObjectIndex] / 2)
 		{
 			midNearObjectNextStep = (int)(midNearObjects[midNearObjectIndex].transform.position.x + this.midNearObjectWidth[midNearObjectIndex]);
@@ -400,23 +370,20 @@ public class MyLayerGeneration : MonoBehaviour
 			{
 				midNearObjectIndex = 0;
 			}
-			int x = midNearObjectNextStep;
 			Vector3 position2 = midNearObjects[midNearObjectIndex].transform.position;
-			float num4 = position2.x = x;
-			Vector3 vector2 = midNearObjects[midNearObjectIndex].transform.position = position2;
-			int y = -197;
+			position2.x = midNearObjectNextStep;
+			midNearObjects[midNearObjectIndex].transform.position = position2;
 			Vector3 position3 = midNearObjects[midNearObjectIndex].transform.position;
-			float num5 = position3.y = y;
-			Vector3 vector3 = midNearObjects[midNearObjectIndex].transform.position = position3;
+			position3.y = -197;
+			midNearObjects[midNearObjectIndex].transform.position = position3;
 		}
 	}
 
 	public virtual void displayNear()
 	{
-		float num = GameManager.levelOffset * 0.3f;
 		Vector3 position = nearRoot.transform.position;
-		float num2 = position.x = num;
-		Vector3 vector = nearRoot.transform.position = position;
+		position.x = GameManager.levelOffset * 0.3f;
+		nearRoot.transform.position = position;
 		if (myTransform.position.x + GameManager.main.screenWidthReference / 2f > nearObjectNextStep + 56 / 2)
 		{
 			nearObjectNextStep = (int)(nearObjects[nearObjectIndex].transform.position.x + 500f + 56f);
@@ -425,10 +392,9 @@ public class MyLayerGeneration : MonoBehaviour
 			{
 				nearObjectIndex = 0;
 			}
-			int x = nearObjectNextStep;
 			Vector3 position2 = nearObjects[nearObjectIndex].transform.position;
-			float num4 = position2.x = x;
-			Vector3 vector2 = nearObjects[nearObjectIndex].transform.position = position2;
+			position2.x = nearObjectNextStep;
+			nearObjects[nearObjectIndex].transform.position = position2;
 		}
 	}
 
@@ -488,14 +454,12 @@ public class MyLayerGeneration : MonoBehaviour
 					{
 						num = RuntimeServices.UnboxInt32(array[1]);
 						section.transform.parent = levelNode.transform;
-						float x = section.transform.position.x + levelNode.transform.position.x;
 						Vector3 position = section.transform.position;
-						float num2 = position.x = x;
-						Vector3 vector = section.transform.position = position;
-						int z = 0;
+						position.x += levelNode.transform.position.x;
+						section.transform.position = position;
 						Vector3 localPosition = section.transform.localPosition;
-						float num3 = localPosition.z = z;
-						Vector3 vector2 = section.transform.localPosition = localPosition;
+						localPosition.z = 0;
+						section.transform.localPosition = localPosition;
 						StartCoroutine("threadActive", section);
 					}
 					catch (Exception)
@@ -518,19 +482,17 @@ public class MyLayerGeneration : MonoBehaviour
 					if (num4 == 3)
 					{
 						num += 128;
-						float x2 = gameObject.transform.position.x + num;
 						Vector3 position2 = gameObject.transform.position;
-						float num6 = position2.x = x2;
-						Vector3 vector3 = gameObject.transform.position = position2;
+						position2.x += num;
+						gameObject.transform.position = position2;
 						num += num5;
 					}
 					if (num4 == 4)
 					{
 						num += 356;
-						float x3 = gameObject.transform.position.x + num;
 						Vector3 position3 = gameObject.transform.position;
-						float num7 = position3.x = x3;
-						Vector3 vector4 = gameObject.transform.position = position3;
+						position3.x += num;
+						gameObject.transform.position = position3;
 						num += 247;
 					}
 					if (num4 == 5)
@@ -538,10 +500,9 @@ public class MyLayerGeneration : MonoBehaviour
 						num = 431;
 						num5 = 296;
 						num += 128;
-						float x4 = gameObject.transform.position.x + (num + 64);
 						Vector3 position4 = gameObject.transform.position;
-						float num8 = position4.x = x4;
-						Vector3 vector5 = gameObject.transform.position = position4;
+						position4.x += num + 64;
+						gameObject.transform.position = position4;
 						num += num5;
 					}
 					if (num4 == 6)
@@ -549,10 +510,9 @@ public class MyLayerGeneration : MonoBehaviour
 						num = 440;
 						num5 = 159;
 						num += 128;
-						float x5 = gameObject.transform.position.x + num;
 						Vector3 position5 = gameObject.transform.position;
-						float num9 = position5.x = x5;
-						Vector3 vector6 = gameObject.transform.position = position5;
+						position5.x += num;
+						gameObject.transform.position = position5;
 						num += num5;
 					}
 					if (num4 == 7)
@@ -560,10 +520,9 @@ public class MyLayerGeneration : MonoBehaviour
 						num = 440;
 						num5 = 400;
 						num += 128;
-						float x6 = gameObject.transform.position.x + num;
 						Vector3 position6 = gameObject.transform.position;
-						float num10 = position6.x = x6;
-						Vector3 vector7 = gameObject.transform.position = position6;
+						position6.x += num;
+						gameObject.transform.position = position6;
 						num += num5;
 					}
 					StartCoroutine("threadActive", section);
@@ -596,16 +555,14 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 247;
 						num13 = 296;
 						num += 128;
-						float x7 = gameObject2.transform.position.x + num;
 						Vector3 position7 = gameObject2.transform.position;
-						float num14 = position7.x = x7;
-						Vector3 vector8 = gameObject2.transform.position = position7;
+						position7.x += num;
+						gameObject2.transform.position = position7;
 						num += num12;
 						num += 128;
-						float x8 = gameObject3.transform.position.x + num;
 						Vector3 position8 = gameObject3.transform.position;
-						float num15 = position8.x = x8;
-						Vector3 vector9 = gameObject3.transform.position = position8;
+						position8.x += num;
+						gameObject3.transform.position = position8;
 						num += num13;
 					}
 					if (num11 == 2)
@@ -614,16 +571,14 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 247;
 						num13 = 247;
 						num += 356;
-						float x9 = gameObject2.transform.position.x + num;
 						Vector3 position9 = gameObject2.transform.position;
-						float num16 = position9.x = x9;
-						Vector3 vector10 = gameObject2.transform.position = position9;
+						position9.x += num;
+						gameObject2.transform.position = position9;
 						num += num12;
 						num += 356;
-						float x10 = gameObject3.transform.position.x + num;
 						Vector3 position10 = gameObject3.transform.position;
-						float num17 = position10.x = x10;
-						Vector3 vector11 = gameObject3.transform.position = position10;
+						position10.x += num;
+						gameObject3.transform.position = position10;
 						num += num13;
 					}
 					if (num11 == 3)
@@ -632,16 +587,14 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 247;
 						num13 = 296;
 						num += 128;
-						float x11 = gameObject2.transform.position.x + num;
 						Vector3 position11 = gameObject2.transform.position;
-						float num18 = position11.x = x11;
-						Vector3 vector12 = gameObject2.transform.position = position11;
+						position11.x += num;
+						gameObject2.transform.position = position11;
 						num += num12;
 						num += 356;
-						float x12 = gameObject3.transform.position.x + num;
 						Vector3 position12 = gameObject3.transform.position;
-						float num19 = position12.x = x12;
-						Vector3 vector13 = gameObject3.transform.position = position12;
+						position12.x += num;
+						gameObject3.transform.position = position12;
 						num += num13;
 					}
 					if (num11 == 4)
@@ -650,16 +603,14 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 247;
 						num13 = 159;
 						num += 128;
-						float x13 = gameObject2.transform.position.x + num;
 						Vector3 position13 = gameObject2.transform.position;
-						float num20 = position13.x = x13;
-						Vector3 vector14 = gameObject2.transform.position = position13;
+						position13.x += num;
+						gameObject2.transform.position = position13;
 						num += num12;
 						num += 128;
-						float x14 = gameObject3.transform.position.x + num;
 						Vector3 position14 = gameObject3.transform.position;
-						float num21 = position14.x = x14;
-						Vector3 vector15 = gameObject3.transform.position = position14;
+						position14.x += num;
+						gameObject3.transform.position = position14;
 						num += num13;
 					}
 					if (num11 == 5)
@@ -668,16 +619,14 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 150;
 						num13 = 310;
 						num += 128;
-						float x15 = gameObject2.transform.position.x + num;
 						Vector3 position15 = gameObject2.transform.position;
-						float num22 = position15.x = x15;
-						Vector3 vector16 = gameObject2.transform.position = position15;
+						position15.x += num;
+						gameObject2.transform.position = position15;
 						num += num12;
 						num += 128;
-						float x16 = gameObject3.transform.position.x + num;
 						Vector3 position16 = gameObject3.transform.position;
-						float num23 = position16.x = x16;
-						Vector3 vector17 = gameObject3.transform.position = position16;
+						position16.x += num;
+						gameObject3.transform.position = position16;
 						num += num13;
 					}
 					if (num11 == 6)
@@ -686,16 +635,14 @@ public class MyLayerGeneration : MonoBehaviour
 						num12 = 296;
 						num13 = 216;
 						num += 356;
-						float x17 = gameObject2.transform.position.x + num;
 						Vector3 position17 = gameObject2.transform.position;
-						float num24 = position17.x = x17;
-						Vector3 vector18 = gameObject2.transform.position = position17;
+						position17.x += num;
+						gameObject2.transform.position = position17;
 						num += num12;
 						num += 356;
-						float x18 = gameObject3.transform.position.x + num;
 						Vector3 position18 = gameObject3.transform.position;
-						float num25 = position18.x = x18;
-						Vector3 vector19 = gameObject3.transform.position = position18;
+						position18.x += num;
+						gameObject3.transform.position = position18;
 						num += num13;
 					}
 					StartCoroutine("threadActive", section);
@@ -720,26 +667,23 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject4.transform.parent = levelNode.transform;
 						gameObject4.transform.position = gameObject4.transform.position + levelNode.transform.position;
 						num += 128;
-						float x19 = gameObject4.transform.position.x + num;
 						Vector3 position19 = gameObject4.transform.position;
-						float num30 = position19.x = x19;
-						Vector3 vector20 = gameObject4.transform.position = position19;
+						position19.x += num;
+						gameObject4.transform.position = position19;
 						num += num27;
 						gameObject5.transform.parent = levelNode.transform;
 						gameObject5.transform.position = gameObject5.transform.position + levelNode.transform.position;
 						num += 128;
-						float x20 = gameObject5.transform.position.x + num;
 						Vector3 position20 = gameObject5.transform.position;
-						float num31 = position20.x = x20;
-						Vector3 vector21 = gameObject5.transform.position = position20;
+						position20.x += num;
+						gameObject5.transform.position = position20;
 						num += num28;
 						gameObject6.transform.parent = levelNode.transform;
 						gameObject6.transform.position = gameObject6.transform.position + levelNode.transform.position;
 						num += 128;
-						float x21 = gameObject6.transform.position.x + num;
 						Vector3 position21 = gameObject6.transform.position;
-						float num32 = position21.x = x21;
-						Vector3 vector22 = gameObject6.transform.position = position21;
+						position21.x += num;
+						gameObject6.transform.position = position21;
 						num += num29;
 						StartCoroutine("threadActive", section);
 						StartCoroutine("threadActive", gameObject4);
@@ -755,24 +699,21 @@ public class MyLayerGeneration : MonoBehaviour
 				{
 					if (section.name.Equals("Item(Clone)") || section.name.Equals("Painting1(Clone)"))
 					{
-						int y = -230;
 						Vector3 position22 = section.transform.position;
-						float num33 = position22.y = y;
-						Vector3 vector23 = section.transform.position = position22;
+						position22.y = -230;
+						section.transform.position = position22;
 					}
 					else if (section.name.Equals("PS_Do-0(Clone)") || section.name.Equals("PS_Do-0"))
 					{
-						int y2 = -300;
 						Vector3 position23 = section.transform.position;
-						float num34 = position23.y = y2;
-						Vector3 vector24 = section.transform.position = position23;
+						position23.y = -300;
+						section.transform.position = position23;
 					}
 					else
 					{
-						int y3 = 0;
 						Vector3 position24 = section.transform.position;
-						float num35 = position24.y = y3;
-						Vector3 vector25 = section.transform.position = position24;
+						position24.y = 0;
+						section.transform.position = position24;
 					}
 					nextStep = section.transform.position.x + num;
 					if (isDebug)
@@ -808,10 +749,9 @@ public class MyLayerGeneration : MonoBehaviour
 					{
 						if (currentDifficultyLevel == DifficultyLevel.VeryHard)
 						{
-							float num = myTransform.position.x + 1024f;
 							Vector3 position = hardGamePatternsGameObjectTransform.position;
-							float num2 = position.x = num;
-							Vector3 vector = hardGamePatternsGameObjectTransform.position = position;
+							position.x = myTransform.position.x + 1024f;
+							hardGamePatternsGameObjectTransform.position = position;
 						}
 					}
 					else
@@ -821,10 +761,9 @@ public class MyLayerGeneration : MonoBehaviour
 							normalGamePatternsGameObject.SetActive(false);
 							StartCoroutine("threadActive", hardGamePatternsGameObject);
 						}
-						float num3 = myTransform.position.x + 1024f;
 						Vector3 position2 = hardGamePatternsGameObjectTransform.position;
-						float num4 = position2.x = num3;
-						Vector3 vector2 = hardGamePatternsGameObjectTransform.position = position2;
+						position2.x = myTransform.position.x + 1024f;
+						hardGamePatternsGameObjectTransform.position = position2;
 					}
 				}
 				else
@@ -834,10 +773,9 @@ public class MyLayerGeneration : MonoBehaviour
 						easyGamePatternsGameObject.SetActive(false);
 						StartCoroutine("threadActive", normalGamePatternsGameObject);
 					}
-					float num5 = myTransform.position.x + 1024f;
 					Vector3 position3 = normalGamePatternsGameObjectTransform.position;
-					float num6 = position3.x = num5;
-					Vector3 vector3 = normalGamePatternsGameObjectTransform.position = position3;
+					position3.x = myTransform.position.x + 1024f;
+					normalGamePatternsGameObjectTransform.position = position3;
 				}
 			}
 			else
@@ -847,18 +785,16 @@ public class MyLayerGeneration : MonoBehaviour
 					veryEasyGamePatternsGameObject.SetActive(false);
 					StartCoroutine("threadActive", easyGamePatternsGameObject);
 				}
-				float num7 = myTransform.position.x + 1024f;
 				Vector3 position4 = easyGamePatternsGameObjectTransform.position;
-				float num8 = position4.x = num7;
-				Vector3 vector4 = easyGamePatternsGameObjectTransform.position = position4;
+				position4.x = myTransform.position.x + 1024f;
+				easyGamePatternsGameObjectTransform.position = position4;
 			}
 		}
 		else
 		{
-			float num9 = myTransform.position.x + 1024f;
 			Vector3 position5 = veryEasyGamePatternsGameObjectTransform.position;
-			float num10 = position5.x = num9;
-			Vector3 vector5 = veryEasyGamePatternsGameObjectTransform.position = position5;
+			position5.x = myTransform.position.x + 1024f;
+			veryEasyGamePatternsGameObjectTransform.position = position5;
 		}
 	}
 
