@@ -313,17 +313,16 @@ public class MyLayerGeneration : MonoBehaviour
 
 	public virtual void setFarPosition()
 	{
-		int num = 0;
-		num = 0;
-		while (num < farObjects.Length)
+		int i = 0;
+		while (i < farObjects.Length)
 		{
-			if (farObjects[num].transform.position.x < GameManager.levelOffset - 800f)
+			if (farObjects[i].transform.position.x < GameManager.levelOffset - 800f)
 			{
-				Vector3 position = farObjects[num].transform.position;
+				Vector3 position = farObjects[i].transform.position;
 				position.x = myTransform.position.x + sw / 2 + 161f;
-				farObjects[num].transform.position = position;
+				farObjects[i].transform.position = position;
 			}
-			num++;
+			i++;
 		}
 	}
 
@@ -342,17 +341,16 @@ public class MyLayerGeneration : MonoBehaviour
 
 	public virtual void setMidFarPosition()
 	{
-		int num = 0;
-		num = 0;
-		while (num < midFarObjects.Length)
+		int i = 0;
+		while (i < midFarObjects.Length)
 		{
-			if (midFarObjects[num].transform.position.x < GameManager.levelOffset - 800f)
+			if (midFarObjects[i].transform.position.x < GameManager.levelOffset - 800f)
 			{
-				Vector3 position = midFarObjects[num].transform.position;
+				Vector3 position = midFarObjects[i].transform.position;
 				position.x = myTransform.position.x + sw / 2 + 240f;
-				midFarObjects[num].transform.position = position;
+				midFarObjects[i].transform.position = position;
 			}
-			num++;
+			i++;
 		}
 	}
 
@@ -469,17 +467,16 @@ public class MyLayerGeneration : MonoBehaviour
 				}
 				else if (array.length == 4)
 				{
-					int num4 = RuntimeServices.UnboxInt32(array[0]);
+					int layout = RuntimeServices.UnboxInt32(array[0]);
 					section = (GameObject)array[1];
 					GameObject gameObject = (GameObject)array[2];
-					int num5 = 0;
 					num = 467;
-					num5 = 247;
+					int num5 = 247;
 					section.transform.parent = levelNode.transform;
 					section.transform.position = section.transform.position + levelNode.transform.position;
 					gameObject.transform.parent = levelNode.transform;
 					gameObject.transform.position = gameObject.transform.position + levelNode.transform.position;
-					if (num4 == 3)
+					if (layout == 3)
 					{
 						num += 128;
 						Vector3 position2 = gameObject.transform.position;
@@ -487,7 +484,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject.transform.position = position2;
 						num += num5;
 					}
-					if (num4 == 4)
+					if (layout == 4)
 					{
 						num += 356;
 						Vector3 position3 = gameObject.transform.position;
@@ -495,7 +492,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject.transform.position = position3;
 						num += 247;
 					}
-					if (num4 == 5)
+					if (layout == 5)
 					{
 						num = 431;
 						num5 = 296;
@@ -505,7 +502,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject.transform.position = position4;
 						num += num5;
 					}
-					if (num4 == 6)
+					if (layout == 6)
 					{
 						num = 440;
 						num5 = 159;
@@ -515,7 +512,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject.transform.position = position5;
 						num += num5;
 					}
-					if (num4 == 7)
+					if (layout == 7)
 					{
 						num = 440;
 						num5 = 400;
@@ -530,12 +527,12 @@ public class MyLayerGeneration : MonoBehaviour
 				}
 				else if (array.length == 5)
 				{
-					int num11 = RuntimeServices.UnboxInt32(array[0]);
+					int layout = RuntimeServices.UnboxInt32(array[0]);
 					section = (GameObject)array[1];
 					GameObject gameObject2 = (GameObject)array[2];
 					GameObject gameObject3 = (GameObject)array[3];
-					int num12 = 0;
-					int num13 = 0;
+					int num12;
+					int num13;
 					try
 					{
 						section.transform.parent = levelNode.transform;
@@ -549,7 +546,7 @@ public class MyLayerGeneration : MonoBehaviour
 					{
 						return;
 					}
-					if (num11 == 1)
+					if (layout == 1)
 					{
 						num = 296;
 						num12 = 247;
@@ -565,7 +562,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject3.transform.position = position8;
 						num += num13;
 					}
-					if (num11 == 2)
+					if (layout == 2)
 					{
 						num = 296;
 						num12 = 247;
@@ -581,7 +578,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject3.transform.position = position10;
 						num += num13;
 					}
-					if (num11 == 3)
+					if (layout == 3)
 					{
 						num = 296;
 						num12 = 247;
@@ -597,7 +594,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject3.transform.position = position12;
 						num += num13;
 					}
-					if (num11 == 4)
+					if (layout == 4)
 					{
 						num = 596;
 						num12 = 247;
@@ -613,7 +610,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject3.transform.position = position14;
 						num += num13;
 					}
-					if (num11 == 5)
+					if (layout == 5)
 					{
 						num = 310;
 						num12 = 150;
@@ -629,7 +626,7 @@ public class MyLayerGeneration : MonoBehaviour
 						gameObject3.transform.position = position16;
 						num += num13;
 					}
-					if (num11 == 6)
+					if (layout == 6)
 					{
 						num = 216;
 						num12 = 296;
@@ -651,7 +648,7 @@ public class MyLayerGeneration : MonoBehaviour
 				}
 				else if (array.length == 6)
 				{
-					int num26 = RuntimeServices.UnboxInt32(array[0]);
+					int layout = RuntimeServices.UnboxInt32(array[0]);
 					section = (GameObject)array[1];
 					num = 296;
 					GameObject gameObject4 = (GameObject)array[2];
@@ -737,7 +734,6 @@ public class MyLayerGeneration : MonoBehaviour
 
 	public virtual void patternActive()
 	{
-		bool flag = true;
 		DifficultyLevel currentDifficultyLevel = GameManager.currentDifficultyLevel;
 		if (currentDifficultyLevel != DifficultyLevel.VeryEasy)
 		{
@@ -756,7 +752,7 @@ public class MyLayerGeneration : MonoBehaviour
 					}
 					else
 					{
-						if (normalGamePatternsGameObject.activeSelf == flag)
+						if (normalGamePatternsGameObject.activeSelf)
 						{
 							normalGamePatternsGameObject.SetActive(false);
 							StartCoroutine("threadActive", hardGamePatternsGameObject);
@@ -768,7 +764,7 @@ public class MyLayerGeneration : MonoBehaviour
 				}
 				else
 				{
-					if (easyGamePatternsGameObject.activeSelf == flag)
+					if (easyGamePatternsGameObject.activeSelf)
 					{
 						easyGamePatternsGameObject.SetActive(false);
 						StartCoroutine("threadActive", normalGamePatternsGameObject);
@@ -780,7 +776,7 @@ public class MyLayerGeneration : MonoBehaviour
 			}
 			else
 			{
-				if (veryEasyGamePatternsGameObject.activeSelf == flag)
+				if (veryEasyGamePatternsGameObject.activeSelf)
 				{
 					veryEasyGamePatternsGameObject.SetActive(false);
 					StartCoroutine("threadActive", easyGamePatternsGameObject);
