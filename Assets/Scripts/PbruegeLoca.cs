@@ -34,7 +34,7 @@ public class PbruegeLoca : MonoBehaviour
 	
 	private bool playright;
 	
-	private string[] tuname;
+	private string[] paintingNames;
 	
 	public GameObject[] move;
 	
@@ -42,9 +42,9 @@ public class PbruegeLoca : MonoBehaviour
 	
 	public UILabel qiehuanzi;
 	
-	private int jishuqi;
+	private int frameCounter;
 	
-	private int chaju;
+	private int step;
 	
 	private int distanceOffset;
 	
@@ -58,20 +58,19 @@ public class PbruegeLoca : MonoBehaviour
 
 	public PbruegeLoca()
 	{
-		this.tuname = new string[4];
-		this.jishuqi = 70;
+		this.paintingNames = new string[4];
+		this.frameCounter = 70;
 		this.distanceOffset = 80;
 		this.langue = "en";
 	}
 
 	public void Start()
 	{
-		bool flag = true;
 		LocCtrl.i.LoadDB();
-		this.tuname[0] = LocCtrl.i.db.GetMessage(415);
-		this.tuname[1] = LocCtrl.i.db.GetMessage(417);
-		this.tuname[2] = LocCtrl.i.db.GetMessage(416);
-		this.tuname[3] = LocCtrl.i.db.GetMessage(418);
+		this.paintingNames[0] = LocCtrl.i.db.GetMessage(415);
+		this.paintingNames[1] = LocCtrl.i.db.GetMessage(417);
+		this.paintingNames[2] = LocCtrl.i.db.GetMessage(416);
+		this.paintingNames[3] = LocCtrl.i.db.GetMessage(418);
 		for (int i = 0; i < 4; i++)
 		{
 			this.num[i].enabled = false;
@@ -157,8 +156,7 @@ public class PbruegeLoca : MonoBehaviour
 		}
 		for (; this.Pnum < 4; this.Pnum++)
 		{
-			bool enabled = this.yd[this.Pnum].enabled;
-			if (enabled == flag)
+			if (this.yd[this.Pnum].enabled)
 			{
 				break;
 			}
@@ -168,18 +166,17 @@ public class PbruegeLoca : MonoBehaviour
 		{
 			this.qiehuantu[2].spriteName = this.tupian[this.Pnum + 1].spriteName;
 		}
-		this.qiehuanzi.text = this.tuname[this.Pnum];
+		this.qiehuanzi.text = this.paintingNames[this.Pnum];
 		this.yd[this.Pnum].enabled = false;
 		this.byd[this.Pnum].enabled = true;
-		this.jishuqi = 0;
+		this.frameCounter = 0;
 	}
 
 	public void Update()
 	{
 		if (this.playleft)
 		{
-			int num = this.jishuqi;
-			if (num == 0)
+			if (this.frameCounter == 0)
 			{
 				this.move[1].animation.Play("L_TurnLeft");
 				this.move[2].animation.Play("L_RightTurnLeft");
@@ -187,13 +184,12 @@ public class PbruegeLoca : MonoBehaviour
 				this.Ts = TweenScale.Begin(this.ObjBy[this.Pnum], 0.5f, new Vector3(22f, 24f, 1f));
 				this.Ts.eventReceiver = base.gameObject;
 				this.Ts.callWhenFinished = "onFinshedleft";
-				this.Pnum += this.chaju;
+				this.Pnum += this.step;
 			}
 		}
 		if (this.playright)
 		{
-			int num2 = this.jishuqi;
-			if (num2 == 0)
+			if (this.frameCounter == 0)
 			{
 				this.move[1].animation.Play("L_TurnRight");
 				this.move[0].animation.Play("L_LeftTurnRight");
@@ -201,11 +197,11 @@ public class PbruegeLoca : MonoBehaviour
 				this.Ts = TweenScale.Begin(this.ObjBy[this.Pnum], 0.5f, new Vector3(22f, 24f, 1f));
 				this.Ts.eventReceiver = base.gameObject;
 				this.Ts.callWhenFinished = "onFinshedright";
-				this.Pnum -= this.chaju;
+				this.Pnum -= this.step;
 			}
 		}
-		this.jishuqi++;
-		if (this.jishuqi == 60)
+		this.frameCounter++;
+		if (this.frameCounter == 60)
 		{
 			this.playright = false;
 			this.playleft = false;
@@ -214,7 +210,6 @@ public class PbruegeLoca : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool flag = true;
 		if (Event.current.type == EventType.MouseDown && !this.playright && !this.playleft)
 		{
 			this.first = Event.current.mousePosition;
@@ -222,15 +217,11 @@ public class PbruegeLoca : MonoBehaviour
 		if (Event.current.type == EventType.MouseDrag && !this.playright && !this.playleft)
 		{
 			this.second = Event.current.mousePosition;
-			float x = this.second.x;
-			Vector2 vector = this.first;
-			if (x < vector.x)
+			if (this.second.x < this.first.x)
 			{
 				this.direction = -1;
 			}
-			float x2 = this.second.x;
-			Vector2 vector2 = this.first;
-			if (x2 > vector2.x)
+			if (this.second.x > this.first.x)
 			{
 				this.direction = 1;
 			}
@@ -240,32 +231,26 @@ public class PbruegeLoca : MonoBehaviour
 			this.second = Event.current.mousePosition;
 			if (this.direction != 0)
 			{
-				float x3 = this.second.x;
-				Vector2 vector3 = this.first;
-				if (Mathf.Abs(x3 - vector3.x) > this.distanceOffset)
+				if (Mathf.Abs(this.second.x - this.first.x) > this.distanceOffset)
 				{
-					bool flag2 = this.direction == -1;
-					if (flag2)
+					if (this.direction == -1)
 					{
-						bool flag3 = this.Pnum < 3;
-						if (flag3)
+						if (this.Pnum < 3)
 						{
-							bool flag4 = !this.playright && !this.playleft;
-							if (flag4)
+							if (!this.playright && !this.playleft)
 							{
-								bool enabled = this.yd[this.Pnum + 1].enabled;
-								if (enabled == flag && this.Pnum + 1 <= 3)
+								if (this.yd[this.Pnum + 1].enabled && this.Pnum + 1 <= 3)
 								{
 									Debug.Log(1);
-									this.chaju = 1;
+									this.step = 1;
 								}
-								else if (this.Pnum + 2 <= 3 && this.yd[this.Pnum + 2].enabled == flag)
+								else if (this.Pnum + 2 <= 3 && this.yd[this.Pnum + 2].enabled)
 								{
-									this.chaju = 2;
+									this.step = 2;
 								}
-								else if (this.Pnum + 3 <= 3 && this.yd[this.Pnum + 3].enabled == flag)
+								else if (this.Pnum + 3 <= 3 && this.yd[this.Pnum + 3].enabled)
 								{
-									this.chaju = 3;
+									this.step = 3;
 								}
 								else
 								{
@@ -274,35 +259,31 @@ public class PbruegeLoca : MonoBehaviour
 								Debug.Log(this.Pnum);
 								this.playleft = true;
 								this.qiehuantu[1].spriteName = this.tupian[this.Pnum].spriteName;
-								this.qiehuantu[2].spriteName = this.tupian[this.Pnum + this.chaju].spriteName;
+								this.qiehuantu[2].spriteName = this.tupian[this.Pnum + this.step].spriteName;
 								this.qiehuantu[0].enabled = false;
 								this.qiehuantu[2].enabled = true;
-								this.qiehuanzi.text = this.tuname[this.Pnum + this.chaju];
-								this.jishuqi = 0;
+								this.qiehuanzi.text = this.paintingNames[this.Pnum + this.step];
+								this.frameCounter = 0;
 							}
 						}
 					}
-					bool flag7 = this.direction == 1;
-					if (flag7)
+					if (this.direction == 1)
 					{
-						bool flag8 = this.Pnum > 0;
-						if (flag8)
+						if (this.Pnum > 0)
 						{
-							bool flag9 = !this.playright && !this.playleft;
-							if (flag9)
+							if (!this.playright && !this.playleft)
 							{
-								bool enabled4 = this.yd[this.Pnum - 1].enabled;
-								if (enabled4 == flag && this.Pnum - 1 >= 0)
+								if (this.yd[this.Pnum - 1].enabled && this.Pnum - 1 >= 0)
 								{
-									this.chaju = 1;
+									this.step = 1;
 								}
-								else if (this.Pnum - 2 >= 0 && this.yd[this.Pnum - 2].enabled == flag)
+								else if (this.Pnum - 2 >= 0 && this.yd[this.Pnum - 2].enabled)
 								{
-									this.chaju = 2;
+									this.step = 2;
 								}
-								else if (this.Pnum - 3 >= 0 && this.yd[this.Pnum - 3].enabled == flag)
+								else if (this.Pnum - 3 >= 0 && this.yd[this.Pnum - 3].enabled)
 								{
-									this.chaju = 3;
+									this.step = 3;
 								}
 								else
 								{
@@ -310,11 +291,11 @@ public class PbruegeLoca : MonoBehaviour
 								}
 								this.playright = true;
 								this.qiehuantu[1].spriteName = this.tupian[this.Pnum].spriteName;
-								this.qiehuantu[0].spriteName = this.tupian[this.Pnum - this.chaju].spriteName;
+								this.qiehuantu[0].spriteName = this.tupian[this.Pnum - this.step].spriteName;
 								this.qiehuantu[2].enabled = false;
 								this.qiehuantu[0].enabled = true;
-								this.qiehuanzi.text = this.tuname[this.Pnum - this.chaju];
-								this.jishuqi = 0;
+								this.qiehuanzi.text = this.paintingNames[this.Pnum - this.step];
+								this.frameCounter = 0;
 							}
 						}
 					}
@@ -325,8 +306,8 @@ public class PbruegeLoca : MonoBehaviour
 
 	public void onFinshedleft()
 	{
-		this.byd[this.Pnum - this.chaju].enabled = false;
-		this.yd[this.Pnum - this.chaju].enabled = true;
+		this.byd[this.Pnum - this.step].enabled = false;
+		this.yd[this.Pnum - this.step].enabled = true;
 		this.Ts = TweenScale.Begin(this.ObjBy[this.Pnum], 0f, new Vector3(22f, 24f, 1f));
 		this.byd[this.Pnum].enabled = true;
 		this.yd[this.Pnum].enabled = false;
@@ -335,8 +316,8 @@ public class PbruegeLoca : MonoBehaviour
 
 	public void onFinshedright()
 	{
-		this.byd[this.Pnum + this.chaju].enabled = false;
-		this.yd[this.Pnum + this.chaju].enabled = true;
+		this.byd[this.Pnum + this.step].enabled = false;
+		this.yd[this.Pnum + this.step].enabled = true;
 		this.Ts = TweenScale.Begin(this.ObjBy[this.Pnum], 0f, new Vector3(22f, 24f, 1f));
 		this.byd[this.Pnum].enabled = true;
 		this.yd[this.Pnum].enabled = false;
