@@ -21,12 +21,12 @@ public class VvanLoca : MonoBehaviour
 	private int direction;
 	private bool playleft;
 	private bool playright;
-	string[] tuname = new String[4];
+	string[] paintingNames = new String[4];
 	public GameObject[] move;
 	public UISprite[] qiehuantu;
 	public UILabel qiehuanzi;
-	int jishuqi = 70;
-	int chaju;
+	int frameCounter = 70;
+	int step;
 	int distanceOffset = 80;
 	TweenScale Ts;
 	public GameObject[] ObjY;
@@ -37,10 +37,10 @@ public class VvanLoca : MonoBehaviour
 	bool show = true;
 	 LocCtrl.i.LoadDB();
 	 int i;
-	 tuname[0] = LocCtrl.i.db.GetMessage(402);
-	 tuname[1] = LocCtrl.i.db.GetMessage(399);
-	 tuname[2] = LocCtrl.i.db.GetMessage(400);
-	 tuname[3] = LocCtrl.i.db.GetMessage(401);
+	 paintingNames[0] = LocCtrl.i.db.GetMessage(402);
+	 paintingNames[1] = LocCtrl.i.db.GetMessage(399);
+	 paintingNames[2] = LocCtrl.i.db.GetMessage(400);
+	 paintingNames[3] = LocCtrl.i.db.GetMessage(401);
 	 for(i=0;i<4;i++){
 	 num[i].enabled = false;
 	 numy[i].enabled = false;
@@ -137,13 +137,13 @@ public class VvanLoca : MonoBehaviour
 	 qiehuantu[1].spriteName = tupian[Pnum].spriteName;
    if(Pnum != 3)
     qiehuantu[2].spriteName = tupian[Pnum+1].spriteName;
-   qiehuanzi.text = tuname[Pnum];
+   qiehuanzi.text = paintingNames[Pnum];
    
    
    yd[Pnum].enabled = false;
    byd[Pnum].enabled = true;
    
-   jishuqi = 0;
+   frameCounter = 0;
    
    
    
@@ -151,7 +151,7 @@ public class VvanLoca : MonoBehaviour
 	}
 	
 	 public void  Update (){
-	 if(playleft && jishuqi == 0)
+	 if(playleft && frameCounter == 0)
     {
     move[1].animation.Play("L_TurnLeft");
     move[2].animation.Play("L_RightTurnLeft");
@@ -162,10 +162,10 @@ public class VvanLoca : MonoBehaviour
 			  Ts.eventReceiver = gameObject;
 			  Ts.callWhenFinished = "onFinshedleft";
 			  
-			  Pnum = Pnum+chaju;
+			  Pnum = Pnum+step;
     }
     
-    if(playright && jishuqi == 0)
+    if(playright && frameCounter == 0)
     {
      move[1].animation.Play("L_TurnRight");
     move[0].animation.Play("L_LeftTurnRight");
@@ -175,14 +175,14 @@ public class VvanLoca : MonoBehaviour
      Ts = TweenScale.Begin((ObjBy[Pnum]), 0.5f, new Vector3(22, 24f, 1f));
 			  Ts.eventReceiver = gameObject;
 			  Ts.callWhenFinished = "onFinshedright";
-			    Pnum = Pnum-chaju;
+			    Pnum = Pnum-step;
     }
     
     
     
-    jishuqi ++;
+    frameCounter ++;
     
-    if(jishuqi == 60)
+    if(frameCounter == 60)
     {
     playright = false;
     playleft =  false;
@@ -219,15 +219,15 @@ public class VvanLoca : MonoBehaviour
 	          if(yd[Pnum+1].enabled == show && (Pnum+1)<=3)
 	            {
 	              Debug.Log(1);
-	              chaju = 1;
+	              step = 1;
 	            }
 	           else if((Pnum+2)<=3 && yd[Pnum+2].enabled == show)
 	               {
-	               chaju = 2;
+	               step = 2;
 	               }
 	                else if((Pnum+3)<=3 && yd[Pnum+3].enabled == show)
 	               {
-	               chaju = 3;
+	               step = 3;
 	               }
 	                else
 	               {
@@ -238,26 +238,26 @@ public class VvanLoca : MonoBehaviour
 	           playleft = true;
 	           
 	           qiehuantu[1].spriteName = tupian[Pnum].spriteName;
-	           qiehuantu[2].spriteName = tupian[Pnum+chaju].spriteName;
+	           qiehuantu[2].spriteName = tupian[Pnum+step].spriteName;
 	           qiehuantu[0].enabled = false;
 	           qiehuantu[2].enabled = true;
-	           qiehuanzi.text = tuname[Pnum+chaju];
+	           qiehuanzi.text = paintingNames[Pnum+step];
 	           
-	           jishuqi = 0;
+	           frameCounter = 0;
 	        }
 	        if(direction == 1 && Pnum > 0 && playright == false && playleft == false)
 	        {
 	            if(yd[Pnum-1].enabled == show && (Pnum-1)>= 0)
 	            {
-	              chaju = 1;
+	              step = 1;
 	            }
 	              else if((Pnum-2)>=0 && yd[Pnum-2].enabled == show)
 	               {
-	               chaju = 2;
+	               step = 2;
 	               }
 	                else if((Pnum-3)>=0 && yd[Pnum-3].enabled == show)
 	               {
-	               chaju = 3;
+	               step = 3;
 	               }
 	                else
 	               {
@@ -267,12 +267,12 @@ public class VvanLoca : MonoBehaviour
 	                   playright = true;
 	           
 	           qiehuantu[1].spriteName = tupian[Pnum].spriteName;
-	           qiehuantu[0].spriteName = tupian[Pnum-chaju].spriteName;
+	           qiehuantu[0].spriteName = tupian[Pnum-step].spriteName;
 	           qiehuantu[2].enabled = false;
 	           qiehuantu[0].enabled = true;
-	           qiehuanzi.text = tuname[Pnum-chaju];
+	           qiehuanzi.text = paintingNames[Pnum-step];
 	           
-	           jishuqi = 0;
+	           frameCounter = 0;
 	        }
        }
 	}
@@ -280,8 +280,8 @@ public class VvanLoca : MonoBehaviour
 	
 	
 	public void  onFinshedleft (){
-	   byd[Pnum-chaju].enabled = false;
-	   yd[Pnum-chaju].enabled = true;
+	   byd[Pnum-step].enabled = false;
+	   yd[Pnum-step].enabled = true;
 	  
 	  Ts = TweenScale.Begin(ObjBy[Pnum], 0f,  new Vector3(22, 24f, 1f));
 	  byd[Pnum].enabled = true;
@@ -290,8 +290,8 @@ public class VvanLoca : MonoBehaviour
 	}
 	
 	public void  onFinshedright (){
-	 byd[Pnum+chaju].enabled = false;
-	   yd[Pnum+chaju].enabled = true;
+	 byd[Pnum+step].enabled = false;
+	   yd[Pnum+step].enabled = true;
 	  
 	 Ts = TweenScale.Begin(ObjBy[Pnum], 0f, new Vector3(22, 24f, 1f));
 	 byd[Pnum].enabled = true;
