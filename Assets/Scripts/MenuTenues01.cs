@@ -273,8 +273,7 @@ public class MenuTenues01 : MonoBehaviour
 			}
 			
 			//Animation3
-			TweenAlpha ta = null;
-			ta = TweenAlpha.Begin (labelName [lastIndex], duration_circlePoint, 0);
+			TweenAlpha ta = TweenAlpha.Begin (labelName [lastIndex], duration_circlePoint, 0);
 			ta.eventReceiver = gameObject;
 			ta.callWhenFinished = "updateNameAlpha";
 				

@@ -102,8 +102,7 @@ public class MissionManager : MonoBehaviour
 
         if (RemainQueue.Count > 0)
         {
-            _RemainInfo remain = new _RemainInfo();
-            remain = RemainQueue.Dequeue();
+            _RemainInfo remain = RemainQueue.Dequeue();
             ((StartLocal)DisplayMissionMenu.GetComponent(typeof(StartLocal))).DisplayMission(remain.MissonId, remain.DisplayType, remain.DisplayNum);
 
             DisplayMissionMenu.SetActive(true);

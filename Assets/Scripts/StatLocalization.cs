@@ -356,8 +356,7 @@ public class StatLocalization : MonoBehaviour
 		}
 
 		//circle and its label name
-		UISprite sprite = null ;
-		sprite  = ((UISprite)objects[0].GetComponent("UISprite"));
+		UISprite sprite = ((UISprite)objects[0].GetComponent("UISprite"));
 		if (circleFlag[0] == blnStatistic1stCall) {
 			sprite.spriteName = "Circle_Large_Yellow";
 		} else {
@@ -396,8 +395,7 @@ public class StatLocalization : MonoBehaviour
 
 		if (valid != 0) {
 
-			TweenAlpha ta = null ;
-			ta = TweenAlpha.Begin(labelName[lastIndex], duration_circlePoint , 0);
+			TweenAlpha ta = TweenAlpha.Begin(labelName[lastIndex], duration_circlePoint , 0);
 			ta.eventReceiver = gameObject;
 			ta.callWhenFinished = "updateNameAlpha";
 
@@ -804,8 +802,7 @@ public class StatLocalization : MonoBehaviour
 	public virtual void turnRightZoomIn(){
 		//last
 		GameObject last = objects[lastIndex] ;
-		UISprite sl = null ;
-		sl = ((UISprite)last.GetComponent("UISprite"));
+		UISprite sl = ((UISprite)last.GetComponent("UISprite"));
 		if(sl.spriteName.Equals("Circle_Large_Gray")){
 			sl.spriteName = "Circle_Small_Gray"; 
 		} else {
@@ -814,8 +811,7 @@ public class StatLocalization : MonoBehaviour
 		PointLocalScale(sl) ;
 		//index
 		GameObject index = objects[index_selected] ;
-		UISprite si = null ;
-		si = ((UISprite)index.GetComponent("UISprite"));
+		UISprite si = ((UISprite)index.GetComponent("UISprite"));
 		if(si.spriteName.Equals("Circle_Small_Gray")){
 			si.spriteName = "Circle_Large_Gray";
 		} else {
@@ -830,8 +826,7 @@ public class StatLocalization : MonoBehaviour
 	public virtual void turnLeftZoomOut(){
 		//last
 		GameObject last = objects[lastIndex] ;
-		UISprite sl = null ;
-		sl = ((UISprite)last.GetComponent("UISprite"));
+		UISprite sl = ((UISprite)last.GetComponent("UISprite"));
 		if(sl.spriteName.Equals("Circle_Large_Gray")){
 			sl.spriteName = "Circle_Small_Gray"; 
 		} else {
@@ -840,8 +835,7 @@ public class StatLocalization : MonoBehaviour
 		PointLocalScale(sl) ;
 		//index
 		GameObject index = objects[index_selected] ;
-		UISprite si = null ;
-		si = ((UISprite)index.GetComponent("UISprite"));
+		UISprite si = ((UISprite)index.GetComponent("UISprite"));
 		if(si.spriteName.Equals("Circle_Small_Gray")){
 			si.spriteName = "Circle_Large_Gray";
 		} else {
@@ -863,8 +857,7 @@ public class StatLocalization : MonoBehaviour
 	}
 
 	public virtual void updateNameAlpha(){
-		TweenAlpha ta = null ;
-		ta = TweenAlpha.Begin(labelName[index_selected], duration_circlePoint , 1f);
+		TweenAlpha.Begin(labelName[index_selected], duration_circlePoint , 1f);
 	}
 
 	public virtual void updateIsValid(){

@@ -39,9 +39,8 @@ public class ThiefHer : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Under13") == 0 && Config.isFreemiumVersion)
 			MainMenuAdsAndroid.hiddenBanner ();
 			
-			GameObject musicObj = null;
 			MenuMusic.created = false;
-			musicObj = GameObject.FindGameObjectWithTag ("Music");
+			GameObject musicObj = GameObject.FindGameObjectWithTag ("Music");
 			Destroy (musicObj);
 			
 			if (PlayerPrefs.GetInt ("Options Sound") == 1)

@@ -130,11 +130,9 @@ public class ThiefHim : MonoBehaviour {
             if (PlayerPrefs.GetInt("Under13") == 0 && Config.isFreemiumVersion)
                 MainMenuAdsAndroid.hiddenBanner();
 
-            GameObject music = null;
-
             MenuMusic.created = false;
 
-            music = GameObject.FindGameObjectWithTag("Music");
+            GameObject music = GameObject.FindGameObjectWithTag("Music");
 
             GameObject.Destroy(music);
 
