@@ -676,8 +676,6 @@ public class MenuTenues01 : MonoBehaviour
 	public virtual void showArrowRight (bool show)
 	{
 		
-		UISprite sprite = arrowRight.GetComponent ("UISprite") as UISprite;
-		
 		if (show)
 			arrowRight.gameObject.SetActive (true);
 		else

@@ -575,7 +575,6 @@ public class MoreDiamondsLoc : MonoBehaviour {
 	}
 	public void showArrowRight(bool show)
 	{
-		UISprite arrowR = arrowRight.GetComponent("UISprite") as UISprite;
 		if(show)
 			arrowRight.gameObject.SetActive(true);
 		else

@@ -917,7 +917,6 @@ public class StatLocalization : MonoBehaviour
 	}
 
 	public virtual void showArrowRight(bool show){
-		UISprite sp = ((UISprite)arrowRight.GetComponent("UISprite")) ;
 		if(show){
 			arrowRight.gameObject.SetActive(true);
 		} else {
