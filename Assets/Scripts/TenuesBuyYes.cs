@@ -190,7 +190,7 @@ public class TenuesBuyYes : MonoBehaviour
 		
 		TenuesObjectAtheter.temp_Tenues = 1;
 		this.menuTenues01.isValid = true;
-		var bu = (BuyTopPriceAnim)((object)(this.priceBar.GetComponent("BuyTopPriceAnim")));
+		var bu = (BuyTopPriceAnim)this.priceBar.GetComponent("BuyTopPriceAnim");
 		bu.stopAnimation();
 		MenuTenues01.mEquipOrBuy = false;
 		this.popupBuy.gameObject.SetActive(false);

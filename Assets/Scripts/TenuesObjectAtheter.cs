@@ -193,7 +193,7 @@ public class TenuesObjectAtheter : MonoBehaviour
 				this.popupBuy.gameObject.SetActive(true);
 				MenuTenues01.mEquipOrBuy = true;
 				var objLabel = GameObject.Find("Label_PopupPrice");
-				var uiLabel = (UILabel)((object)(objLabel.GetComponent("UILabel")));
+				var uiLabel = (UILabel)objLabel.GetComponent("UILabel");
 				if (Config.isFreemiumVersion)
 				{
 					if (ItemsValueHandler.isOutfitOnSale(this.id))
@@ -218,7 +218,7 @@ public class TenuesObjectAtheter : MonoBehaviour
 				}
 				
 				uiLabel.text = TextFormattingTools.SpacingNumbers(this.objValue);
-				var bu = (BuyTopPriceAnim)((object)(this.priceBar.GetComponent("BuyTopPriceAnim")));
+				var bu = (BuyTopPriceAnim)this.priceBar.GetComponent("BuyTopPriceAnim");
 				bu.playAnimation();
 			}
 		}
