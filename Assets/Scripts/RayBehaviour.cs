@@ -31,7 +31,6 @@ public class RayBehaviour : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool _skip = true;
 		if (this.gameObject.transform.rotation.z > angleMax)
 			goUp = false;
 		if (this.gameObject.transform.rotation.z < angleMin)
@@ -50,7 +49,7 @@ public class RayBehaviour : MonoBehaviour
         }
 		if (CharacterManager.cameraActivated - Time.time > 0) 
 		{
-			if(soundflag == _skip){	
+			if(soundflag){	
 				if(PlayerPrefs.GetInt("Options Sound") == 1){
 					
 				try{

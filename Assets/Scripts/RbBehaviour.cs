@@ -19,11 +19,10 @@ public class RbBehaviour : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var flag = true;
 		if (!(CharacterManager.cameraActivated - Time.time <= 0)) {
 			gameObject.renderer.enabled = false;
 			gameObject.collider.enabled = false;
-			if (soundflag == flag) {
+			if (soundflag) {
 				if (PlayerPrefs.GetInt ("Options Sound") == 1) {
 					NGUITools.PlaySound (Rb_SoundOFF, 1f, 1f);
 					this.clipsource.audio.loop = false;
