@@ -11,7 +11,7 @@ public class RobotBallScript : MonoBehaviour
 	float initialY;
 	Transform myTransform;
 	public AudioClip PROPS_ROBOTBALL;
-	bool flag;
+	bool soundPlaying;
 	int screenWidthOfHalf;
 	int count;
 	bool playAnimation;
@@ -26,22 +26,20 @@ public class RobotBallScript : MonoBehaviour
 		screenWidthOfHalf = (int) (GameManager.main.screenWidthReference / 2);
 		myTransform = transform;
 		initialY=myTransform.position.y;
-		flag = true;
+		soundPlaying = true;
 	}
 	
 	public virtual void Update ()
 	{
-		bool _boolRB = true;
-		
 		if (count >= 20)
 		{
 			count = 0;
 			//Stop Robot Ball
 			if (GameManager.finishGame || myTransform.position.x < (Camera.main.transform.position.x - screenWidthOfHalf - 200))
-			   if (flag == _boolRB)
+			   if (soundPlaying)
 				{
 					cameraObj.audio.Stop(); // Stop sound RobotBall
-					flag = false;
+					soundPlaying = false;
 				}
 		}
 		count++;
