@@ -28,30 +28,25 @@ public class PopupBuyLoca : MonoBehaviour
 	{
 		LocCtrl.i.LoadDB();
 		this.lableBuyTitle.text = LocCtrl.i.db.GetMessage(64);
-		int num = this.type;
-		bool flag = num == 1;
-		if (flag)
+		if (this.type == 1)
 		{
 			this.lableBuyTex_1.text = LocCtrl.i.db.GetMessage(69);
 		}
 		else
 		{
-			bool flag2 = num == 2;
-			if (flag2)
+			if (this.type == 2)
 			{
 				this.lableBuyTex_1.text = LocCtrl.i.db.GetMessage(70);
 			}
 			else
 			{
-				bool flag3 = num == 3;
-				if (flag3)
+				if (this.type == 3)
 				{
 					this.lableBuyTex_1.text = LocCtrl.i.db.GetMessage(71);
 				}
 				else
 				{
-					bool flag4 = num == 4;
-					if (flag4)
+					if (this.type == 4)
 					{
 						this.lableBuyTex_1.text = LocCtrl.i.db.GetMessage(72);
 					}
