@@ -58,12 +58,11 @@ public class PromoTitle : MonoBehaviour {
 	public virtual  void  pauseAnimation (){
 		
 		iTween.Pause(this.gameObject);
-		float tempy=self_position.y;
 		
 		
 		
 		Vector3 temppos=this.gameObject.transform.position;
-		temppos.y=tempy;
+		temppos.y=self_position.y;
 		
 		this.gameObject.transform.position=temppos;
 		

@@ -33,21 +33,17 @@ public class ShadowManagerHero : MonoBehaviour
 		{
 		    var height = deltaHeight - transform.parent.transform.position.y;
 		    if (height < 0) height = 0;
-		    var newScaleX = height / maxHeight;
             Vector3 newScale = this.gameObject.transform.localScale;
-            newScale.x = newScaleX;
+            newScale.x = height / maxHeight;
             this.gameObject.transform.localScale = newScale;
-            var newScaleY = height / maxHeight;
             newScale = this.gameObject.transform.localScale;
-            newScale.y = newScaleY;
+            newScale.y = height / maxHeight;
             this.gameObject.transform.localScale = newScale;
-            var newYPos = shadowYPos;
             Vector3 newPos = this.gameObject.transform.position;
-            newPos.y = newYPos;
+            newPos.y = shadowYPos;
             this.gameObject.transform.position = newPos;
-            var identityAngle = 0;
             Quaternion newRotation = this.gameObject.transform.rotation;
-            newRotation.z = identityAngle;
+            newRotation.z = 0;
             this.gameObject.transform.rotation = newRotation;
 		}
 		else if (crateScript && zSave == -1)
