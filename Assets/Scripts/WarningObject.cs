@@ -16,9 +16,9 @@ public class WarningObject : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-	    var rotation = Time.deltaTime * speed;
-        if(!(transform.position.y - rotation < -180))
-            gameObject.transform.Translate(Vector3.down * rotation);
+	    var distance = Time.deltaTime * speed;
+        if(!(transform.position.y - distance < -180))
+            gameObject.transform.Translate(Vector3.down * distance);
         else
             Destroy(gameObject);
 	}
