@@ -8,8 +8,8 @@ public class MoreDiamondsLoc : MonoBehaviour {
 	public UILabel Dediamants;
 	public UILabel Mon_Butin;
 	public UILabel Return;
-	private string[] jieshao = new string[5];
-	private string[] mingzi = new string[5];
+	private string[] packDescriptions = new string[5];
+	private string[] packNames = new string[5];
 	public UISprite SpritePeindre;
 	private int[] huodejiage = new int[5];
 	private string[] qian = new string[5];
@@ -125,14 +125,14 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		jiage.text = qian[0];
 		for (int i = 0; i<5; i++)
 		{
-		jieshao[i] = LocCtrl.i.db.GetMessage(425+i);
-		mingzi[i] = LocCtrl.i.db.GetMessage(419+i);		
+		packDescriptions[i] = LocCtrl.i.db.GetMessage(425+i);
+		packNames[i] = LocCtrl.i.db.GetMessage(419+i);		
 		SpriteBy1[i].enabled = false;
 		}
 		SpriteBy1[index_selected].enabled =true;
 		SpriteBy1[index_selected].enabled =false;
 		
-		qiehuanzi[1].text=jieshao[0];
+		qiehuanzi[1].text=packDescriptions[0];
 		
 		Text.text                = LocCtrl.i.db.GetMessage(81);
 		
@@ -142,7 +142,7 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		LabelRestoreGrey.text = LocCtrl.i.db.GetMessage(503);
 		Tip_1.text = LocCtrl.i.db.GetMessage(17);
 		Tip_2.text = LocCtrl.i.db.GetMessage(17);
-		name1.text = mingzi[index_selected];
+		name1.text = packNames[index_selected];
 		SpriteBy1[0].enabled=true;
 		SpriteY[0].enabled=false;
 
@@ -370,8 +370,8 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		qiehuantu[0].enabled=false;
 		qiehuantu[2].enabled=true;
 		
-		qiehuanzi[1].text=jieshao[lastIndex];
-		qiehuanzi[2].text=jieshao[index_selected];
+		qiehuanzi[1].text=packDescriptions[lastIndex];
+		qiehuanzi[2].text=packDescriptions[index_selected];
 		
 		qiehuanzi[0].enabled=false;
 		qiehuanzi[2].enabled=true;
@@ -394,8 +394,8 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		qiehuantu[2].enabled=false;
 		qiehuantu[0].enabled=true;
 		
-		qiehuanzi[1].text=jieshao[lastIndex];
-		qiehuanzi[0].text=jieshao[index_selected];
+		qiehuanzi[1].text=packDescriptions[lastIndex];
+		qiehuanzi[0].text=packDescriptions[index_selected];
 		
 		qiehuanzi[2].enabled=false;
 		qiehuanzi[0].enabled=true;
@@ -416,7 +416,7 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		SpriteBy1[index_selected].enabled=true;
 		SpriteY[index_selected].enabled=false;
 		Ts = TweenScale.Begin (ObjBy[index_selected], 0.5f, new Vector3(38, 37, 1));
-		name1.text=mingzi[index_selected];
+		name1.text=packNames[index_selected];
 		jiage.text=qian[index_selected];
 		Ta = TweenAlpha.Begin (ObjName, 0.5f, 1);
 		Ta = TweenAlpha.Begin(Objjiage, 0.5f, 1);
@@ -431,7 +431,7 @@ public class MoreDiamondsLoc : MonoBehaviour {
 		SpriteBy1[index_selected].enabled=true;
 		SpriteY[index_selected].enabled=false;
 		Ts = TweenScale.Begin (ObjBy[index_selected], 0.5f, new Vector3(38, 37, 1));
-		name1.text=mingzi[index_selected];
+		name1.text=packNames[index_selected];
 		jiage.text=qian[index_selected];
 		Ta = TweenAlpha.Begin (ObjName, 0.5f, 1);
 		Ta = TweenAlpha.Begin(Objjiage, 0.5f, 1);
