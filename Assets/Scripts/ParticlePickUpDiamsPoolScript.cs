@@ -14,11 +14,11 @@ public class ParticlePickUpDiamsPoolScript : MonoBehaviour
 	
 	public virtual void Start ()
 	{
-		int iii = 0;
-	    foreach (Transform b in transform)
+		int i = 0;
+	    foreach (Transform child in transform)
 		{
-		    b.gameObject.SetActive(false);
-		    particleArray[(iii++)] = b.gameObject;
+		    child.gameObject.SetActive(false);
+		    particleArray[i++] = child.gameObject;
         }
 	}
 	

@@ -14,11 +14,11 @@ public class ParticlePickUpItemsPoolScript : MonoBehaviour
 	
 	public virtual void Start ()
 	{
-		int iii = 0;
-	    foreach (Transform b2 in transform)
+		int i = 0;
+	    foreach (Transform child in transform)
 		{
-		    b2.gameObject.SetActive(false);
-		    particleArray[(iii++)] = b2.gameObject;
+		    child.gameObject.SetActive(false);
+		    particleArray[i++] = child.gameObject;
         }
 	}
 	
