@@ -14,15 +14,15 @@ public class MyPatternsShow : MonoBehaviour
 	int i;
 	GameObject[] myChildrens;
 	int dist;
-	bool boo1,boo2;
+	bool yieldOnChild,yieldOnDiamond;
 	
 	public virtual void Awake ()
 	{
     	myChildrens = new GameObject[transform.childCount];
-		int iii	= 0;
+		int childIndex	= 0;
 		
 		foreach (Transform t in transform)
-		    myChildrens[(iii++)] = t.gameObject;
+		    myChildrens[childIndex++] = t.gameObject;
 		
 		myTransform = this.transform;
         myRigidbody = this.rigidbody;
@@ -63,9 +63,9 @@ public class MyPatternsShow : MonoBehaviour
 			    catch (System.Exception  )
 				{
 					}
-			    if (boo1)
+			    if (yieldOnChild)
                     yield return null;
-                boo1 = !boo1;
+                yieldOnChild = !yieldOnChild;
                 i++;
             }
         }
@@ -78,9 +78,9 @@ public class MyPatternsShow : MonoBehaviour
                 Vector3 diamondPos = myDiamonds[i].transform.position;
                 diamondPos.z = -75;
                 myDiamonds[i].transform.position = diamondPos;
-			    if (boo2)
+			    if (yieldOnDiamond)
                     yield return null;
-                boo2 = !boo2;
+                yieldOnDiamond = !yieldOnDiamond;
                 i++;
             }
 		}
@@ -95,7 +95,7 @@ public class MyPatternsShow : MonoBehaviour
         newPos = myTransform.position;
         newPos.z = 0;
         myTransform.position = newPos;
-        	bool boo1 = false;
+        	bool yieldOnChild = false;
         
 		if (myChildrens.Length > 0)
 		{
@@ -104,9 +104,9 @@ public class MyPatternsShow : MonoBehaviour
 			{
 			    if (myChildrens[i] != null)
 					myChildrens[i].SetActive(false);
-				if (boo1)
+				if (yieldOnChild)
                     yield return null;
-                boo1 = !boo1;
+                yieldOnChild = !yieldOnChild;
                 i++;
             }
         }
