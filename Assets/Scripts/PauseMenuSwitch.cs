@@ -17,8 +17,7 @@ public class PauseMenuSwitch : MonoBehaviour {
 		
 		public virtual  void  outthis ()
 		{
-			PauseSwitchID temp_swcID=curSwitchID;
-			switch(temp_swcID){
+			switch(curSwitchID){
 			case PauseSwitchID.Mission:
 				PauseMenu.gameObject.SendMessage("InLookMissions");
 				break;
