@@ -6,7 +6,7 @@ public class firstJs : MonoBehaviour
 {
 	private int times;
 	private TweenScale ts;
-	private bool iss;
+	private bool tweenStarted;
 	public GameObject obj;
 	public GameObject[] objs;
 	
@@ -16,7 +16,7 @@ public class firstJs : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		if (!this.iss)
+		if (!this.tweenStarted)
 		{
 			this.times++;
 		}
@@ -27,7 +27,7 @@ public class firstJs : MonoBehaviour
 			this.ts.eventReceiver = this.obj;
 			this.ts.callWhenFinished = "onFinshed";
 			this.times = 0;
-			this.iss = true;
+			this.tweenStarted = true;
 		}
 	}
 	
