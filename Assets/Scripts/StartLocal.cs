@@ -52,7 +52,6 @@ public class StartLocal : MonoBehaviour
 
 	public virtual void DisplayMission(int MissionId, DisplayType Type, int DisplayValue)
 	{
-		StartLocal self = this;
 		if (Type == DisplayType.AssignMisssion)
 		{
 			transform.FindChild("[Mission]Still").gameObject.SetActive(true);
@@ -102,13 +101,13 @@ public class StartLocal : MonoBehaviour
 					transform.FindChild("[Mission]Still").gameObject.SetActive(false);
 					break;
 			}
-			StillNum.text = self.NumProcess(stillValue);
+			StillNum.text = NumProcess(stillValue);
 			MissionDislabel.text = LocCtrl.i.db.GetMessage(MissionId + 203);
 		}
 		else if (Type == DisplayType.RemindMission && DisplayValue != 0)
 		{
 			transform.FindChild("[Mission]Still").gameObject.SetActive(true);
-			StillNum.text = self.NumProcess(DisplayValue);
+			StillNum.text = NumProcess(DisplayValue);
 			MissionDislabel.text = LocCtrl.i.db.GetMessage(MissionId + 203);
 		}
 		else if (Type == DisplayType.FinishMission)
