@@ -117,18 +117,12 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_1[i] = (GameObject) UnityEngine.Object.Instantiate(item_);
 			patternNum_1[i].transform.parent = gameObject.transform;
-			int x;
-			x = 1024;
-			Vector3 position;
-			position = patternNum_1[i].transform.position;
-			position.x = x;
+			Vector3 position = patternNum_1[i].transform.position;
+			position.x = 1024;
 			patternNum_1[i].transform.position = position;
-			int y;
-			y = 0;
-			Vector3 position0;
-			position0 = patternNum_1[i].transform.position;
-			position0.z = y;
-			patternNum_1[i].transform.position = position0;
+			position = patternNum_1[i].transform.position;
+			position.z = 0;
+			patternNum_1[i].transform.position = position;
 			patternNum_1[i].SetActive(false);
 		}
 		patternNum_1[patternNum_1.Length - 1] = item_;
@@ -137,12 +131,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_2[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr1_0_);
 			patternNum_2[i].transform.parent = gameObject.transform;
-			int x0;
-			x0 = 1024;
-			Vector3 position1;
-			position1 = patternNum_2[i].transform.position;
-			position1.x = x0;
-			patternNum_2[i].transform.position = position1;
+			Vector3 position = patternNum_2[i].transform.position;
+			position.x = 1024;
+			patternNum_2[i].transform.position = position;
 		}
 		patternNum_2[patternNum_2.Length - 1] = ps_scr1_0_;
 		i = 0;
@@ -150,12 +141,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_3[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr2_0_);
 			patternNum_3[i].transform.parent = gameObject.transform;
-			int x1;
-			x1 = 1024;
-			Vector3 position2;
-			position2 = patternNum_3[i].transform.position;
-			position2.x = x1;
-			patternNum_3[i].transform.position = position2;
+			Vector3 position = patternNum_3[i].transform.position;
+			position.x = 1024;
+			patternNum_3[i].transform.position = position;
 		}
 		patternNum_3[patternNum_3.Length - 1] = ps_scr2_0_;
 		i = 0;
@@ -163,12 +151,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_4[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr3_0_);
 			patternNum_4[i].transform.parent = gameObject.transform;
-			int x2;
-			x2 = 1024;
-			Vector3 position3;
-			position3 = patternNum_4[i].transform.position;
-			position3.x = x2;
-			patternNum_4[i].transform.position = position3;
+			Vector3 position = patternNum_4[i].transform.position;
+			position.x = 1024;
+			patternNum_4[i].transform.position = position;
 		}
 		patternNum_4[patternNum_4.Length - 1] = ps_scr3_0_;
 		i = 0;
@@ -176,12 +161,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_5[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr1_0_di5_0_);
 			patternNum_5[i].transform.parent = gameObject.transform;
-			int x3;
-			x3 = 1024;
-			Vector3 position4;
-			position4 = patternNum_5[i].transform.position;
-			position4.x = x3;
-			patternNum_5[i].transform.position = position4;
+			Vector3 position = patternNum_5[i].transform.position;
+			position.x = 1024;
+			patternNum_5[i].transform.position = position;
 		}
 		patternNum_5[patternNum_5.Length - 1] = ps_scr1_0_di5_0_;
 		i = 0;
@@ -189,12 +171,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_6[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr2_0_di5_0_);
 			patternNum_6[i].transform.parent = gameObject.transform;
-			int x4;
-			x4 = 1024;
-			Vector3 position5;
-			position5 = patternNum_6[i].transform.position;
-			position5.x = x4;
-			patternNum_6[i].transform.position = position5;
+			Vector3 position = patternNum_6[i].transform.position;
+			position.x = 1024;
+			patternNum_6[i].transform.position = position;
 		}
 		patternNum_6[patternNum_6.Length - 1] = ps_scr2_0_di5_0_;
 		i = 0;
@@ -202,12 +181,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_7[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr3_0_di5_0_);
 			patternNum_7[i].transform.parent = gameObject.transform;
-			int x5;
-			x5 = 1024;
-			Vector3 position6;
-			position6 = patternNum_7[i].transform.position;
-			position6.x = x5;
-			patternNum_7[i].transform.position = position6;
+			Vector3 position = patternNum_7[i].transform.position;
+			position.x = 1024;
+			patternNum_7[i].transform.position = position;
 		}
 		patternNum_7[patternNum_7.Length - 1] = ps_scr3_0_di5_0_;
 		i = 0;
@@ -215,12 +191,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_8[i] = (GameObject) UnityEngine.Object.Instantiate(ps_di3_0_);
 			patternNum_8[i].transform.parent = gameObject.transform;
-			int x6;
-			x6 = 1024;
-			Vector3 position7;
-			position7 = patternNum_8[i].transform.position;
-			position7.x = x6;
-			patternNum_8[i].transform.position = position7;
+			Vector3 position = patternNum_8[i].transform.position;
+			position.x = 1024;
+			patternNum_8[i].transform.position = position;
 		}
 		patternNum_8[patternNum_8.Length - 1] = ps_di3_0_;
 		i = 0;
@@ -228,12 +201,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_9[i] = (GameObject) UnityEngine.Object.Instantiate(ps_p_1_di3_1_);
 			patternNum_9[i].transform.parent = gameObject.transform;
-			int x7;
-			x7 = 1024;
-			Vector3 position8;
-			position8 = patternNum_9[i].transform.position;
-			position8.x = x7;
-			patternNum_9[i].transform.position = position8;
+			Vector3 position = patternNum_9[i].transform.position;
+			position.x = 1024;
+			patternNum_9[i].transform.position = position;
 		}
 		patternNum_9[patternNum_9.Length - 1] = ps_p_1_di3_1_;
 		i = 0;
@@ -241,12 +211,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_10[i] = (GameObject) UnityEngine.Object.Instantiate(ps_p2_1_di6_1_);
 			patternNum_10[i].transform.parent = gameObject.transform;
-			int x8;
-			x8 = 1024;
-			Vector3 position9;
-			position9 = patternNum_10[i].transform.position;
-			position9.x = x8;
-			patternNum_10[i].transform.position = position9;
+			Vector3 position = patternNum_10[i].transform.position;
+			position.x = 1024;
+			patternNum_10[i].transform.position = position;
 		}
 		patternNum_10[patternNum_10.Length - 1] = ps_p2_1_di6_1_;
 		i = 0;
@@ -254,12 +221,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_11[i] = (GameObject) UnityEngine.Object.Instantiate(ps_di7_0_);
 			patternNum_11[i].transform.parent = gameObject.transform;
-			int x9;
-			x9 = 1024;
-			Vector3 position10;
-			position10 = patternNum_11[i].transform.position;
-			position10.x = x9;
-			patternNum_11[i].transform.position = position10;
+			Vector3 position = patternNum_11[i].transform.position;
+			position.x = 1024;
+			patternNum_11[i].transform.position = position;
 		}
 		patternNum_11[patternNum_11.Length - 1] = ps_di7_0_;
 		i = 0;
@@ -267,12 +231,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_12[i] = (GameObject) UnityEngine.Object.Instantiate(ps_p_1_);
 			patternNum_12[i].transform.parent = gameObject.transform;
-			int x10;
-			x10 = 1024;
-			Vector3 position11;
-			position11 = patternNum_12[i].transform.position;
-			position11.x = x10;
-			patternNum_12[i].transform.position = position11;
+			Vector3 position = patternNum_12[i].transform.position;
+			position.x = 1024;
+			patternNum_12[i].transform.position = position;
 		}
 		patternNum_12[patternNum_12.Length - 1] = ps_p_1_;
 		i = 0;
@@ -280,12 +241,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_13[i] = (GameObject) UnityEngine.Object.Instantiate(ps_p_2_di3_0_);
 			patternNum_13[i].transform.parent = gameObject.transform;
-			int x11;
-			x11 = 1024;
-			Vector3 position12;
-			position12 = patternNum_13[i].transform.position;
-			position12.x = x11;
-			patternNum_13[i].transform.position = position12;
+			Vector3 position = patternNum_13[i].transform.position;
+			position.x = 1024;
+			patternNum_13[i].transform.position = position;
 		}
 		patternNum_13[patternNum_13.Length - 1] = ps_p_2_di3_0_;
 		i = 0;
@@ -293,12 +251,9 @@ public class GamePatternsVeryEasy : MonoBehaviour
 		{
 			patternNum_14[i] = (GameObject) UnityEngine.Object.Instantiate(ps_rb_);
 			patternNum_14[i].transform.parent = gameObject.transform;
-			int x12;
-			x12 = 1024;
-			Vector3 position13;
-			position13 = patternNum_14[i].transform.position;
-			position13.x = x12;
-			patternNum_14[i].transform.position = position13;
+			Vector3 position = patternNum_14[i].transform.position;
+			position.x = 1024;
+			patternNum_14[i].transform.position = position;
 			patternNum_14[i].SetActive(false);
 		}
 		patternNum_14[patternNum_14.Length - 1] = ps_rb_;
