@@ -447,120 +447,84 @@ public class GamePatternsEasy : MonoBehaviour
     {
         if (this.selectPatternNum_1_index >= this.patternNum_1.Length)
             this.selectPatternNum_1_index = 0;
-        GameObject[] current = this.patternNum_1;
-        int index = this.selectPatternNum_1_index;
-        this.selectPatternNum_1_index = index + 1;
-        return current[index];
+        return this.patternNum_1[this.selectPatternNum_1_index++];
     }
 
     public virtual GameObject getPatternNum_2()
     {
         if (this.selectPatternNum_2_index >= this.patternNum_2.Length)
             this.selectPatternNum_2_index = 0;
-        GameObject[] current = this.patternNum_2;
-        int index = this.selectPatternNum_2_index;
-        this.selectPatternNum_2_index = index + 1;
-        return current[index];
+        return this.patternNum_2[this.selectPatternNum_2_index++];
     }
 
     public virtual GameObject getPatternNum_3()
     {
         if (this.selectPatternNum_3_index >= this.patternNum_3.Length)
             this.selectPatternNum_3_index = 0;
-        GameObject[] current = this.patternNum_3;
-        int index = this.selectPatternNum_3_index;
-        this.selectPatternNum_3_index = index + 1;
-        return current[index];
+        return this.patternNum_3[this.selectPatternNum_3_index++];
     }
 
     public virtual GameObject getPatternNum_4()
     {
         if (this.selectPatternNum_4_index >= this.patternNum_4.Length)
             this.selectPatternNum_4_index = 0;
-        GameObject[] current = this.patternNum_4;
-        int index = this.selectPatternNum_4_index;
-        this.selectPatternNum_4_index = index + 1;
-        return current[index];
+        return this.patternNum_4[this.selectPatternNum_4_index++];
     }
 
     public virtual GameObject getPatternNum_5()
     {
         if (this.selectPatternNum_5_index >= this.patternNum_5.Length)
             this.selectPatternNum_5_index = 0;
-        GameObject[] current = this.patternNum_5;
-        int index = this.selectPatternNum_5_index;
-        this.selectPatternNum_5_index = index + 1;
-        return current[index];
+        return this.patternNum_5[this.selectPatternNum_5_index++];
     }
 
     public virtual GameObject getPatternNum_6()
     {
         if (this.selectPatternNum_6_index >= this.patternNum_6.Length)
             this.selectPatternNum_6_index = 0;
-        GameObject[] current = this.patternNum_6;
-        int index = this.selectPatternNum_6_index;
-        this.selectPatternNum_6_index = index + 1;
-        return current[index];
+        return this.patternNum_6[this.selectPatternNum_6_index++];
     }
 
     public virtual GameObject getPatternNum_7()
     {
         if (this.selectPatternNum_7_index >= this.patternNum_7.Length)
             this.selectPatternNum_7_index = 0;
-        GameObject[] current = this.patternNum_7;
-        int index = this.selectPatternNum_7_index;
-        this.selectPatternNum_7_index = index + 1;
-        return current[index];
+        return this.patternNum_7[this.selectPatternNum_7_index++];
     }
 
     public virtual GameObject getPatternNum_8()
     {
         if (this.selectPatternNum_8_index >= this.patternNum_8.Length)
             this.selectPatternNum_8_index = 0;
-        GameObject[] current = this.patternNum_8;
-        int index = this.selectPatternNum_8_index;
-        this.selectPatternNum_8_index = index + 1;
-        return current[index];
+        return this.patternNum_8[this.selectPatternNum_8_index++];
     }
 
     public virtual GameObject getPatternNum_9()
     {
         if (this.selectPatternNum_9_index >= this.patternNum_9.Length)
             this.selectPatternNum_9_index = 0;
-        GameObject[] current = this.patternNum_9;
-        int index = this.selectPatternNum_9_index;
-        this.selectPatternNum_9_index = index + 1;
-        return current[index];
+        return this.patternNum_9[this.selectPatternNum_9_index++];
     }
 
     public virtual GameObject getPatternNum_10()
     {
         if (this.selectPatternNum_10_index >= this.patternNum_10.Length)
             this.selectPatternNum_10_index = 0;
-        GameObject[] current = this.patternNum_10;
-        int index = this.selectPatternNum_10_index;
-        this.selectPatternNum_10_index = index + 1;
-        return current[index];
+        return this.patternNum_10[this.selectPatternNum_10_index++];
     }
 
     public virtual GameObject getPatternNum_11()
     {
         if (this.selectPatternNum_11_index >= this.patternNum_11.Length)
             this.selectPatternNum_11_index = 0;
-        GameObject[] current = this.patternNum_11;
-        int index = this.selectPatternNum_11_index;
-        this.selectPatternNum_11_index = index + 1;
-        return current[index];
+        return this.patternNum_11[this.selectPatternNum_11_index++];
     }
 
     public virtual GameObject getPatternNum_12()
     {
         if (this.selectPatternNum_12_index >= this.patternNum_12.Length)
             this.selectPatternNum_12_index = 0;
-        GameObject[] current = this.patternNum_12;
-        int index = this.selectPatternNum_12_index;
-        this.selectPatternNum_12_index = index + 1;
-        return current[index];
+        return this.patternNum_12[this.selectPatternNum_12_index++];
     }
 
     public virtual bool DestroyGameObjects()
