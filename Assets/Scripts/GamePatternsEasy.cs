@@ -381,10 +381,8 @@ public class GamePatternsEasy : MonoBehaviour
 
     public virtual UnityScript.Lang.Array getPattern()
     {
-        ProbabilityLevel level;
-        level = (ProbabilityLevel)UnityEngine.Random.Range(0, 4 + 1);
-        int patternIndex;
-        patternIndex = UnityEngine.Random.Range(0, 10);
+        ProbabilityLevel level = (ProbabilityLevel)UnityEngine.Random.Range(0, (int)ProbabilityLevel.Normal + 1);
+        int patternIndex = UnityEngine.Random.Range(0, 10);
         UnityScript.Lang.Array result;
         if (patternIndex == 7 && this.itemSelected == patternIndex)
             result = this.getPattern();
@@ -395,8 +393,7 @@ public class GamePatternsEasy : MonoBehaviour
                 result = this.getPattern();
             else
             {
-                UnityScript.Lang.Array array;
-                array = new UnityScript.Lang.Array();
+                UnityScript.Lang.Array array = new UnityScript.Lang.Array();
                 switch (patternIndex)
                 {
                     case 0:
