@@ -167,18 +167,15 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
 
 
 
-            UnityEngine.GameObject bomb1_Object1;
-            UILabel bomb1_SP1;
 
             if (Config.isFreemiumVersion?ItemsValueHandler.isGadgetOnSale(myGADGETS[index_selected]):ItemsValueHandlerPremium.isGadgetOnSale(myGADGETS[index_selected]))
             {
                 Object_Sale.gameObject.SetActive(true);
-                bomb1_Object1 = UnityEngine.GameObject.Find("LabelPrice_SP");
-                bomb1_SP1 = bomb1_Object1.GetComponent("UILabel") as UILabel;
+                UILabel salePriceLabel = UnityEngine.GameObject.Find("LabelPrice_SP").GetComponent("UILabel") as UILabel;
                 if (Config.isFreemiumVersion)
-                    bomb1_SP1.text = TextFormattingTools.SpacingNumbers(ItemsValueHandler.getGadgetSale(myGADGETS[index_selected]));
+                    salePriceLabel.text = TextFormattingTools.SpacingNumbers(ItemsValueHandler.getGadgetSale(myGADGETS[index_selected]));
                 else  
-                	bomb1_SP1.text = TextFormattingTools.SpacingNumbers(ItemsValueHandlerPremium.getGadgetSale(myGADGETS[index_selected]));
+                	salePriceLabel.text = TextFormattingTools.SpacingNumbers(ItemsValueHandlerPremium.getGadgetSale(myGADGETS[index_selected]));
                 
                 iTween.MoveTo(Object_Sale,(new Boo.Lang.Hash{{"x",0.65f},{"time",1.2f},{"oncomplete","promoAnimation"},{"oncompletetarget",gameObject},{"easetype","linear"},{"name","showSale"}}));
  
@@ -259,12 +256,11 @@ break;
  if(Config.isFreemiumVersion?ItemsValueHandler.isGadgetOnSale(myGADGETS[index_selected]):ItemsValueHandlerPremium.isGadgetOnSale(myGADGETS[index_selected]))
             {
                 Object_Sale.gameObject.SetActive(true);
-                UnityEngine.GameObject bomb1_Object1 = UnityEngine.GameObject.Find("LabelPrice_SP");
-                UILabel bomb1_SP = bomb1_Object1.GetComponent("UILabel") as UILabel;
+                UILabel salePriceLabel = UnityEngine.GameObject.Find("LabelPrice_SP").GetComponent("UILabel") as UILabel;
                 if (Config.isFreemiumVersion)
-                    bomb1_SP.text = TextFormattingTools.SpacingNumbers(ItemsValueHandler.getGadgetSale(myGADGETS[index_selected]));
+                    salePriceLabel.text = TextFormattingTools.SpacingNumbers(ItemsValueHandler.getGadgetSale(myGADGETS[index_selected]));
                 else  
-                	bomb1_SP.text = TextFormattingTools.SpacingNumbers(ItemsValueHandlerPremium.getGadgetSale(myGADGETS[index_selected]));
+                	salePriceLabel.text = TextFormattingTools.SpacingNumbers(ItemsValueHandlerPremium.getGadgetSale(myGADGETS[index_selected]));
                 
  			iTween.MoveTo(Object_Sale,(new Boo.Lang.Hash{{"x",0.65f},{"time",1.2f},{"oncomplete","promoAnimation"},{"oncompletetarget",gameObject},{"easetype","linear"},{"name","showSale"}}));
                 if (UnityEngine.PlayerPrefs.GetInt("BuyButNoPromoItem") == 0)
