@@ -220,8 +220,7 @@ show = false;
 
         if (valid != 0)
         {    
-        	TweenAlpha twAlp = null;
-        	 twAlp = TweenAlpha.Begin(labelName[lastIndex],duration_circlePoint, 0);
+        	TweenAlpha twAlp = TweenAlpha.Begin(labelName[lastIndex],duration_circlePoint, 0);
         	twAlp.eventReceiver = this.gameObject;
        		twAlp.callWhenFinished = "updateNameAlpha";
         	TweenAlpha twAlp_1 = TweenAlpha.Begin(price,duration_circlePoint, 0);
@@ -515,12 +514,12 @@ break;
 
   public virtual void updateNameAlpha()
     {
-        TweenAlpha twAlp = TweenAlpha.Begin(labelName[index_selected], duration_circlePoint, 1);
+        TweenAlpha.Begin(labelName[index_selected], duration_circlePoint, 1);
 	}
   public virtual void updatePriceAlpha()
     {
         price.GetComponent<UILabel>().text = TextFormattingTools.SpacingNumbers(Config.isFreemiumVersion?ItemsValueHandler.getGadgetPrice(myGADGETS[index_selected]):ItemsValueHandlerPremium.getGadgetPrice(myGADGETS[index_selected]));
-        TweenAlpha twAlp = TweenAlpha.Begin(price, duration_circlePoint, 1);
+        TweenAlpha.Begin(price, duration_circlePoint, 1);
 
 	}
 
@@ -549,7 +548,7 @@ break;
         UnityEngine.GameObject tempObj = objects[index_selected];
           labelPageNum.transform.position = new UnityEngine.Vector3(tempObj.transform.position.x, labelPageNum.transform.position.y, labelPageNum.transform.position.z);
         labelPageNum.GetComponent<UILabel>().text = (index_selected+1)+"";
-        TweenAlpha twAlp_4 = TweenAlpha.Begin(labelPageNum, duration_circlePoint, 1);
+        TweenAlpha.Begin(labelPageNum, duration_circlePoint, 1);
   }
   public virtual void moveArrowRight() {
     updateArrowRightAlpha();
@@ -584,7 +583,6 @@ break;
     }
   }
   public virtual void showArrowRight(bool show){
-    UISprite spr_arrow = arrowRight.GetComponent("UISprite") as UISprite;
     if(show){
       arrowRight.SetActive(true);
     }else{
