@@ -17,7 +17,7 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
  public UILabel labelBackToMenu;
  public UILabel labelPromo;
  public UnityEngine.GameObject[] labelName = new UnityEngine.GameObject[12];
- private int[] skillPrice = new int[12];
+ private int[] gadgetPrice = new int[12];
  private string[] atlasStr = new string[]{"bomb", "bomb_2", "bomb_3", "accelerate_1", "accelerate_2", "accelerate_3"};
  private string[] DescriptionStr = new string[4];
  public UnityEngine.GameObject price;
@@ -103,9 +103,9 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
     this.myGADGETS[11] = GADGETS.GADGET_3_4;
  for (int i = 0; i < 12; i++)  {
         if(Config.isFreemiumVersion)
-			skillPrice[i] = ItemsValueHandler.isGadgetOnSale(myGADGETS[i]) ? ItemsValueHandler.getGadgetSale(myGADGETS[i]) : ItemsValueHandler.getGadgetPrice(myGADGETS[i]);
+			gadgetPrice[i] = ItemsValueHandler.isGadgetOnSale(myGADGETS[i]) ? ItemsValueHandler.getGadgetSale(myGADGETS[i]) : ItemsValueHandler.getGadgetPrice(myGADGETS[i]);
 		else
-			skillPrice[i] = ItemsValueHandlerPremium.isGadgetOnSale(myGADGETS[i]) ? ItemsValueHandlerPremium.getGadgetSale(myGADGETS[i]) : ItemsValueHandlerPremium.getGadgetPrice(myGADGETS[i]);
+			gadgetPrice[i] = ItemsValueHandlerPremium.isGadgetOnSale(myGADGETS[i]) ? ItemsValueHandlerPremium.getGadgetSale(myGADGETS[i]) : ItemsValueHandlerPremium.getGadgetPrice(myGADGETS[i]);
     }
  for (int i = 0; i < 12;i++) {
    labelName[i].GetComponent<UILabel>().text = LocCtrl.i.db.GetMessage(355+i);
@@ -135,7 +135,7 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
         {
       UnityEngine.GameObject obj = objects[i];
       UISprite circlePoint_SP = obj.GetComponent("UISprite") as UISprite;
-   if (UnityEngine.PlayerPrefs.GetInt("Number Of Diams") >= skillPrice[i]){
+   if (UnityEngine.PlayerPrefs.GetInt("Number Of Diams") >= gadgetPrice[i]){
     if (i == 0)
             {
                 circlePoint_SP.spriteName = "Circle_Large_Yellow";
@@ -148,7 +148,7 @@ public class GadgetWords :  UnityEngine.MonoBehaviour {
                 circlePoint_SP.transform.localScale = vector_Small_Yellow;
             }
             }
-   else if (UnityEngine.PlayerPrefs.GetInt("Number Of Diams") < skillPrice[i])
+   else if (UnityEngine.PlayerPrefs.GetInt("Number Of Diams") < gadgetPrice[i])
             {
      if (i == 0)
             {
@@ -379,12 +379,12 @@ break;
             
             circlePoint_SP = obj.GetComponent("UISprite") as UISprite;
             if(i==index_selected){
-                  circlePoint_SP.spriteName = UnityEngine.PlayerPrefs.GetInt("Number Of Diams") >= skillPrice[i] ? "Circle_Large_Yellow" : "Circle_Large_Gray";
+                  circlePoint_SP.spriteName = UnityEngine.PlayerPrefs.GetInt("Number Of Diams") >= gadgetPrice[i] ? "Circle_Large_Yellow" : "Circle_Large_Gray";
                   continue;
                 }
             
                   
-         if (UnityEngine.PlayerPrefs.GetInt("Number Of Diams") >= skillPrice[i])
+         if (UnityEngine.PlayerPrefs.GetInt("Number Of Diams") >= gadgetPrice[i])
                  circlePoint_SP.spriteName = "Circle_Small_Yellow";
                    
          else 
