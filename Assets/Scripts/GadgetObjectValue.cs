@@ -46,23 +46,22 @@ public class GadgetObjectValue : MonoBehaviour {
 		gadgetsNum[2].text = PlayerPrefs.GetInt("Gadget Super Boost Number").ToString();
 		gadgetsNum[3].text = PlayerPrefs.GetInt("Gadget Giga Boost Number").ToString();
 		
-		int temp = gadgetWords.index_selected;
-		id = gadgetWords.myGADGETS[temp];
+		id = gadgetWords.myGADGETS[gadgetWords.index_selected];
 		diamonds = PlayerPrefs.GetInt("Number Of Diams");
 		//v 价格表
 		if (Config.isFreemiumVersion)
 		{
-			if (!ItemsValueHandler.isGadgetOnSale(gadgetWords.myGADGETS[temp]))
-		    	v = ItemsValueHandler.getGadgetPrice(gadgetWords.myGADGETS[temp]);
+			if (!ItemsValueHandler.isGadgetOnSale(id))
+		    	v = ItemsValueHandler.getGadgetPrice(id);
 			else
-				v = ItemsValueHandler.getGadgetSale(gadgetWords.myGADGETS[temp]);
+				v = ItemsValueHandler.getGadgetSale(id);
 		}
 		else
 		{
-			if (!ItemsValueHandlerPremium.isGadgetOnSale(gadgetWords.myGADGETS[temp]))
-				v = ItemsValueHandlerPremium.getGadgetPrice(gadgetWords.myGADGETS[temp]);
+			if (!ItemsValueHandlerPremium.isGadgetOnSale(id))
+				v = ItemsValueHandlerPremium.getGadgetPrice(id);
 			else
-				v = ItemsValueHandlerPremium.getGadgetSale(gadgetWords.myGADGETS[temp]);
+				v = ItemsValueHandlerPremium.getGadgetSale(id);
 			
 		}
 			
@@ -93,12 +92,10 @@ public class GadgetObjectValue : MonoBehaviour {
 		go = true;
 		if (gadgetWords.isValid && diamonds >= v)
 		{
-		int temp = gadgetWords.index_selected;
-		id = gadgetWords.myGADGETS[temp];
+		id = gadgetWords.myGADGETS[gadgetWords.index_selected];
 		gadgetWords.isValid = false;
 		popupBuy.gameObject.SetActive(true);
-		GameObject gObj = GameObject.Find("Label_PopupPrice");
-		UILabel gObjScript = (UILabel) gObj.GetComponent("UILabel");
+		UILabel popupPriceLabel = (UILabel) GameObject.Find("Label_PopupPrice").GetComponent("UILabel");
 		
 			//Connect with items price info
 		if (Config.isFreemiumVersion)
@@ -116,7 +113,7 @@ public class GadgetObjectValue : MonoBehaviour {
 				objValue = ItemsValueHandlerPremium.getGadgetPrice(id);
 		}
 		
-		gObjScript.text = TextFormattingTools.SpacingNumbers(objValue);
+		popupPriceLabel.text = TextFormattingTools.SpacingNumbers(objValue);
 		
 		
 		
