@@ -268,15 +268,13 @@ public class LevelManager : MonoBehaviour {
         }
         if (this.gameLevels[(int)currentGameLevel].startTime != 0 && !(this.levelCycle[this.currentLevelCycleStep].duration >= Time.time - this.gameLevels[(int)currentGameLevel].startTime)) {
             if (!this.endLevel) {
-                bool fc = this.currentLevelCycleStep < this.levelCycle.Length - 1;
-                if (fc) {
+                if (this.currentLevelCycleStep < this.levelCycle.Length - 1) {
                     nextStepT = this.currentLevelCycleStep + 1;
                 }
                 else {
                     nextStepT = 0;
                 }
-                bool fg = this.currentLevelCycleStep < this.levelCycle.Length - 1;
-                if (fg) {
+                if (this.currentLevelCycleStep < this.levelCycle.Length - 1) {
                     this.currentLevelCycleStep++;
                 }
                 else {
