@@ -330,19 +330,19 @@ public class LevelManager : MonoBehaviour {
                     var value = 0f;
                     var rChoose = UnityEngine.Random.Range(0, DL.layerPicture.Length);
                     var probab = UnityEngine.Random.Range(0, (int)ProbabilityLevel.Normal + 1);
-                    int GameObjectpoolLength = DL.layerPicture.Length;
+                    int searchEnd = DL.layerPicture.Length;
 
-                    for (i = rChoose; i < GameObjectpoolLength && found == false; i++) {
+                    for (i = rChoose; i < searchEnd && found == false; i++) {
                         if (DL.layerPicture[i].picture //É uma picture?
                             && DL.layerPicture[i].available //Não é única ou está disponivel?
                             && ((int)DL.layerPicture[i].probability >= probab)) { //A probabilidade bate?
                             if (isDebug) Debug.Log(RuntimeServices.op_Addition("pictrue is name->", DL.layerPicture[i].picture.name));
 
                             //Pega dos pool um elemento não utilizado
-                            int GameObjectPoolLength = DL.layerPicture[i].pool.Length;
+                            int poolLength = DL.layerPicture[i].pool.Length;
                             GameObject child = null;
 
-                            for (var j = 0; j < GameObjectPoolLength; j++) {
+                            for (var j = 0; j < poolLength; j++) {
                                 if (!DL.layerPicture[i].pool[j].activeSelf) {
                                     found = true;
                                     child = DL.layerPicture[i].pool[j];
@@ -457,7 +457,7 @@ public class LevelManager : MonoBehaviour {
                         }
                         //Inicio do loop user para caso chegue ao máximo e a imagem sorteada não seja encontrada
                         if (i == DL.layerPicture.Length - 1 && rChoose > 0) {
-                            GameObjectpoolLength = rChoose;
+                            searchEnd = rChoose;
                             rChoose = 0;
                             i = -1;
                         }
@@ -555,14 +555,14 @@ public class LevelManager : MonoBehaviour {
         if (this.isDebug) Debug.Log("generateLayerPicturePool");
         int i;
         int j;
-        int min;
+        int slot;
         for (i=0; i < this.decors.Length; i++) {
             for (j=0; j < this.decors[i].layerPicture.Length; j++) {
                 this.decors[i].layerPicture[j].pool = new GameObject[this.decors[i].layerPicture[j].poolMaxSize];
-                for (min = 0; min < this.decors[i].layerPicture[j].poolMaxSize; min++) {
+                for (slot = 0; slot < this.decors[i].layerPicture[j].poolMaxSize; slot++) {
                     var newObject = (GameObject)Instantiate(this.decors[i].layerPicture[j].picture);
                     newObject.SetActive(false);
-                    this.decors[i].layerPicture[j].pool[min] = newObject;
+                    this.decors[i].layerPicture[j].pool[slot] = newObject;
                     newObject.transform.parent = this.layerPool.transform;
                 }
             }
@@ -575,25 +575,25 @@ public class LevelManager : MonoBehaviour {
         int i;
         int j;
         int k;
-        int min;
+        int slot;
         for (k=0; k < this.gameLevels.Length; k++) {
             for (j=0; j < gameLevels[k].decorLayer.layerPicture.Length; j++) {
                 this.gameLevels[k].decorLayer.layerPicture[j].pool = new GameObject[this.gameLevels[k].decorLayer.layerPicture[j].poolMaxSize];
-                for (min = 0; min < this.gameLevels[k].decorLayer.layerPicture[j].poolMaxSize; min++) {
+                for (slot = 0; slot < this.gameLevels[k].decorLayer.layerPicture[j].poolMaxSize; slot++) {
                     var newObject = (GameObject)Instantiate(this.gameLevels[k].decorLayer.layerPicture[j].picture);
                     newObject.SetActive(false);
-                    this.gameLevels[k].decorLayer.layerPicture[j].pool[min] = newObject;
+                    this.gameLevels[k].decorLayer.layerPicture[j].pool[slot] = newObject;
                     newObject.transform.parent = this.layerPool.transform;
                 }
             }
 			
             for (i=0; i < this.gameLevels[k].decorLayer.finalLayerPicture.Length; i++) {
                 this.gameLevels[k].decorLayer.finalLayerPicture[i].pool = new GameObject[this.gameLevels[k].decorLayer.finalLayerPicture[i].poolMaxSize];
-                for (min = 0; min < this.gameLevels[k].decorLayer.finalLayerPicture[i].poolMaxSize; min++) {
+                for (slot = 0; slot < this.gameLevels[k].decorLayer.finalLayerPicture[i].poolMaxSize; slot++) {
                     if (gameLevels[k].decorLayer.finalLayerPicture[i].picture != null) {
                         var newObject = (GameObject)Instantiate(this.gameLevels[k].decorLayer.finalLayerPicture[i].picture);
                         newObject.SetActive(false);
-                        this.gameLevels[k].decorLayer.finalLayerPicture[i].pool[min] = newObject;
+                        this.gameLevels[k].decorLayer.finalLayerPicture[i].pool[slot] = newObject;
                         newObject.transform.parent = this.layerPool.transform;
                     } else if (isDebug) Debug.Log("pictrue is null->" + this.gameLevels[k].decorLayer.finalLayerPicture[i].picture);
                 }
