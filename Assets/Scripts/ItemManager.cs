@@ -389,10 +389,9 @@ public class ItemManager : ObjectManager
 	{
 		if (type == ObjectType.Item)
 		{
-			int numP = -75;
-			Vector3 vectorP = base.gameObject.transform.position;
-			vectorP.z = numP;
-			base.gameObject.transform.position = vectorP;
+			Vector3 position = base.gameObject.transform.position;
+			position.z = -75;
+			base.gameObject.transform.position = position;
 			base.gameObject.GetComponent<BoxCollider>().enabled = true;
 		}
 	}
@@ -411,10 +410,9 @@ public class ItemManager : ObjectManager
 				{
 					if (base.gameObject.transform.position.x <= Camera.main.transform.position.x + this.screenWidthOfHalf)
 					{
-						float newX = base.gameObject.transform.position.x - (this.screenWidthOfHalf - 50);
-						Vector3 vector = base.gameObject.transform.position;
-						vector.x = newX;
-						base.gameObject.transform.position = vector;
+						Vector3 position = base.gameObject.transform.position;
+						position.x -= this.screenWidthOfHalf - 50;
+						base.gameObject.transform.position = position;
 					}
 				}
 			}
