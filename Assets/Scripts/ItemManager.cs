@@ -30,13 +30,13 @@ public class ItemManager : ObjectManager
 	{
 		this.screenWidthOfHalf = ((int)(GameManager.main.screenWidthReference / 2));
 		this.sp = ((exSprite)base.gameObject.GetComponent(typeof(exSprite)));
-		int i = 0;
+		int spriteIndex;
 		bool itemUnlocked = false;
 		if (type == ObjectType.Painting)
 		{
 			Random.seed = ((int)(Time.time - GameManager.startTime)) + GetInstanceID();
 			float roll = Random.Range(0f, 1f);
-			float ftRan = Random.Range(0f, 1f);
+			float collectionRoll = Random.Range(0f, 1f);
 			this.iPainting = 1;
 			int collectionIndex = 1;
 			this.sCollection = string.Empty;
@@ -128,7 +128,7 @@ public class ItemManager : ObjectManager
 				}
 				break;
 			}
-			roll = ftRan;
+			roll = collectionRoll;
 			if (roll <= 0.08f)
 			{
 				collectionIndex = 6;
@@ -161,10 +161,10 @@ public class ItemManager : ObjectManager
 			}
 			try
 			{
-				i = this.sp.atlas.GetIndexByName("Item-Coll-0" + collectionIndex);
-				if (i >= 0)
+				spriteIndex = this.sp.atlas.GetIndexByName("Item-Coll-0" + collectionIndex);
+				if (spriteIndex >= 0)
 				{
-					this.sp.SetSprite(this.sp.atlas, i, true);
+					this.sp.SetSprite(this.sp.atlas, spriteIndex, true);
 				}
 			}
 			catch (System.Exception)
@@ -371,10 +371,10 @@ public class ItemManager : ObjectManager
 			{
 				try
 				{
-					i = this.sp.atlas.GetIndexByName(s);
-					if (i >= 0)
+					spriteIndex = this.sp.atlas.GetIndexByName(s);
+					if (spriteIndex >= 0)
 					{
-						this.sp.SetSprite(this.sp.atlas, i, true);
+						this.sp.SetSprite(this.sp.atlas, spriteIndex, true);
 					}
 				}
 				catch (System.Exception)
