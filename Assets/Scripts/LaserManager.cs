@@ -22,7 +22,6 @@ public class LaserManager : MonoBehaviour
 
     public virtual void Update()
     {
-        bool soundflag = true;
         if ((CharacterManager.cameraActivated - Time.time) <= 0)
         {
             base.gameObject.renderer.enabled = true;
@@ -34,7 +33,7 @@ public class LaserManager : MonoBehaviour
         {
             base.gameObject.renderer.enabled = false;
             base.gameObject.collider.enabled = false;
-            if (this.soundflag != soundflag)
+            if (!this.soundflag)
             {
                 return;
             }
