@@ -28,8 +28,7 @@ public class JumpValidator : MonoBehaviour
 		if (other.GetComponent(typeof(ObjectManager)))
 		{
 			
-			ObjectType a = other.GetComponent<ObjectManager>().type;
-			if (a == ObjectType.Platform)
+			if (other.GetComponent<ObjectManager>().type == ObjectType.Platform)
 			{
 				if (CharacterManager.sPlatformCollision)
 				{
@@ -43,8 +42,7 @@ public class JumpValidator : MonoBehaviour
 	{
 		if (other.GetComponent(typeof(ObjectManager)))
 		{
-			ObjectType a = other.GetComponent<ObjectManager>().type;
-			if (a == ObjectType.Platform)
+			if (other.GetComponent<ObjectManager>().type == ObjectType.Platform)
 			{
 				if (CharacterManager.sPlatformCollision)
 				{
