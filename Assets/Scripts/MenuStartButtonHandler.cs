@@ -15,10 +15,9 @@ public class MenuStartButtonHandler : MonoBehaviour {
 	
 	public void OnClick ()
 	{
-		GameObject temp = null;
 		MenuMusic.created = false;
-		temp = GameObject.FindGameObjectWithTag ("Music");
-		Destroy (temp);
+		GameObject music = GameObject.FindGameObjectWithTag ("Music");
+		Destroy (music);
 		Application.LoadLevel("GamePlay");
 	}//OnClick()
 }//End class MenuStartButtonHandler
