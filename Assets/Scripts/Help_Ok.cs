@@ -61,8 +61,7 @@ public static bool goes = true;
 	public void outthis ()
 	{
 		go = true;
-			string temp = OptionOutfits.str;
-		if(temp == "Help Gadgets1 Displayed")
+		if(OptionOutfits.str == "Help Gadgets1 Displayed")
 		{
 			OptionOutfits.str = "Help Gadgets2 Displayed";
 		}
