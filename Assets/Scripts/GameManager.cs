@@ -798,12 +798,11 @@ public class GameManager : MonoBehaviour
 	
 	public virtual void fasterDifficultyChange(bool state)
 	{
-		int i = 0;
 		if(state){
-			for(i = 0; i < distanceForDifficultyLevel.Length; i++) 
+			for(int i = 0; i < distanceForDifficultyLevel.Length; i++) 
 				distanceForDifficultyLevel[i] = distanceForDifficultyLevel[i] / 10;
 		}else{
-			for(i = 0; i < distanceForDifficultyLevel.Length; i++) 
+			for(int i = 0; i < distanceForDifficultyLevel.Length; i++) 
 				distanceForDifficultyLevel[i] = distanceForDifficultyLevel[i] * 10;
 		}
 		fasterDifficulty = state;
