@@ -849,32 +849,30 @@ public class GameManager : MonoBehaviour
 			PlayerPrefs.SetInt("Total Score Bonus Gathered", bonusitem_totalnum + PlayerPrefs.GetInt("Total Score Bonus Gathered"));
 
 			//UPDATE outfit time with HER and HIM
-			float duration = Time.time;
-			string outfitID;
+			float endTime = Time.time;
 			switch(CharacterManager.heroName){
 				case "Him":
-					outfitID = CharacterManager.outfitID;
-					switch(outfitID){
+					switch(CharacterManager.outfitID){
 						case "0": //Outfit 0: Robber
-							PlayerPrefs.SetInt("Outfit M Robber Time", (int)(PlayerPrefs.GetInt("Outfit M Robber Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit M Robber Time", (int)(PlayerPrefs.GetInt("Outfit M Robber Time") + endTime - startTime));
 							break;
 						case "1": //Outfit 1: Santaclaus
-							PlayerPrefs.SetInt("Outfit M Santaclaus Time", (int)(PlayerPrefs.GetInt("Outfit M Santaclaus Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit M Santaclaus Time", (int)(PlayerPrefs.GetInt("Outfit M Santaclaus Time") + endTime - startTime));
 							break;
 						case "2": //Outfit 2: Student
-							PlayerPrefs.SetInt("Outfit M Student Time", (int)(PlayerPrefs.GetInt("Outfit M Student Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit M Student Time", (int)(PlayerPrefs.GetInt("Outfit M Student Time") + endTime - startTime));
 							break;
 						case "3": //Outfit 3: Hitech
-							PlayerPrefs.SetInt("Outfit M Hitech Time", (int)(PlayerPrefs.GetInt("Outfit M Hitech Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit M Hitech Time", (int)(PlayerPrefs.GetInt("Outfit M Hitech Time") + endTime - startTime));
 							break;
 						case "4": //Outfit 4: Robin
-							PlayerPrefs.SetInt("Outfit M Robin Time", (int)(PlayerPrefs.GetInt("Outfit M Robin Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit M Robin Time", (int)(PlayerPrefs.GetInt("Outfit M Robin Time") + endTime - startTime));
 							break;
 						case "5": //Outfit 5: Gangster
-							PlayerPrefs.SetInt("Outfit M Gangster Time", (int)(PlayerPrefs.GetInt("Outfit M Gangster Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit M Gangster Time", (int)(PlayerPrefs.GetInt("Outfit M Gangster Time") + endTime - startTime));
 							break;
 						case "6": //Outfit 6: Fox
-							PlayerPrefs.SetInt("Outfit M Fox Time", (int)(PlayerPrefs.GetInt("Outfit M Fox Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit M Fox Time", (int)(PlayerPrefs.GetInt("Outfit M Fox Time") + endTime - startTime));
 							break;
 						default :
 							break;
@@ -889,28 +887,27 @@ public class GameManager : MonoBehaviour
 				break;
 					
 				case "Her":
-					outfitID = CharacterManager.outfitID;
-					switch(outfitID){
+					switch(CharacterManager.outfitID){
 						case "0": //Outfit 0: Robber
-							PlayerPrefs.SetInt("Outfit F Robber Time", (int)(PlayerPrefs.GetInt("Outfit F Robber Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit F Robber Time", (int)(PlayerPrefs.GetInt("Outfit F Robber Time") + endTime - startTime));
 							break;
 						case "1": //Outfit 1: Secret
-							PlayerPrefs.SetInt("Outfit F Secret Time", (int)(PlayerPrefs.GetInt("Outfit F Secret Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit F Secret Time", (int)(PlayerPrefs.GetInt("Outfit F Secret Time") + endTime - startTime));
 							break;
 						case "2": //Outfit 2: Davis
-							PlayerPrefs.SetInt("Outfit F Davis Time", (int)(PlayerPrefs.GetInt("Outfit F Davis Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit F Davis Time", (int)(PlayerPrefs.GetInt("Outfit F Davis Time") + endTime - startTime));
 							break;
 						case "3": //Outfit 3: Jogger
-							PlayerPrefs.SetInt("Outfit F Jogger Time", (int)(PlayerPrefs.GetInt("Outfit F Jogger Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit F Jogger Time", (int)(PlayerPrefs.GetInt("Outfit F Jogger Time") + endTime - startTime));
 							break;
 						case "4": //Outfit 4: Gothic
-							PlayerPrefs.SetInt("Outfit F Gothic Time", (int)(PlayerPrefs.GetInt("Outfit F Gothic Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit F Gothic Time", (int)(PlayerPrefs.GetInt("Outfit F Gothic Time") + endTime - startTime));
 							break;
 						case "5": //Outfit 5: School
-							PlayerPrefs.SetInt("Outfit F School Time", (int)(PlayerPrefs.GetInt("Outfit F School Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit F School Time", (int)(PlayerPrefs.GetInt("Outfit F School Time") + endTime - startTime));
 							break;
 						case "6": //Outfit 6: Sexy
-							PlayerPrefs.SetInt("Outfit F Sexy Time", (int)(PlayerPrefs.GetInt("Outfit F Sexy Time") + duration - startTime));
+							PlayerPrefs.SetInt("Outfit F Sexy Time", (int)(PlayerPrefs.GetInt("Outfit F Sexy Time") + endTime - startTime));
 							break;
 						default :
 							break;
