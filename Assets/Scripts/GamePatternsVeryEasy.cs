@@ -260,8 +260,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 	}
 	
 	public virtual UnityScript.Lang.Array getPattern (){
-		ProbabilityLevel probability;
-		probability = (ProbabilityLevel) UnityEngine.Random.Range(0, 4 + 1);
+		ProbabilityLevel probability = (ProbabilityLevel) UnityEngine.Random.Range(0, (int)ProbabilityLevel.Normal + 1);
 		int num;
 		num = UnityEngine.Random.Range(0, 14);
 		if (num == 0 && itemSelected == num){
