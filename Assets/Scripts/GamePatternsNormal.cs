@@ -442,7 +442,7 @@ public class GamePatternsNormal : UnityEngine.MonoBehaviour
     }
     public virtual UnityScript.Lang.Array getPattern()
     {
-        var probability = (ProbabilityLevel)UnityEngine.Random.Range(0, 4 + 1);
+        var probability = (ProbabilityLevel)UnityEngine.Random.Range(0, (int)ProbabilityLevel.Normal + 1);
         var patternNum = UnityEngine.Random.Range(0, 11);
         if (probabilityArray[patternNum] >= probability)
         {
