@@ -46,10 +46,8 @@ public class GadgetBuyYes : MonoBehaviour
 	diamonds = PlayerPrefs.GetInt("Number Of Diams");
 	
 	//====偶现物品价格====
-		int add;
-		add = 0;
-		int column;		//Columns   %:取余数		/:商
-		column = index_selected % 3;
+		int add = 0;
+		int column = index_selected % 3;		//Columns   %:取余数		/:商
 		if (column == 0)
 			add = 1;
 		else if (column == 1)
@@ -57,8 +55,7 @@ public class GadgetBuyYes : MonoBehaviour
 		else if (column == 2)
 			add = 10;
 		
-		int row;		//Rows
-		row = index_selected / 3;
+		int row = index_selected / 3;		//Rows
 		if (row == 0)
 		{
 			PlayerPrefs.SetInt("Gadget Smoke Number" , PlayerPrefs.GetInt("Gadget Smoke Number")+add);
