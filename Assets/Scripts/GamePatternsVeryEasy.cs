@@ -271,35 +271,33 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			if (probabilityArray[num] >= probability){
 				UnityScript.Lang.Array result;
 				result = new UnityScript.Lang.Array();
-				int num0;
-				num0 = num;
-				if (num0 == 0){
+				if (num == 0){
 					result.Push(getPatternNum_1());
-				}else if(num0 == 1){
+				}else if(num == 1){
 					result.Push(getPatternNum_2());
-				}else if(num0 == 2){
+				}else if(num == 2){
 					result.Push(getPatternNum_3());
-				}else if(num0 == 3){
+				}else if(num == 3){
 					result.Push(getPatternNum_4());
-				}else if(num0 == 4){
+				}else if(num == 4){
 					result.Push(getPatternNum_5());
-				}else if(num0 == 5){
+				}else if(num == 5){
 					result.Push(getPatternNum_6());
-				}else if(num0 == 6){
+				}else if(num == 6){
 					result.Push(getPatternNum_7());
-				}else if(num0 == 7){
+				}else if(num == 7){
 					result.Push(getPatternNum_8());
-				}else if(num0 == 8){
+				}else if(num == 8){
 					result.Push(getPatternNum_9());
-				}else if(num0 == 9){
+				}else if(num == 9){
 					result.Push(getPatternNum_10());
-				}else if(num0 == 10){
+				}else if(num == 10){
 					result.Push(getPatternNum_11());
-				}else if(num0 == 11){
+				}else if(num == 11){
 					result.Push(getPatternNum_12());
-				}else if(num0 == 12){
+				}else if(num == 12){
 					result.Push(getPatternNum_13());
-				}else if(num0 == 13){
+				}else if(num == 13){
 					result.Push(getPatternNum_14());
 				}
 				result.Push(patternWidthArray[num]);
