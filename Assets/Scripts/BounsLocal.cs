@@ -200,10 +200,9 @@ public class BounsLocal : MonoBehaviour
 		lb2.text = TextFormattingTools.SpacingNumbers(BounsPrice[index_selected]);
 		
 		// Change different objects' sprite
-		UISprite sp = null;
 		for(int i = 0; i < 15; i++)
 		{
-			sp = objects[i].GetComponent("UISprite") as UISprite;
+			UISprite sp = objects[i].GetComponent("UISprite") as UISprite;
 			if(i == 0)
 			{
 				if(PlayerPrefs.GetInt(LockedKeyStr[i]) == 0)
@@ -272,8 +271,7 @@ public class BounsLocal : MonoBehaviour
 			lbName.enabled = true;
 			
 			// last circle point alpha
-			TweenAlpha last = null;
-			last = TweenAlpha.Begin(labelName[lastIndex],duration_circlePoint,0);
+			TweenAlpha last = TweenAlpha.Begin(labelName[lastIndex],duration_circlePoint,0);
 			last.eventReceiver = gameObject;
 			last.callWhenFinished = "updateNameAlpha";
 			
@@ -586,68 +584,63 @@ public class BounsLocal : MonoBehaviour
 	
 	public virtual void turnRightZoomIn()
 	{
-		GameObject gola = objects[lastIndex];
-		UISprite gXiaoYuan = null;
-		gXiaoYuan = gola.GetComponent("UISprite") as UISprite;
+		GameObject lastPoint = objects[lastIndex];
+		UISprite smallCircle = lastPoint.GetComponent("UISprite") as UISprite;
 		
 		// CircleSmall change
-		if(gXiaoYuan.spriteName.Equals("Circle_Large_Gray"))	
-			gXiaoYuan.spriteName = "Circle_Small_Gray";
+		if(smallCircle.spriteName.Equals("Circle_Large_Gray"))	
+			smallCircle.spriteName = "Circle_Small_Gray";
 		else
-			gXiaoYuan.spriteName = "Circle_Small_Yellow";
-		PointLocalScale(gXiaoYuan);
+			smallCircle.spriteName = "Circle_Small_Yellow";
+		PointLocalScale(smallCircle);
 		
 		// new circle point
-		GameObject ggoto = objects[index_selected];
-		UISprite gDaYuan = null;
-		gDaYuan = ggoto.GetComponent("UISprite") as UISprite;
+		GameObject newPoint = objects[index_selected];
+		UISprite bigCircle = newPoint.GetComponent("UISprite") as UISprite;
 		
 		// CircleBig change
-		if(gDaYuan.spriteName.Equals("Circle_Small_Gray"))	
-			gDaYuan.spriteName = "Circle_Large_Gray";
+		if(bigCircle.spriteName.Equals("Circle_Small_Gray"))	
+			bigCircle.spriteName = "Circle_Large_Gray";
 		else
-			gDaYuan.spriteName = "Circle_Large_Yellow";
-		PointLocalScale(gDaYuan);
+			bigCircle.spriteName = "Circle_Large_Yellow";
+		PointLocalScale(bigCircle);
 		
-		ts = TweenScale.Begin(ggoto,duration_circlePoint,vector_Big);
+		ts = TweenScale.Begin(newPoint,duration_circlePoint,vector_Big);
 		ts.eventReceiver = gameObject;
 		ts.callWhenFinished = "updateIsValid";
 	}
 
 	public virtual void turnLeftZoomOut()
 	{
-		GameObject gola = objects[lastIndex];
-		UISprite gXiaoYuan = null;
-		gXiaoYuan = gola.GetComponent("UISprite") as UISprite;
+		GameObject lastPoint = objects[lastIndex];
+		UISprite smallCircle = lastPoint.GetComponent("UISprite") as UISprite;
 		
 		// CircleSmall change
-		if(gXiaoYuan.spriteName.Equals("Circle_Large_Gray"))	
-			gXiaoYuan.spriteName = "Circle_Small_Gray";
+		if(smallCircle.spriteName.Equals("Circle_Large_Gray"))	
+			smallCircle.spriteName = "Circle_Small_Gray";
 		else
-			gXiaoYuan.spriteName = "Circle_Small_Yellow";
-		PointLocalScale(gXiaoYuan);
+			smallCircle.spriteName = "Circle_Small_Yellow";
+		PointLocalScale(smallCircle);
 		
 		// new circle point
-		GameObject ggoto = objects[index_selected];
-		UISprite gDaYuan = null;
-		gDaYuan = ggoto.GetComponent("UISprite") as UISprite;
+		GameObject newPoint = objects[index_selected];
+		UISprite bigCircle = newPoint.GetComponent("UISprite") as UISprite;
 		
 		// CircleBig change
-		if(gDaYuan.spriteName.Equals("Circle_Small_Gray"))	
-			gDaYuan.spriteName = "Circle_Large_Gray";
+		if(bigCircle.spriteName.Equals("Circle_Small_Gray"))	
+			bigCircle.spriteName = "Circle_Large_Gray";
 		else
-			gDaYuan.spriteName = "Circle_Large_Yellow";
-		PointLocalScale(gDaYuan);
+			bigCircle.spriteName = "Circle_Large_Yellow";
+		PointLocalScale(bigCircle);
 		
-		ts = TweenScale.Begin(ggoto,duration_circlePoint,vector_Big);
+		ts = TweenScale.Begin(newPoint,duration_circlePoint,vector_Big);
 		ts.eventReceiver = gameObject;
 		ts.callWhenFinished = "updateIsValid";
 	}
 	
 	public virtual void updateNameAlpha()
 	{
-		TweenAlpha aTween = null;
-		aTween = TweenAlpha.Begin(labelName[index_selected],duration_circlePoint,1);
+		TweenAlpha.Begin(labelName[index_selected],duration_circlePoint,1);
 	}
 	
 	public virtual void updatePriceAlpha()
@@ -736,7 +729,6 @@ public class BounsLocal : MonoBehaviour
 	
 	public virtual void showArrowRight(bool show)
 	{
-		UISprite sprite = (arrowRight.GetComponent("UISprite") as UISprite);
 		if(show)
 			arrowRight.gameObject.SetActive(true);
 		else 
