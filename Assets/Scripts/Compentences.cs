@@ -149,8 +149,7 @@ public class Compentences : MonoBehaviour
 		mySKILLS[5] = SKILLS.COLLEC2;
 		mySKILLS[6] = SKILLS.COLLEC3;
 		mySKILLS[7] = SKILLS.DOGSENSE;
-		int num = default(int);
-		num = 0;
+		int num = 0;
 		while (num < 8)
 		{
 			if (Config.isFreemiumVersion)
@@ -166,21 +165,20 @@ public class Compentences : MonoBehaviour
 		num = 0;
 		while (num < 8)
 		{
-			((UILabel)(object)labelName[num].GetComponent(typeof(UILabel))).text = LocCtrl.i.db.GetMessage(472 + num);
+			((UILabel)labelName[num].GetComponent(typeof(UILabel))).text = LocCtrl.i.db.GetMessage(472 + num);
 			DescriptionStr[num] = LocCtrl.i.db.GetMessage(480 + num);
-			GameObject gameObject = objects[num];
-			UISprite obj = (UISprite)gameObject.GetComponent("UISprite");
-			PointSpriteName(obj, skillNamestr[num], num);
-			PointLocalScale(obj);
+			UISprite sprite = (UISprite)objects[num].GetComponent("UISprite");
+			PointSpriteName(sprite, skillNamestr[num], num);
+			PointLocalScale(sprite);
 			num++;
 		}
 		lastIndex = index_selected;
 		arrowRightAnim.setAction(true);
 		arrowLeftAnim.pauseAnimation();
-		((UILabel)(object)labelPageNum.GetComponent(typeof(UILabel))).text = "1";
-		((UILabel)(object)labelName[index_selected].GetComponent(typeof(UILabel))).enabled = true;
+		((UILabel)labelPageNum.GetComponent(typeof(UILabel))).text = "1";
+		((UILabel)labelName[index_selected].GetComponent(typeof(UILabel))).enabled = true;
 		DescriptionCurrent.text = DescriptionStr[index_selected];
-		((UILabel)(object)labelPrice.GetComponent(typeof(UILabel))).text = TextFormattingTools.SpacingNumbers(skillPrice[index_selected]);
+		((UILabel)labelPrice.GetComponent(typeof(UILabel))).text = TextFormattingTools.SpacingNumbers(skillPrice[index_selected]);
 		if (PlayerPrefs.GetInt(skillNamestr[index_selected]) != 0)
 		{
 			return;
@@ -188,17 +186,15 @@ public class Compentences : MonoBehaviour
 		if (((!Config.isFreemiumVersion) ? ItemsValueHandlerPremium.isSkillOnSale(mySKILLS[index_selected]) : ItemsValueHandler.isSkillOnSale(mySKILLS[index_selected])))
 		{
 			Object_Sale.gameObject.SetActive(true);
-			GameObject gameObject2 = GameObject.Find("LabelPrice_SP");
-			UILabel obj2 = (UILabel)(object)gameObject2.GetComponent(typeof(UILabel));
+			UILabel salePrice = (UILabel)GameObject.Find("LabelPrice_SP").GetComponent(typeof(UILabel));
 			if (Config.isFreemiumVersion)
 			{
-				obj2.text = TextFormattingTools.SpacingNumbers(ItemsValueHandler.getSkillSale(mySKILLS[index_selected]));
+				salePrice.text = TextFormattingTools.SpacingNumbers(ItemsValueHandler.getSkillSale(mySKILLS[index_selected]));
 			}
 			else
 			{
-				obj2.text = TextFormattingTools.SpacingNumbers(ItemsValueHandlerPremium.getSkillSale(mySKILLS[index_selected]));
+				salePrice.text = TextFormattingTools.SpacingNumbers(ItemsValueHandlerPremium.getSkillSale(mySKILLS[index_selected]));
 			}
-			GameObject obj4 = Object_Sale;
 			Hash hash = new Hash();
 			hash.Add("x", 0);
 			hash.Add("time", 1.2f);
@@ -206,7 +202,7 @@ public class Compentences : MonoBehaviour
 			hash.Add("oncompletetarget", base.gameObject);
 			hash.Add("easetype", "linear");
 			hash.Add("name", "showSale");
-			iTween.MoveTo(obj4, hash);
+			iTween.MoveTo(Object_Sale, hash);
 			if (PlayerPrefs.GetInt("BuyButNoPromoItem") == 0)
 			{
 				BounsLocal.judgeTime = Time.time;
@@ -224,19 +220,18 @@ public class Compentences : MonoBehaviour
 		}
 		if (change)
 		{
-			GameObject gameObject = objects[index_selected];
-			UISprite obj = (UISprite)gameObject.GetComponent("UISprite");
-			PointSpriteName(obj, skillNamestr[index_selected], index_selected);
+			UISprite sprite = (UISprite)objects[index_selected].GetComponent("UISprite");
+			PointSpriteName(sprite, skillNamestr[index_selected], index_selected);
 			change = false;
 		}
 		if (valid != 0)
 		{
-			TweenAlpha obj2 = TweenAlpha.Begin(labelName[lastIndex], duration_circlePoint, 0f);
-			obj2.eventReceiver = base.gameObject;
-			obj2.callWhenFinished = "updateNameAlpha";
-			TweenAlpha obj3 = TweenAlpha.Begin(labelPrice, duration_circlePoint, 0f);
-			obj3.eventReceiver = base.gameObject;
-			obj3.callWhenFinished = "updatePriceAlpha";
+			TweenAlpha nameFade = TweenAlpha.Begin(labelName[lastIndex], duration_circlePoint, 0f);
+			nameFade.eventReceiver = base.gameObject;
+			nameFade.callWhenFinished = "updateNameAlpha";
+			TweenAlpha priceFade = TweenAlpha.Begin(labelPrice, duration_circlePoint, 0f);
+			priceFade.eventReceiver = base.gameObject;
+			priceFade.callWhenFinished = "updatePriceAlpha";
 			if (index_selected == 0)
 			{
 				showArrowLeft(false);
@@ -269,17 +264,15 @@ public class Compentences : MonoBehaviour
 			if (PlayerPrefs.GetInt(skillNamestr[index_selected]) == 0 && ((!Config.isFreemiumVersion) ? ItemsValueHandlerPremium.isSkillOnSale(mySKILLS[index_selected]) : ItemsValueHandler.isSkillOnSale(mySKILLS[index_selected])))
 			{
 				Object_Sale.gameObject.SetActive(true);
-				GameObject gameObject = GameObject.Find("LabelPrice_SP");
-				UILabel obj4 = (UILabel)(object)gameObject.GetComponent(typeof(UILabel));
+				UILabel salePrice = (UILabel)GameObject.Find("LabelPrice_SP").GetComponent(typeof(UILabel));
 				if (Config.isFreemiumVersion)
 				{
-					obj4.text = TextFormattingTools.SpacingNumbers(ItemsValueHandler.getSkillSale(mySKILLS[index_selected]));
+					salePrice.text = TextFormattingTools.SpacingNumbers(ItemsValueHandler.getSkillSale(mySKILLS[index_selected]));
 				}
 				else
 				{
-					obj4.text = TextFormattingTools.SpacingNumbers(ItemsValueHandlerPremium.getSkillSale(mySKILLS[index_selected]));
+					salePrice.text = TextFormattingTools.SpacingNumbers(ItemsValueHandlerPremium.getSkillSale(mySKILLS[index_selected]));
 				}
-				GameObject obj6 = Object_Sale;
 				Hash hash = new Hash();
 				hash.Add("x", 0);
 				hash.Add("time", 1.2f);
@@ -287,7 +280,7 @@ public class Compentences : MonoBehaviour
 				hash.Add("oncompletetarget", base.gameObject);
 				hash.Add("easetype", "linear");
 				hash.Add("name", "showSale");
-				iTween.MoveTo(obj6, hash);
+				iTween.MoveTo(Object_Sale, hash);
 				if (PlayerPrefs.GetInt("BuyButNoPromoItem") == 0)
 				{
 					BounsLocal.judgeTime = Time.time;
@@ -520,58 +513,58 @@ public class Compentences : MonoBehaviour
 
 	public virtual void turnRightZoomIn()
 	{
-		GameObject gameObject = objects[lastIndex];
-		UISprite uISprite = (UISprite)(object)gameObject.GetComponent(typeof(UISprite));
-		if (uISprite.spriteName.Equals("Circle_Large_Gray"))
+		GameObject lastPoint = objects[lastIndex];
+		UISprite smallCircle = (UISprite)lastPoint.GetComponent(typeof(UISprite));
+		if (smallCircle.spriteName.Equals("Circle_Large_Gray"))
 		{
-			uISprite.spriteName = "Circle_Small_Gray";
+			smallCircle.spriteName = "Circle_Small_Gray";
 		}
 		else
 		{
-			uISprite.spriteName = "Circle_Small_Yellow";
+			smallCircle.spriteName = "Circle_Small_Yellow";
 		}
-		PointLocalScale(uISprite);
-		GameObject gameObject2 = objects[index_selected];
-		UISprite uISprite2 = (UISprite)(object)gameObject2.GetComponent(typeof(UISprite));
-		if (uISprite2.spriteName.Equals("Circle_Small_Gray"))
+		PointLocalScale(smallCircle);
+		GameObject newPoint = objects[index_selected];
+		UISprite bigCircle = (UISprite)newPoint.GetComponent(typeof(UISprite));
+		if (bigCircle.spriteName.Equals("Circle_Small_Gray"))
 		{
-			uISprite2.spriteName = "Circle_Large_Gray";
+			bigCircle.spriteName = "Circle_Large_Gray";
 		}
 		else
 		{
-			uISprite2.spriteName = "Circle_Large_Yellow";
+			bigCircle.spriteName = "Circle_Large_Yellow";
 		}
-		PointLocalScale(uISprite2);
-		ts = TweenScale.Begin(gameObject2, duration_circlePoint, vector_Big);
+		PointLocalScale(bigCircle);
+		ts = TweenScale.Begin(newPoint, duration_circlePoint, vector_Big);
 		ts.eventReceiver = base.gameObject;
 		ts.callWhenFinished = "updateIsValid";
 	}
 
 	public virtual void turnLeftZoomOut()
 	{
-		GameObject gameObject = objects[lastIndex];
-		UISprite uISprite = (UISprite)(object)gameObject.GetComponent(typeof(UISprite));
-		if (uISprite.spriteName.Equals("Circle_Large_Gray"))
+		GameObject lastPoint = objects[lastIndex];
+		UISprite smallCircle = (UISprite)lastPoint.GetComponent(typeof(UISprite));
+		if (smallCircle.spriteName.Equals("Circle_Large_Gray"))
 		{
-			uISprite.spriteName = "Circle_Small_Gray";
+			smallCircle.spriteName = "Circle_Small_Gray";
 		}
 		else
 		{
-			uISprite.spriteName = "Circle_Small_Yellow";
+			smallCircle.spriteName = "Circle_Small_Yellow";
 		}
-		PointLocalScale(uISprite);
-		GameObject gameObject2 = objects[index_selected];
-		UISprite uISprite2 = (UISprite)(object)gameObject2.GetComponent(typeof(UISprite));
-		if (uISprite2.spriteName.Equals("Circle_Small_Gray"))
+		PointLocalScale(smallCircle);
+		GameObject newPoint = objects[index_selected];
+		UISprite bigCircle = (UISprite)newPoint.GetComponent(typeof(UISprite));
+		if (bigCircle.spriteName.Equals("Circle_Small_Gray"))
 		{
-			uISprite2.spriteName = "Circle_Large_Gray";
+			bigCircle.spriteName = "Circle_Large_Gray";
 		}
 		else
 		{
-			uISprite2.spriteName = "Circle_Large_Yellow";
+			bigCircle.spriteName = "Circle_Large_Yellow";
 		}
-		PointLocalScale(uISprite2);
-		ts = TweenScale.Begin(gameObject2, duration_circlePoint, vector_Big);
+		PointLocalScale(bigCircle);
+		ts = TweenScale.Begin(newPoint, duration_circlePoint, vector_Big);
 		ts.eventReceiver = base.gameObject;
 		ts.callWhenFinished = "updateIsValid";
 	}
@@ -583,7 +576,7 @@ public class Compentences : MonoBehaviour
 
 	public virtual void updatePriceAlpha()
 	{
-		((UILabel)(object)labelPrice.GetComponent(typeof(UILabel))).text = TextFormattingTools.SpacingNumbers(skillPrice[index_selected]);
+		((UILabel)labelPrice.GetComponent(typeof(UILabel))).text = TextFormattingTools.SpacingNumbers(skillPrice[index_selected]);
 		TweenAlpha.Begin(labelPrice, duration_circlePoint, 1f);
 	}
 
@@ -636,9 +629,9 @@ public class Compentences : MonoBehaviour
 
 	public virtual void updateLabelPageNumAlpha()
 	{
-		GameObject gameObject = objects[index_selected];
-		labelPageNum.transform.position = new Vector3(gameObject.transform.position.x, labelPageNum.transform.position.y, labelPageNum.transform.position.z);
-		((UILabel)(object)labelPageNum.GetComponent(typeof(UILabel))).text = "" + (index_selected + 1);
+		GameObject point = objects[index_selected];
+		labelPageNum.transform.position = new Vector3(point.transform.position.x, labelPageNum.transform.position.y, labelPageNum.transform.position.z);
+		((UILabel)labelPageNum.GetComponent(typeof(UILabel))).text = "" + (index_selected + 1);
 		TweenAlpha.Begin(labelPageNum, duration_circlePoint, 1f);
 	}
 
@@ -650,8 +643,8 @@ public class Compentences : MonoBehaviour
 	public virtual void updateArrowRightAlpha()
 	{
 		arrowRightAnim.pauseAnimation();
-		GameObject gameObject = objects[index_selected];
-		arrowRight.transform.position = new Vector3(gameObject.transform.position.x + 0.139573f, gameObject.transform.position.y, 0f);
+		GameObject point = objects[index_selected];
+		arrowRight.transform.position = new Vector3(point.transform.position.x + 0.139573f, point.transform.position.y, 0f);
 		callRightAnim();
 	}
 
@@ -668,8 +661,8 @@ public class Compentences : MonoBehaviour
 	public virtual void updateArrowLeftAlpha()
 	{
 		arrowLeftAnim.pauseAnimation();
-		GameObject gameObject = objects[index_selected];
-		arrowLeft.transform.position = new Vector3(gameObject.transform.position.x - 0.139573f, gameObject.transform.position.y, 0f);
+		GameObject point = objects[index_selected];
+		arrowLeft.transform.position = new Vector3(point.transform.position.x - 0.139573f, point.transform.position.y, 0f);
 		callLeftAnim();
 	}
 
@@ -680,14 +673,14 @@ public class Compentences : MonoBehaviour
 
 	public virtual void showArrowLeft(bool show)
 	{
-		UISprite uISprite = (UISprite)(object)arrowLeft.GetComponent(typeof(UISprite));
+		UISprite sprite = (UISprite)arrowLeft.GetComponent(typeof(UISprite));
 		if (show)
 		{
-			uISprite.alpha = 1f;
+			sprite.alpha = 1f;
 		}
 		else
 		{
-			uISprite.alpha = 0f;
+			sprite.alpha = 0f;
 		}
 	}
 
@@ -715,18 +708,18 @@ public class Compentences : MonoBehaviour
 
 	public virtual void promoAnimation()
 	{
-		GameObject gameObject = GameObject.Find("Sale_Title");
-		PromoTitle promoTitle = (PromoTitle)(object)gameObject.GetComponent(typeof(PromoTitle));
+		GameObject saleTitle = GameObject.Find("Sale_Title");
+		PromoTitle promoTitle = (PromoTitle)saleTitle.GetComponent(typeof(PromoTitle));
 		promoTitle.startAnimation();
 		iTween.Stop(Object_Sale);
 	}
 
 	public virtual void promoPauseAnimation()
 	{
-		GameObject gameObject = GameObject.Find("Sale_Title");
-		if (gameObject != null)
+		GameObject saleTitle = GameObject.Find("Sale_Title");
+		if (saleTitle != null)
 		{
-			PromoTitle promoTitle = (PromoTitle)(object)gameObject.GetComponent(typeof(PromoTitle));
+			PromoTitle promoTitle = (PromoTitle)saleTitle.GetComponent(typeof(PromoTitle));
 			promoTitle.pauseAnimation();
 		}
 	}
