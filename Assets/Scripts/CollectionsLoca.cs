@@ -30,14 +30,14 @@ public class CollectionsLoca
 	public UILabel jiage;
 	public UILabel name1;
 	private string[] introduce=new string[6];
-	private string[] mingzi=new string[6];
-	private int[] qian=new int[6];
+	private string[] collectionNames=new string[6];
+	private int[] sellPrices=new int[6];
 	private bool playleft=false;
 	private bool playright=false;
 	public GameObject[] move;
 	public UISprite[] qiehuantu;
 	public UILabel[] qiehuanzi;
-	private int jishuqi=70;
+	private int turnFrames=70;
 	
 	private int direction=0;
 	private Vector2 first;
@@ -100,24 +100,24 @@ public class CollectionsLoca
 	    }
 	    for (int i = 0; i < 6; i++)
         {
-            mingzi[i] = LocCtrl.i.db.GetMessage(377 + i);
+            collectionNames[i] = LocCtrl.i.db.GetMessage(377 + i);
             introduce[i] = LocCtrl.i.db.GetMessage(389 + i);
             NumC[i].text = LocCtrl.i.db.GetMessage(20);
         }
-		qian[0] = 500;
-        qian[1] = 1000;
-        qian[2] = 2000;
-        qian[3] = 3000;
-        qian[4] = 4000;
-        qian[5] = 5000;
+		sellPrices[0] = 500;
+        sellPrices[1] = 1000;
+        sellPrices[2] = 2000;
+        sellPrices[3] = 3000;
+        sellPrices[4] = 4000;
+        sellPrices[5] = 5000;
         resetCirclePointStatus();
 		qiehuantu[1].spriteName = SpritePeindre[index_selected].spriteName;
         qiehuanzi[1].text = introduce[index_selected];
 		
 		validCollectionsIsFinished();
 
-		name1.text = mingzi[index_selected];
-        jiage.text = TextFormattingTools.SpacingNumbers(qian[index_selected]);
+		name1.text = collectionNames[index_selected];
+        jiage.text = TextFormattingTools.SpacingNumbers(sellPrices[index_selected]);
 		
 		arrowRightAnim.setAction(true);
 		arrowLeftAnim.pauseAnimation();
@@ -141,7 +141,6 @@ public class CollectionsLoca
 	}
 	public virtual void validCollectionsIsFinished()
 	{
-		bool b = true;
 		int i = 0;
 		
 		if (PlayerPrefs.GetInt("Collection Ixmelix 1 Owned") == 1)
@@ -391,7 +390,7 @@ public class CollectionsLoca
 			Sprite_small_yellow[5].enabled = false;
 		}
 		
-		if (Sprite_small_gray[index_selected].enabled == b)
+		if (Sprite_small_gray[index_selected].enabled)
 		{
 			Sprite_small_gray[index_selected].enabled = false;
 			Sprite_big_gray[index_selected].enabled = true;
@@ -406,7 +405,6 @@ public class CollectionsLoca
 	
 	public virtual void Update()
 	{
-		bool b = true;
 		id = index_selected;
 		
 		if (Input.GetMouseButtonUp(0))
@@ -414,12 +412,12 @@ public class CollectionsLoca
 				if (pupupValid == true)
 					pupupValid = false;
 		
-		if (playleft == true && jishuqi == 0)
+		if (playleft == true && turnFrames == 0)
 		{
 			isValid = false;
 			move[1].animation.Play("L_TurnLeft");
 			move[2].animation.Play("L_RightTurnLeft");
-			if (Sprite_big_yellow[lastIndex].enabled == b)
+			if (Sprite_big_yellow[lastIndex].enabled)
 			{
 				Ts = TweenScale.Begin(Obj_Yellow_big[lastIndex], 0.5f,
 					new Vector3(22, 24, 1));
@@ -468,13 +466,13 @@ public class CollectionsLoca
 			}
 		}
 		
-		if (playright == true && jishuqi == 0)
+		if (playright == true && turnFrames == 0)
 		{
 			isValid = false;
 			move[1].animation.Play("L_TurnRight");
 			move[0].animation.Play("L_LeftTurnRight");
 			
-			if (Sprite_big_yellow[lastIndex].enabled == b)
+			if (Sprite_big_yellow[lastIndex].enabled)
 				Ts = TweenScale.Begin(Obj_Yellow_big[lastIndex], 0.5f,
 					new Vector3(22, 24, 1));
 			else
@@ -517,8 +515,8 @@ public class CollectionsLoca
 					break;
 			}
 		}
-		jishuqi++;
-		if (jishuqi == 70)
+		turnFrames++;
+		if (turnFrames == 70)
 		{
 			playright = false;
 			playleft = false;
@@ -588,7 +586,7 @@ public class CollectionsLoca
 			qiehuanzi[0].enabled = false;
 			qiehuanzi[2].enabled = true;
 		
-			jishuqi = 0;
+			turnFrames = 0;
 			direction = 0;
 	}
 	
@@ -607,17 +605,16 @@ public class CollectionsLoca
 			qiehuanzi[2].enabled = false;
 			qiehuanzi[0].enabled = true;
 		
-			jishuqi = 0;
+			turnFrames = 0;
 			direction = 0;
 	}
 
 	
 	public virtual void onFinshedleft()
 	{
-		bool b = true;
-		if (Sprite_small_yellow[index_selected].enabled == b)
+		if (Sprite_small_yellow[index_selected].enabled)
 		{
-			if (Sprite_big_yellow[lastIndex].enabled == b)
+			if (Sprite_big_yellow[lastIndex].enabled)
 			{
 				Sprite_big_yellow[lastIndex].enabled = false;
 				Sprite_small_yellow[lastIndex].enabled = true;
@@ -633,15 +630,15 @@ public class CollectionsLoca
 			
 			Ts = TweenScale.Begin(Obj_Yellow_big[index_selected], 0.5f, new Vector3(38, 37, 1));
 			
-			name1.text = mingzi[index_selected];
-            jiage.text = TextFormattingTools.SpacingNumbers(qian[index_selected]);
+			name1.text = collectionNames[index_selected];
+            jiage.text = TextFormattingTools.SpacingNumbers(sellPrices[index_selected]);
 			
 			Ta = TweenAlpha.Begin(ObjName, 0.5f, 1);
 			Ta = TweenAlpha.Begin(Objjiage, 0.5f, 1);
 		}
 		else
 		{
-			if (Sprite_big_yellow[lastIndex].enabled == b)
+			if (Sprite_big_yellow[lastIndex].enabled)
 			{
 				Sprite_big_yellow[lastIndex].enabled = false;
 				Sprite_small_yellow[lastIndex].enabled = true;
@@ -657,8 +654,8 @@ public class CollectionsLoca
 			
 			Ts = TweenScale.Begin(Obj_Gray_big[index_selected], 0.5f, new Vector3(38, 37, 1));
 			
-			name1.text = mingzi[index_selected];
-            jiage.text = TextFormattingTools.SpacingNumbers(qian[index_selected]);
+			name1.text = collectionNames[index_selected];
+            jiage.text = TextFormattingTools.SpacingNumbers(sellPrices[index_selected]);
 			
 			Ta = TweenAlpha.Begin(ObjName, 0.5f, 1);
 			Ta = TweenAlpha.Begin(Objjiage, 0.5f, 1);
@@ -669,10 +666,9 @@ public class CollectionsLoca
 	
 	public virtual void onFinshedright()
 	{
-		bool b = true;
-		if (Sprite_small_yellow[index_selected].enabled == b)
+		if (Sprite_small_yellow[index_selected].enabled)
 		{
-			if (Sprite_big_yellow[lastIndex].enabled == b)
+			if (Sprite_big_yellow[lastIndex].enabled)
 			{
 				Sprite_big_yellow[lastIndex].enabled = false;
 				Sprite_small_yellow[lastIndex].enabled = true;
@@ -688,15 +684,15 @@ public class CollectionsLoca
 			
 			Ts = TweenScale.Begin(Obj_Yellow_big[index_selected], 0.5f, new Vector3(38, 37, 1));
 			
-			name1.text = mingzi[index_selected];
-            jiage.text = TextFormattingTools.SpacingNumbers(qian[index_selected]);
+			name1.text = collectionNames[index_selected];
+            jiage.text = TextFormattingTools.SpacingNumbers(sellPrices[index_selected]);
 			
 			Ta = TweenAlpha.Begin(ObjName, 0.5f, 1);
 			Ta = TweenAlpha.Begin(Objjiage, 0.5f, 1);
 		}
 		else
 		{
-			if (Sprite_big_yellow[lastIndex].enabled == b)
+			if (Sprite_big_yellow[lastIndex].enabled)
 			{
 				Sprite_big_yellow[lastIndex].enabled = false;
 				Sprite_small_yellow[lastIndex].enabled = true;
@@ -712,8 +708,8 @@ public class CollectionsLoca
 			
 			Ts = TweenScale.Begin(Obj_Gray_big[index_selected], 0.5f, new Vector3(38, 37, 1));
 			
-			name1.text = mingzi[index_selected];
-            jiage.text = TextFormattingTools.SpacingNumbers(qian[index_selected]);
+			name1.text = collectionNames[index_selected];
+            jiage.text = TextFormattingTools.SpacingNumbers(sellPrices[index_selected]);
 			
 			Ta = TweenAlpha.Begin(ObjName, 0.5f, 1);
 			Ta = TweenAlpha.Begin(Objjiage, 0.5f, 1);
@@ -791,8 +787,6 @@ public class CollectionsLoca
 	
 	public virtual void showArrowRight(bool show)
 	{
-		UISprite sprite = arrowRight.GetComponent("UISprite") as UISprite;
-		
 		if(show)
 		{
 			arrowRight.gameObject.SetActive(true);
