@@ -16,12 +16,12 @@ public class DelacroixLoca : MonoBehaviour
     private int direction;
     private bool playleft;
     private bool playright;
-    private string[] tuname;
+    private string[] paintingNames;
     public GameObject[] move;
     public UISprite[] qiehuantu;
     public UILabel qiehuanzi;
-    private int jishuqi = 70;
-    private int chaju;
+    private int turnFrames = 70;
+    private int step;
     private int distanceOffset = 80;
     private TweenScale Ts;
     public GameObject[] ObjY;
@@ -32,11 +32,11 @@ public class DelacroixLoca : MonoBehaviour
     {
         LocCtrl.i.LoadDB();
         int i;
-        tuname = new string[4];
-        tuname[0] = LocCtrl.i.db.GetMessage(404);
-        tuname[1] = LocCtrl.i.db.GetMessage(406);
-        tuname[2] = LocCtrl.i.db.GetMessage(403);
-        tuname[3] = LocCtrl.i.db.GetMessage(405);
+        paintingNames = new string[4];
+        paintingNames[0] = LocCtrl.i.db.GetMessage(404);
+        paintingNames[1] = LocCtrl.i.db.GetMessage(406);
+        paintingNames[2] = LocCtrl.i.db.GetMessage(403);
+        paintingNames[3] = LocCtrl.i.db.GetMessage(405);
         for(i = 0; i < 4; i++)
         {
             num[i].enabled = false;
@@ -133,14 +133,14 @@ public class DelacroixLoca : MonoBehaviour
         {
             qiehuantu[2].spriteName = tupian[Pnum + 1].spriteName;
         }
-        qiehuanzi.text = tuname[Pnum];
+        qiehuanzi.text = paintingNames[Pnum];
         yd[Pnum].enabled = false;
         byd[Pnum].enabled = true;
-        jishuqi = 0;
+        turnFrames = 0;
     }
     public virtual void Update()
     {
-        if(playleft && jishuqi == 0)
+        if(playleft && turnFrames == 0)
         {
             move[1].animation.Play("L_TurnLeft");
             move[2].animation.Play("L_RightTurnLeft");
@@ -148,9 +148,9 @@ public class DelacroixLoca : MonoBehaviour
             Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3(22, 24f, 1f));
             Ts.eventReceiver = this.gameObject;
             Ts.callWhenFinished = "onFinshedleft";
-            Pnum += chaju;
+            Pnum += step;
         }
-        if(playright && jishuqi == 0)
+        if(playright && turnFrames == 0)
         {
             move[1].animation.Play("L_TurnRight");
             move[0].animation.Play("L_LeftTurnRight");
@@ -158,10 +158,10 @@ public class DelacroixLoca : MonoBehaviour
             Ts = TweenScale.Begin(ObjBy[Pnum], 0.5f, new Vector3(22, 24f, 1f));
             Ts.eventReceiver = this.gameObject;
             Ts.callWhenFinished = "onFinshedright";
-            Pnum -= chaju;
+            Pnum -= step;
         }
-        jishuqi++;
-        if(jishuqi == 60)
+        turnFrames++;
+        if(turnFrames == 60)
         {
             playright = false;
             playleft = false;
@@ -194,19 +194,19 @@ public class DelacroixLoca : MonoBehaviour
                 {
                     if(yd[Pnum + 1].enabled == true && Pnum + 1 <= 3)
                     {
-                        chaju = 1;
+                        step = 1;
                     }
                     else
                     {
                         if(Pnum + 2 <= 3 && yd[Pnum + 2].enabled == true)
                         {
-                            chaju = 2;
+                            step = 2;
                         }
                         else
                         {
                             if(Pnum + 3 <= 3 && yd[Pnum + 3].enabled == true)
                             {
-                                chaju = 3;
+                                step = 3;
                             }
                             else
                             {
@@ -216,29 +216,29 @@ public class DelacroixLoca : MonoBehaviour
                     }
                     playleft = true;
                     qiehuantu[1].spriteName = tupian[Pnum].spriteName;
-                    qiehuantu[2].spriteName = tupian[Pnum + chaju].spriteName;
+                    qiehuantu[2].spriteName = tupian[Pnum + step].spriteName;
                     qiehuantu[0].enabled = false;
                     qiehuantu[2].enabled = true;
-                    qiehuanzi.text = tuname[Pnum + chaju];
-                    jishuqi = 0;
+                    qiehuanzi.text = paintingNames[Pnum + step];
+                    turnFrames = 0;
                 }
                 if(direction == 1 && Pnum > 0 && !playright && !playleft)
                 {
                     if(yd[Pnum - 1].enabled == true && Pnum - 1 >= 0)
                     {
-                        chaju = 1;
+                        step = 1;
                     }
                     else
                     {
                         if(Pnum - 2 >= 0 && yd[Pnum - 2].enabled == true)
                         {
-                            chaju = 2;
+                            step = 2;
                         }
                         else
                         {
                             if(Pnum - 3 >= 0 && yd[Pnum - 3].enabled == true)
                             {
-                                chaju = 3;
+                                step = 3;
                             }
                             else
                             {
@@ -248,19 +248,19 @@ public class DelacroixLoca : MonoBehaviour
                     }
                     playright = true;
                     qiehuantu[1].spriteName = tupian[Pnum].spriteName;
-                    qiehuantu[0].spriteName = tupian[Pnum - chaju].spriteName;
+                    qiehuantu[0].spriteName = tupian[Pnum - step].spriteName;
                     qiehuantu[2].enabled = false;
                     qiehuantu[0].enabled = true;
-                    qiehuanzi.text = tuname[Pnum - chaju];
-                    jishuqi = 0;
+                    qiehuanzi.text = paintingNames[Pnum - step];
+                    turnFrames = 0;
                 }
             }
         }
     }
     public virtual void onFinshedleft()
     {
-        byd[Pnum - chaju].enabled = false;
-        yd[Pnum - chaju].enabled = true;
+        byd[Pnum - step].enabled = false;
+        yd[Pnum - step].enabled = true;
         Ts = TweenScale.Begin(ObjBy[Pnum], 0, new Vector3(22, 24f, 1f));
         byd[Pnum].enabled = true;
         yd[Pnum].enabled = false;
@@ -268,8 +268,8 @@ public class DelacroixLoca : MonoBehaviour
     }
     public virtual void onFinshedright()
     {
-        byd[Pnum + chaju].enabled = false;
-        yd[Pnum + chaju].enabled = true;
+        byd[Pnum + step].enabled = false;
+        yd[Pnum + step].enabled = true;
         Ts = TweenScale.Begin(ObjBy[Pnum], 0, new Vector3(22, 24f, 1f));
         byd[Pnum].enabled = true;
         yd[Pnum].enabled = false;

@@ -24,14 +24,14 @@ public class DelatourLoca : MonoBehaviour {
     bool playleft = false;
     bool playright = false;
 
-    string[] tuname = new string[4];
+    string[] paintingNames = new string[4];
     public GameObject[] move;
     public UISprite[] qiehuantu;
     public UILabel qiehuanzi;
 
-    int jishuqi = 70;
+    int turnFrames = 70;
 
-	int chaju;
+	int step;
 
     int distanceOffset = 80;
     TweenScale Ts;
@@ -43,10 +43,10 @@ public class DelatourLoca : MonoBehaviour {
 
     public void Start () {
 		LocCtrl.i.LoadDB();
-		tuname[0] =LocCtrl.i.db.GetMessage(410);
-		tuname[1] =LocCtrl.i.db.GetMessage(408);
-		tuname[2] =LocCtrl.i.db.GetMessage(407);
-		tuname[3] =LocCtrl.i.db.GetMessage(409);
+		paintingNames[0] =LocCtrl.i.db.GetMessage(410);
+		paintingNames[1] =LocCtrl.i.db.GetMessage(408);
+		paintingNames[2] =LocCtrl.i.db.GetMessage(407);
+		paintingNames[3] =LocCtrl.i.db.GetMessage(409);
 	 for(int i=0;i<4;i++){
             num[i].enabled = false;
             numy[i].enabled = false;
@@ -125,33 +125,33 @@ public class DelatourLoca : MonoBehaviour {
 		qiehuantu[1].spriteName = tupian[Pnum].spriteName;
 		if(Pnum!=3)
 		qiehuantu[2].spriteName = tupian[Pnum+1].spriteName;
-		qiehuanzi.text = tuname[Pnum];
+		qiehuanzi.text = paintingNames[Pnum];
 		yd[Pnum].enabled = false;
 		byd[Pnum].enabled = true;
-		jishuqi = 0;		
+		turnFrames = 0;		
     }
 	
 	public void Update () {
-        if(playleft&&jishuqi==0){
+        if(playleft&&turnFrames==0){
             move[1].animation.Play("L_TurnLeft");
 			move[2].animation.Play("L_RightTurnLeft");
             qiehuanzi.animation.Play("L_Down");
             Ts= TweenScale.Begin(ObjBy[Pnum],0.5f,new Vector3(22,24,1));
             Ts.eventReceiver = this.gameObject;
             Ts.callWhenFinished = "onFinshedleft";
-            Pnum+=chaju;
+            Pnum+=step;
         }
-        if(playright&&jishuqi==0){
+        if(playright&&turnFrames==0){
             move[1].animation.Play("L_TurnRight");
 			move[0].animation.Play("L_LeftTurnRight");
             qiehuanzi.animation.Play("L_Down");
             Ts= TweenScale.Begin(ObjBy[Pnum],0.5f,new Vector3(22,24,1));
             Ts.eventReceiver = this.gameObject;
             Ts.callWhenFinished = "onFinshedright";
-            Pnum-=chaju;
+            Pnum-=step;
         }
-        jishuqi++;
-        if(jishuqi==60){
+        turnFrames++;
+        if(turnFrames==60){
             playright = false;
             playleft = false;
         }
@@ -178,42 +178,42 @@ public class DelatourLoca : MonoBehaviour {
                 if(direction == -1 && Pnum < 3 && playright == false && playleft == false)
                 {
                     if(yd[Pnum+1].enabled == true && Pnum+1<=3)
-                        chaju = 1;
+                        step = 1;
                     else
                     if(Pnum+2<=3 && yd[Pnum+2].enabled == true)
-                        chaju = 2;
+                        step = 2;
                     else
                     if(Pnum+3<=3 && yd[Pnum+3].enabled == true)
-                        chaju = 3;
+                        step = 3;
                     else
                         return;
                     playleft = true;   
                     qiehuantu[1].spriteName = tupian[Pnum].spriteName;
-                    qiehuantu[2].spriteName = tupian[Pnum+chaju].spriteName;
+                    qiehuantu[2].spriteName = tupian[Pnum+step].spriteName;
                     qiehuantu[0].enabled = false;
                      qiehuantu[2].enabled = true;
-                    qiehuanzi.text = tuname[Pnum+chaju];
-                    jishuqi = 0;
+                    qiehuanzi.text = paintingNames[Pnum+step];
+                    turnFrames = 0;
                 }
                 if(direction == 1 && Pnum > 0 && playright == false && playleft == false)
                 {
                     if(yd[Pnum-1].enabled == true && Pnum-1>=0)
-                        chaju = 1;
+                        step = 1;
                     else
                     if(Pnum-2>=0 && yd[Pnum-2].enabled == true)
-                        chaju = 2;
+                        step = 2;
                     else
                      if(Pnum-3>=0 && yd[Pnum-3].enabled == true)
-                        chaju = 3;
+                        step = 3;
                     else
                         return;
                     playright = true;      
                     qiehuantu[1].spriteName = tupian[Pnum].spriteName;
-                    qiehuantu[0].spriteName = tupian[Pnum-chaju].spriteName;
+                    qiehuantu[0].spriteName = tupian[Pnum-step].spriteName;
                     qiehuantu[2].enabled = false;
                     qiehuantu[0].enabled = true;
-                    qiehuanzi.text = tuname[Pnum-chaju];
-                    jishuqi = 0;
+                    qiehuanzi.text = paintingNames[Pnum-step];
+                    turnFrames = 0;
                 }
             }
         }
@@ -221,8 +221,8 @@ public class DelatourLoca : MonoBehaviour {
 
     public void onFinshedleft(){
         
-        byd[Pnum-chaju].enabled = false;
-        yd[Pnum-chaju].enabled = true;
+        byd[Pnum-step].enabled = false;
+        yd[Pnum-step].enabled = true;
         
         Ts= TweenScale.Begin(ObjBy[Pnum],0,new Vector3(22,24,1));
         byd[Pnum].enabled = true;
@@ -231,8 +231,8 @@ public class DelatourLoca : MonoBehaviour {
         
     }
     public void onFinshedright(){
-        byd[Pnum+chaju].enabled = false;
-        yd[Pnum+chaju].enabled = true;
+        byd[Pnum+step].enabled = false;
+        yd[Pnum+step].enabled = true;
         
         Ts= TweenScale.Begin(ObjBy[Pnum],0,new Vector3(22,24,1));
         byd[Pnum].enabled = true;
