@@ -17,10 +17,10 @@ public class Coppa : MonoBehaviour
 		PlayerPrefs.SetInt("Under13", PlayerPrefs.GetInt("Under13", 0));
 		if (PlayerPrefs.GetInt("CoppaAsked") == 0)
 		{
-			AndroidJavaClass obj = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-			AndroidJavaObject @static = obj.GetStatic<AndroidJavaObject>("currentActivity");
-			AndroidJavaClass obj3 = new AndroidJavaClass("com.melvifen.robbers.BeldenixAndroidADActivity");
-			obj3.CallStatic("getLocal", new object[1] { @static });
+			AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+			AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+			AndroidJavaClass adActivity = new AndroidJavaClass("com.melvifen.robbers.BeldenixAndroidADActivity");
+			adActivity.CallStatic("getLocal", new object[1] { activity });
 		}
 		else
 		{
