@@ -189,17 +189,17 @@ public class CharacterManager : MonoBehaviour {
 	public virtual void  initGameData ()
 	{
 		blue.a = 1;
-        blue.r = (float)0.3;
-        blue.g = (float)0.65;
-        blue.b = (float)0.91;
+        blue.r = 0.3f;
+        blue.g = 0.65f;
+        blue.b = 0.91f;
 		
 		green.a = 1;
-        green.r = (float)0.58;
-        green.g = (float)0.8;
+        green.r = 0.58f;
+        green.g = 0.8f;
         green.b = 0;
 		
 		red.a = 1;
-        red.r = (float)0.8;
+        red.r = 0.8f;
         red.g = 0;
         red.b = 0;
 		
@@ -277,9 +277,8 @@ public class CharacterManager : MonoBehaviour {
 	
 	public virtual void  Start ()
 	{
-		float level = positionInLevel [(int)GameManager.alarmLevel];
 		Vector3 position = transform.position;
-		position.x = level;
+		position.x = positionInLevel [(int)GameManager.alarmLevel];
 		transform.position = position;
 		currentPositionInLevel = positionInLevel [(int)GameManager.alarmLevel];
 		if (sPlatformCollision) {
@@ -314,14 +313,11 @@ public class CharacterManager : MonoBehaviour {
 					if(scoreX4Activated > timePause_1) scoreX4Activated += timePause_2;
 					timePause_2 = 0;
 				}
-				timePause_1 = 0;
-
 				timePause_1 = Time.time;
 	
 		}
 		
 		if(GameManager.pauseGame&&GameManager.gamePaused){
-			timePause_2  = 0;
 			timePause_2 = Time.time - timePause_1;
 		}
 			
@@ -451,9 +447,9 @@ public class CharacterManager : MonoBehaviour {
 			{
 				if (Input.GetKeyDown ("space") || Input.GetMouseButtonDown (0)) {
 					if(!jumpBlocked){
-						if ((Time.time - jumpLastChanceTimer < jumpLastChanceTime) || (!hasJumped && ((int)GameManager.alarmLevel) < 2))
+						if ((Time.time - jumpLastChanceTimer < jumpLastChanceTime) || (!hasJumped && GameManager.alarmLevel < LevelID.Level2))
 							jump ();			
-						else if (doubleJump && !hasJumped &&  doubeJumpHandler<1&& ((int)GameManager.alarmLevel) < 2)
+						else if (doubleJump && !hasJumped &&  doubeJumpHandler<1&& GameManager.alarmLevel < LevelID.Level2)
 							jump ();
 					}
 				} else if (Input.GetKeyUp ("space") || Input.GetMouseButtonUp (0)) {
@@ -481,7 +477,7 @@ public class CharacterManager : MonoBehaviour {
 
 	public virtual void run ()
 	{
-		if (((int)GameManager.alarmLevel < 2) || ((currentPositionInLevel <= positionInLevel [(int)GameManager.alarmLevel] - 10) && !caught)) {
+		if ((GameManager.alarmLevel < LevelID.Level2) || ((currentPositionInLevel <= positionInLevel [(int)GameManager.alarmLevel] - 10) && !caught)) {
 			if (!inputActive) {
 				inputActive = true;
 				updatePosition ();
@@ -903,9 +899,8 @@ public class CharacterManager : MonoBehaviour {
 	
 	public virtual void reset ()
 	{
-		float level = positionInLevel [(int)GameManager.alarmLevel];
 		Vector3 position = transform.position;
-		position.x = level;
+		position.x = positionInLevel [(int)GameManager.alarmLevel];
 		transform.position = position;
 		currentPositionInLevel = positionInLevel [(int)GameManager.alarmLevel];
 		setVPosition (GameManager.originalGroundLevel);
@@ -918,7 +913,7 @@ public class CharacterManager : MonoBehaviour {
 	
 	public virtual void updatePosition ()
 	{
-		if (((int)GameManager.alarmLevel < 2) && inputActive && !blocked && currentPositionInLevel != positionInLevel [(int)GameManager.alarmLevel]) {
+		if ((GameManager.alarmLevel < LevelID.Level2) && inputActive && !blocked && currentPositionInLevel != positionInLevel [(int)GameManager.alarmLevel]) {
 			sprint = true;
 			iTween.StopByName ("goToPosition");
 			iTween.ValueTo (gameObject, iTween.Hash ("from", currentPositionInLevel, "to", positionInLevel [(int)GameManager.alarmLevel], "name", "goToPosition", "speed", sprintSpeed, "onupdate", "isSprinting", "easetype", "easeOutExpo"));
