@@ -150,7 +150,7 @@ public class CollectionsLookPainting : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("Options Sound")==1)NGUITools.PlaySound(audioClip);
 			V = obj.transform.localScale;
-			Ts=TweenScale.Begin(obj,0.1f,V-new Vector3((float)0.3,(float)0.3,0));
+			Ts=TweenScale.Begin(obj,0.1f,V-new Vector3(0.3f,0.3f,0));
 			Ts.eventReceiver = gameObject;
 			Ts.callWhenFinished = "onFinshed";
 			go = false;
@@ -170,9 +170,8 @@ public class CollectionsLookPainting : MonoBehaviour
 	public void outthis()
 	{
 		
-		bool Looks_show = true;
 		go = true;
-		if(Look.enabled == Looks_show)
+		if(Look.enabled)
 		{
 			
 			Application.LoadLevel("v.van");

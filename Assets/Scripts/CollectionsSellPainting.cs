@@ -264,10 +264,9 @@ public class CollectionsSellPainting : MonoBehaviour
 		public virtual void outthis()
 		{
 			
-			bool tmp = true;
 			go = true;
 
-			 if(Sell.enabled == tmp &&  collectionsLoca.isValid )
+			 if(Sell.enabled &&  collectionsLoca.isValid )
  				{
  				collectionsLoca.isValid = false;
 	 				popupSell.gameObject.SetActive(true);

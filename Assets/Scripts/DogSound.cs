@@ -22,8 +22,7 @@ public class DogSound : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		var flag = true;
-		if (GameManager.finishGame && this.flag == flag) {
+		if (GameManager.finishGame && this.flag) {
 			this.audio.Stop ();
 			this.flag = false;
 		}
