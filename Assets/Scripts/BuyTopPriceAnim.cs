@@ -41,9 +41,9 @@ public class BuyTopPriceAnim : MonoBehaviour
 	}
 	public void stopAnimation(){
 		iTween.Stop (gameObject);
-		Vector3 transformC = gameObject.transform.position;
-		transformC.y = self_position.y;
-		gameObject.transform.position = transformC;
+		Vector3 position = gameObject.transform.position;
+		position.y = self_position.y;
+		gameObject.transform.position = position;
 		
 	}
 	public float getYPosition()

@@ -16,12 +16,12 @@ public class CollectionManager : MonoBehaviour
 	
 	public static int GetPaintNum (int collection)
 	{
-		int num = 0;
+		int owned = 0;
 		for (int j = 1; j <= 4; j++) {
 			if (PlayerPrefs.GetInt ("Collection " + collectionNames [collection] + " " + j + " Owned") == 1)
-				num++;
+				owned++;
 		}
-		return num;
+		return owned;
 	}
 	
 	// A painting picked up in a run: owned from now on; a collection complete is marked as done once.

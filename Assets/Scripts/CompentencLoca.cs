@@ -36,13 +36,12 @@ public class CompentencLoca : MonoBehaviour
 		labelLtp.text = LocCtrl.i.db.GetMessage(17);
 		labelRtp.text = LocCtrl.i.db.GetMessage(17);
 		labelUne.text = LocCtrl.i.db.GetMessage(80);
-		int num = default(int);
-		num = 0;
-		while (num < 7)
+		int i = 0;
+		while (i < 7)
 		{
-			labelSuper[num].text = LocCtrl.i.db.GetMessage(472 + num);
-			labelLe[num].text = LocCtrl.i.db.GetMessage(480 + num);
-			num++;
+			labelSuper[i].text = LocCtrl.i.db.GetMessage(472 + i);
+			labelLe[i].text = LocCtrl.i.db.GetMessage(480 + i);
+			i++;
 		}
 	}
 

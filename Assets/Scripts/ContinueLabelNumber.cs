@@ -18,13 +18,13 @@ public class ContinueLabelNumber : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Gadget Smoke Number") == 1)
         {
-            UILabel label2 = (UILabel)this.GetComponent(typeof(UILabel));
-            label2.text = "Il vous reste 1 continu";
+            UILabel label = (UILabel)this.GetComponent(typeof(UILabel));
+            label.text = "Il vous reste 1 continu";
         }
         if (PlayerPrefs.GetInt("Gadget Smoke Number") > 1)
         {
-            UILabel label3 = (UILabel)this.GetComponent(typeof(UILabel));
-            label3.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Il vous reste ", PlayerPrefs.GetInt("Gadget Smoke Number")), " continus");
+            UILabel label = (UILabel)this.GetComponent(typeof(UILabel));
+            label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Il vous reste ", PlayerPrefs.GetInt("Gadget Smoke Number")), " continus");
         }
     }
 }
