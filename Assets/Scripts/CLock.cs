@@ -37,7 +37,7 @@ public class CLock : MonoBehaviour
             id = this.bounsLocal.myBONUS[this.bounsLocal.index_selected];
             this.popupBuy.gameObject.SetActive(true);
             GameObject txtPrice = GameObject.Find("Label_PopupPrice");
-            UILabel ui = (object)txtPrice.GetComponent("UILabel") as UILabel;
+            UILabel ui = txtPrice.GetComponent("UILabel") as UILabel;
             if (Config.isFreemiumVersion)
             {
                 if (ItemsValueHandler.isBonusOnSale(id)) objValue = ItemsValueHandler.getBonusSale(id);
@@ -49,7 +49,7 @@ public class CLock : MonoBehaviour
                 else objValue = ItemsValueHandlerPremium.getBonusPrice(id);
             }
             ui.text = TextFormattingTools.SpacingNumbers(objValue);
-            BuyTopPriceAnim priceBarAnim = (object)priceBar.GetComponent("BuyTopPriceAnim") as BuyTopPriceAnim;
+            BuyTopPriceAnim priceBarAnim = priceBar.GetComponent("BuyTopPriceAnim") as BuyTopPriceAnim;
             priceBarAnim.playAnimation();
         }
     }
