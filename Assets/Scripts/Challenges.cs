@@ -407,7 +407,6 @@ public class Challenges : MonoBehaviour
 	}
 	
 	public void showArrowRight(bool show){
-		UISprite sprite=arrowRight.GetComponent("UISprite") as UISprite;
 		if(show)
 			arrowRight.gameObject.SetActive(true);			
 		else
