@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -24,7 +23,7 @@ public class ContinueLabelNumber : MonoBehaviour
         if (PlayerPrefs.GetInt("Gadget Smoke Number") > 1)
         {
             UILabel label = (UILabel)this.GetComponent(typeof(UILabel));
-            label.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Il vous reste ", PlayerPrefs.GetInt("Gadget Smoke Number")), " continus");
+            label.text = "Il vous reste " + PlayerPrefs.GetInt("Gadget Smoke Number") + " continus";
         }
     }
 }
