@@ -84,18 +84,18 @@ public class Challenges : MonoBehaviour
 		for(int i=0;i<6;i++)
 		{
 			// Circle Scene
-			bool flagObject = false;
+			bool anyDone = false;
 			for(int j=0;j<6;j++)
 			{
 				string s_Unlocked=(i>=3 ? "Succes " : "Mission ")+(i%3 * 6 + j + 1)+(i>=3 ? " Unlocked" : " Times Achieved");	
 				if(PlayerPrefs.GetInt(s_Unlocked)>0)
 				{
-					flagObject=true;					
+					anyDone=true;					
 					break;	
 				}				
 			}
 		
-			if(flagObject)
+			if(anyDone)
 			{
 				UISprite sprite=objects[i].GetComponent("UISprite") as UISprite;
 				sprite.spriteName=i==0 ? "Circle_Large_Yellow" : "Circle_Small_Yellow";

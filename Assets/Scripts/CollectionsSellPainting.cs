@@ -38,19 +38,19 @@ public class CollectionsSellPainting : MonoBehaviour
 			// 0 : Les décorateurs
 				if(collectionsLoca.index_selected == 0)
 				{
-				var b = true;
+				var complete = true;
 					// Check si toute les tableaux son fini (nbr :4)
 						for( var i=1;i<=4;i++)
 						{
 							if(PlayerPrefs.GetInt("Collection Ixmelix "+i+" Owned") != 1)
 							{
-								b = false;
+								complete = false;
 								break;
 							}
 						}
 						
 						// Si oui
-						if(b)
+						if(complete)
 						{
 								Sell.enabled=true;
 								NotSell.enabled=false;
@@ -71,19 +71,19 @@ public class CollectionsSellPainting : MonoBehaviour
 			// 1 : Les impressionistes
 				if(collectionsLoca.index_selected == 1)
 				{
-				var b = true;
+				var complete = true;
 					// Check si toute les tableaux son fini (nbr :4)
 						for( var i=1;i<=4;i++)
 						{
 							if(PlayerPrefs.GetInt("Collection Vangogh "+i+" Owned") != 1)
 							{
-								b = false;
+								complete = false;
 								break;
 							}
 						}
 						
 						// Si oui
-						if(b)
+						if(complete)
 						{
 								Sell.enabled=true;
 								NotSell.enabled=false;
@@ -105,19 +105,19 @@ public class CollectionsSellPainting : MonoBehaviour
 			// 2 : Les romanticistes
 				if(collectionsLoca.index_selected == 2)
 				{
-				var b = true;
+				var complete = true;
 					// Check si toute les tableaux son fini (nbr :4)
 						for( var i=1;i<=4;i++)
 						{
 							if(PlayerPrefs.GetInt("Collection Delacroix "+i+" Owned") != 1)
 							{
-								b = false;
+								complete = false;
 								break;
 							}
 						}
 						
 						// Si oui
-						if(b)
+						if(complete)
 						{
 								Sell.enabled=true;
 								NotSell.enabled=false;
@@ -139,19 +139,19 @@ public class CollectionsSellPainting : MonoBehaviour
 			// 3 : les realistes
 				if(collectionsLoca.index_selected == 3)
 				{
-				var b = true;
+				var complete = true;
 					// Check si toute les tableaux son fini (nbr :4)
 						for( var i=1;i<=4;i++)
 						{
 							if(PlayerPrefs.GetInt("Collection Delatour "+i+" Owned") != 1)
 							{
-								b = false;
+								complete = false;
 								break;
 							}
 						}
 						
 						// Si oui
-						if(b)
+						if(complete)
 						{
 								Sell.enabled=true;
 								NotSell.enabled=false;
@@ -173,19 +173,19 @@ public class CollectionsSellPainting : MonoBehaviour
 			// 4 : les modernistes
 				if(collectionsLoca.index_selected == 4)
 				{
-				var b = true;
+				var complete = true;
 					// Check si toute les tableaux son fini (nbr :4)
 						for( var i=1;i<=4;i++)
 						{
 							if(PlayerPrefs.GetInt("Collection Picasso "+i+" Owned") != 1)
 							{
-								b = false;
+								complete = false;
 								break;
 							}
 						}
 						
 						// Si oui
-						if(b)
+						if(complete)
 						{
 								Sell.enabled=true;
 								NotSell.enabled=false;
@@ -207,19 +207,19 @@ public class CollectionsSellPainting : MonoBehaviour
 			// 5 : les renasceantistes
 				if(collectionsLoca.index_selected == 5)
 				{
-				var b = true;
+				var complete = true;
 					// Check si toute les tableaux son fini (nbr :4)
 						for( var i=1;i<=4;i++)
 						{
 							if(PlayerPrefs.GetInt("Collection Bruegel "+i+" Owned") != 1)
 							{
-								b = false;
+								complete = false;
 								break;
 							}
 						}
 						
 						// Si oui
-						if(b)
+						if(complete)
 						{
 								Sell.enabled=true;
 								NotSell.enabled=false;
