@@ -415,9 +415,9 @@ public class CharacterManager : MonoBehaviour {
 			}
 			 
 			if (cameraActivated + (timePause_2) - Time.time > 0) {
-				float temp = Mathf.Round (cameraActivated + (timePause_2) - Time.time);
-				labelItemFB.text = temp.ToString ();
-				if (temp <= 0) {
+				float remaining = Mathf.Round (cameraActivated + (timePause_2) - Time.time);
+				labelItemFB.text = remaining.ToString ();
+				if (remaining <= 0) {
 					labelItemFB.text = string.Empty;  
 					Destroy (currentItemFX);    
 				}

@@ -622,9 +622,9 @@ public class Compentences : MonoBehaviour
 
 	public virtual void movePageNum()
 	{
-		TweenAlpha obj = TweenAlpha.Begin(labelPageNum, duration_circlePoint, 0f);
-		obj.eventReceiver = base.gameObject;
-		obj.callWhenFinished = "updateLabelPageNumAlpha";
+		TweenAlpha fade = TweenAlpha.Begin(labelPageNum, duration_circlePoint, 0f);
+		fade.eventReceiver = base.gameObject;
+		fade.callWhenFinished = "updateLabelPageNumAlpha";
 	}
 
 	public virtual void updateLabelPageNumAlpha()

@@ -31,13 +31,12 @@ public class DelacroixLoca : MonoBehaviour
     public virtual void Start()
     {
         LocCtrl.i.LoadDB();
-        int i;
         paintingNames = new string[4];
         paintingNames[0] = LocCtrl.i.db.GetMessage(404);
         paintingNames[1] = LocCtrl.i.db.GetMessage(406);
         paintingNames[2] = LocCtrl.i.db.GetMessage(403);
         paintingNames[3] = LocCtrl.i.db.GetMessage(405);
-        for(i = 0; i < 4; i++)
+        for(int i = 0; i < 4; i++)
         {
             num[i].enabled = false;
             numy[i].enabled = false;
