@@ -229,7 +229,7 @@ public class BounsLocal : MonoBehaviour
 		
 		if(PlayerPrefs.GetInt(LockedKeyStr[index_selected]) == 0)
 		{
-			bool isOnSale = false;
+			bool isOnSale;
 			if(Config.isFreemiumVersion) 
 				isOnSale = ItemsValueHandler.isBonusOnSale(myBONUS[index_selected]);
 			else
@@ -314,7 +314,7 @@ public class BounsLocal : MonoBehaviour
 			// reanimation of title
 			if(PlayerPrefs.GetInt(LockedKeyStr[index_selected]) == 0)
 			{
-				bool showHolder = false;
+				bool showHolder;
 				if(Config.isFreemiumVersion) 
 					showHolder = ItemsValueHandler.isBonusOnSale(myBONUS[index_selected]);
 				else
