@@ -747,19 +747,19 @@ public class BounsLocal : MonoBehaviour
 	
 	public virtual void promoAnimation()
 	{
-		GameObject ob = GameObject.Find("Sale_Title");
-		PromoTitle cs = ob.GetComponent("PromoTitle") as PromoTitle;
-		cs.startAnimation();
+		GameObject saleTitle = GameObject.Find("Sale_Title");
+		PromoTitle promoTitle = saleTitle.GetComponent("PromoTitle") as PromoTitle;
+		promoTitle.startAnimation();
 		iTween.Stop(Object_Sale);
 	}
 	
 	public virtual void promoPauseAnimation()
 	{
-		GameObject ob = GameObject.Find("Sale_Title");
-		if(ob!=null)
+		GameObject saleTitle = GameObject.Find("Sale_Title");
+		if(saleTitle!=null)
 		{
-			PromoTitle cs = ob.GetComponent("PromoTitle") as PromoTitle;
-			cs.pauseAnimation();
+			PromoTitle promoTitle = saleTitle.GetComponent("PromoTitle") as PromoTitle;
+			promoTitle.pauseAnimation();
 		}
 	}
 	public virtual void  Main(){}
