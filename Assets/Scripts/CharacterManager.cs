@@ -115,7 +115,7 @@ public class CharacterManager : MonoBehaviour {
 	GameObject LastJumpPlatform = null;
 	public GameObject perfect = null;
 	
-	int doubeJumpHandler = 0;
+	int doubleJumpCount = 0;
 	float bottomMargin;
 	
 	public float jumpLastChanceTime=0.2f;
@@ -449,7 +449,7 @@ public class CharacterManager : MonoBehaviour {
 					if(!jumpBlocked){
 						if ((Time.time - jumpLastChanceTimer < jumpLastChanceTime) || (!hasJumped && GameManager.alarmLevel < LevelID.Level2))
 							jump ();			
-						else if (doubleJump && !hasJumped &&  doubeJumpHandler<1&& GameManager.alarmLevel < LevelID.Level2)
+						else if (doubleJump && !hasJumped &&  doubleJumpCount<1&& GameManager.alarmLevel < LevelID.Level2)
 							jump ();
 					}
 				} else if (Input.GetKeyUp ("space") || Input.GetMouseButtonUp (0)) {
@@ -539,7 +539,7 @@ public class CharacterManager : MonoBehaviour {
 			iTween.StopByName ("jump");
 			iTween.ValueTo (gameObject, iTween.Hash ("from", getVPosition (), "to", getVPosition () + jumpHeight, "name", "doubleJump", "speed", jumpSpeed, "onupdate", "isJumping", "oncomplete", "fall", "easetype", "easeOutQuad"));
 			doubleJumpDone = true;
-			doubeJumpHandler++;
+			doubleJumpCount++;
 		}
 		GameManager.currentGroundLevel = GameManager.originalGroundLevel;
 	}
@@ -665,7 +665,7 @@ public class CharacterManager : MonoBehaviour {
 
 		onTheGround = true;
 		doubleJumpDone = false;
-		doubeJumpHandler = 0;
+		doubleJumpCount = 0;
 		
 		updatePosition ();
 	}
