@@ -43,259 +43,260 @@ public class GamePatternsNormal : UnityEngine.MonoBehaviour
     {
         if (count <= max)
         {
+            UnityEngine.Vector3 position;
             switch (count)
             {
                 case 0:
                     patternNum_1[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_cr2_0_i_0);
                     patternNum_1[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_0_p0 = patternNum_1[0].transform.position;
-                    tempLocalVar_0_p0.x = 1024;
-                    patternNum_1[0].transform.position = tempLocalVar_0_p0;
+                    position = patternNum_1[0].transform.position;
+                    position.x = 1024;
+                    patternNum_1[0].transform.position = position;
                     break;
                 case 1:
                     patternNum_2[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_cr1_0_ca_0);
                     patternNum_2[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_1_p0 = patternNum_2[0].transform.position;
-                    tempLocalVar_1_p0.x = 1024;
-                    patternNum_2[0].transform.position = tempLocalVar_1_p0;
+                    position = patternNum_2[0].transform.position;
+                    position.x = 1024;
+                    patternNum_2[0].transform.position = position;
                     break;
                 case 2:
                     patternNum_2[2] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_cr1_0_ca_0);
                     patternNum_2[2].transform.parent = gameObject.transform;
-                    var tempLocalVar_2_p0 = patternNum_2[2].transform.position;
-                    tempLocalVar_2_p0.x = 1024;
-                    patternNum_2[2].transform.position = tempLocalVar_2_p0;
+                    position = patternNum_2[2].transform.position;
+                    position.x = 1024;
+                    patternNum_2[2].transform.position = position;
                     break;
                 case 3:
                     patternNum_3[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_ca_1_di1_0);
                     patternNum_3[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_3_p0 = patternNum_3[0].transform.position;
-                    tempLocalVar_3_p0.x = 1024;
-                    patternNum_3[0].transform.position = tempLocalVar_3_p0;
+                    position = patternNum_3[0].transform.position;
+                    position.x = 1024;
+                    patternNum_3[0].transform.position = position;
                     break;
                 case 4:
                     patternNum_3[2] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_ca_1_di1_0);
                     patternNum_3[2].transform.parent = gameObject.transform;
-                    var tempLocalVar_4_p0 = patternNum_3[2].transform.position;
-                    tempLocalVar_4_p0.x = 1024;
-                    patternNum_3[2].transform.position = tempLocalVar_4_p0;
+                    position = patternNum_3[2].transform.position;
+                    position.x = 1024;
+                    patternNum_3[2].transform.position = position;
                     break;
                 case 5:
                     patternNum_4[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_cc_0);
                     patternNum_4[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_5_p0 = patternNum_4[0].transform.position;
-                    tempLocalVar_5_p0.x = 1024;
-                    patternNum_4[0].transform.position = tempLocalVar_5_p0;
+                    position = patternNum_4[0].transform.position;
+                    position.x = 1024;
+                    patternNum_4[0].transform.position = position;
                     break;
                 case 6:
                     patternNum_4[2] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_cc_0);
                     patternNum_4[2].transform.parent = gameObject.transform;
-                    var tempLocalVar_6_p0 = patternNum_4[2].transform.position;
-                    tempLocalVar_6_p0.x = 1024;
-                    patternNum_4[2].transform.position = tempLocalVar_6_p0;
+                    position = patternNum_4[2].transform.position;
+                    position.x = 1024;
+                    patternNum_4[2].transform.position = position;
                     break;
                 case 7:
                     patternNum_5[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_crc_0);
                     patternNum_5[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_7_p0 = patternNum_5[0].transform.position;
-                    tempLocalVar_7_p0.x = 1024;
-                    patternNum_5[0].transform.position = tempLocalVar_7_p0;
+                    position = patternNum_5[0].transform.position;
+                    position.x = 1024;
+                    patternNum_5[0].transform.position = position;
                     break;
                 case 8:
                     patternNum_9[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_di7_0_cc_0);
                     patternNum_9[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_8_p0 = patternNum_9[0].transform.position;
-                    tempLocalVar_8_p0.x = 1024;
-                    patternNum_9[0].transform.position = tempLocalVar_8_p0;
+                    position = patternNum_9[0].transform.position;
+                    position.x = 1024;
+                    patternNum_9[0].transform.position = position;
                     break;
                 case 9:
                     patternNum_9[2] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_di7_0_cc_0);
                     patternNum_9[2].transform.parent = gameObject.transform;
-                    var tempLocalVar_9_p0 = patternNum_9[2].transform.position;
-                    tempLocalVar_9_p0.x = 1024;
-                    patternNum_9[2].transform.position = tempLocalVar_9_p0;
+                    position = patternNum_9[2].transform.position;
+                    position.x = 1024;
+                    patternNum_9[2].transform.position = position;
                     break;
                 case 10:
                     patternNum_10[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_di7_0_crc_0);
                     patternNum_10[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_10_p0 = patternNum_10[0].transform.position;
-                    tempLocalVar_10_p0.x = 1024;
-                    patternNum_10[0].transform.position = tempLocalVar_10_p0;
+                    position = patternNum_10[0].transform.position;
+                    position.x = 1024;
+                    patternNum_10[0].transform.position = position;
                     break;
                 case 11:
                     patternNum_11[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_ch_0_di9_0);
                     patternNum_11[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_11_p0 = patternNum_11[0].transform.position;
-                    tempLocalVar_11_p0.x = 1024;
-                    patternNum_11[0].transform.position = tempLocalVar_11_p0;
+                    position = patternNum_11[0].transform.position;
+                    position.x = 1024;
+                    patternNum_11[0].transform.position = position;
                     break;
                 case 12:
                     patternNum_6[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_di3_1);
                     patternNum_6[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_12_p0 = patternNum_6[0].transform.position;
-                    tempLocalVar_12_p0.x = 1024;
-                    patternNum_6[0].transform.position = tempLocalVar_12_p0;
+                    position = patternNum_6[0].transform.position;
+                    position.x = 1024;
+                    patternNum_6[0].transform.position = position;
                     break;
                 case 13:
                     patternNum_6[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_di3_1);
                     patternNum_6[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_13_p0 = patternNum_6[1].transform.position;
-                    tempLocalVar_13_p0.x = 1024;
-                    patternNum_6[1].transform.position = tempLocalVar_13_p0;
+                    position = patternNum_6[1].transform.position;
+                    position.x = 1024;
+                    patternNum_6[1].transform.position = position;
                     break;
                 case 14:
                     patternNum_7[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_2_ca_0_di3_2);
                     patternNum_7[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_14_p0 = patternNum_7[0].transform.position;
-                    tempLocalVar_14_p0.x = 1024;
-                    patternNum_7[0].transform.position = tempLocalVar_14_p0;
+                    position = patternNum_7[0].transform.position;
+                    position.x = 1024;
+                    patternNum_7[0].transform.position = position;
                     break;
                 case 15:
                     patternNum_7[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_2_ca_0_di3_2);
                     patternNum_7[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_15_p0 = patternNum_7[1].transform.position;
-                    tempLocalVar_15_p0.x = 1024;
-                    patternNum_7[1].transform.position = tempLocalVar_15_p0;
+                    position = patternNum_7[1].transform.position;
+                    position.x = 1024;
+                    patternNum_7[1].transform.position = position;
                     break;
                 case 16:
                     patternNum_8[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_di3_1_);
                     patternNum_8[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_16_p0 = patternNum_8[0].transform.position;
-                    tempLocalVar_16_p0.x = 1024;
-                    patternNum_8[0].transform.position = tempLocalVar_16_p0;
+                    position = patternNum_8[0].transform.position;
+                    position.x = 1024;
+                    patternNum_8[0].transform.position = position;
                     break;
                 case 17:
                     patternNum_8[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_di3_1_);
                     patternNum_8[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_17_p0 = patternNum_8[1].transform.position;
-                    tempLocalVar_17_p0.x = 1024;
-                    patternNum_8[1].transform.position = tempLocalVar_17_p0;
+                    position = patternNum_8[1].transform.position;
+                    position.x = 1024;
+                    patternNum_8[1].transform.position = position;
                     break;
                 case 18:
                     patternNum_12[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_di7_1);
                     patternNum_12[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_18_p0 = patternNum_12[0].transform.position;
-                    tempLocalVar_18_p0.x = 1024;
-                    patternNum_12[0].transform.position = tempLocalVar_18_p0;
+                    position = patternNum_12[0].transform.position;
+                    position.x = 1024;
+                    patternNum_12[0].transform.position = position;
                     break;
                 case 19:
                     patternNum_12[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_di7_1);
                     patternNum_12[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_19_p0 = patternNum_12[1].transform.position;
-                    tempLocalVar_19_p0.x = 1024;
-                    patternNum_12[1].transform.position = tempLocalVar_19_p0;
+                    position = patternNum_12[1].transform.position;
+                    position.x = 1024;
+                    patternNum_12[1].transform.position = position;
                     break;
                 case 20:
                     patternNum_12[3] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_di7_1);
                     patternNum_12[3].transform.parent = gameObject.transform;
-                    var tempLocalVar_20_p0 = patternNum_12[3].transform.position;
-                    tempLocalVar_20_p0.x = 1024;
-                    patternNum_12[3].transform.position = tempLocalVar_20_p0;
+                    position = patternNum_12[3].transform.position;
+                    position.x = 1024;
+                    patternNum_12[3].transform.position = position;
                     break;
                 case 21:
                     patternNum_13[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_p_2_di3_2);
                     patternNum_13[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_21_p0 = patternNum_13[0].transform.position;
-                    tempLocalVar_21_p0.x = 1024;
-                    patternNum_13[0].transform.position = tempLocalVar_21_p0;
+                    position = patternNum_13[0].transform.position;
+                    position.x = 1024;
+                    patternNum_13[0].transform.position = position;
                     break;
                 case 22:
                     patternNum_13[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_p_2_di3_2);
                     patternNum_13[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_22_p0 = patternNum_13[1].transform.position;
-                    tempLocalVar_22_p0.x = 1024;
-                    patternNum_13[1].transform.position = tempLocalVar_22_p0;
+                    position = patternNum_13[1].transform.position;
+                    position.x = 1024;
+                    patternNum_13[1].transform.position = position;
                     break;
                 case 23:
                     patternNum_13[3] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1_p_2_di3_2);
                     patternNum_13[3].transform.parent = gameObject.transform;
-                    var tempLocalVar_23_p0 = patternNum_13[3].transform.position;
-                    tempLocalVar_23_p0.x = 1024;
-                    patternNum_13[3].transform.position = tempLocalVar_23_p0;
+                    position = patternNum_13[3].transform.position;
+                    position.x = 1024;
+                    patternNum_13[3].transform.position = position;
                     break;
                 case 24:
                     patternNum_14[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1);
                     patternNum_14[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_24_p0 = patternNum_14[0].transform.position;
-                    tempLocalVar_24_p0.x = 1024;
-                    patternNum_14[0].transform.position = tempLocalVar_24_p0;
+                    position = patternNum_14[0].transform.position;
+                    position.x = 1024;
+                    patternNum_14[0].transform.position = position;
                     break;
                 case 25:
                     patternNum_14[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1);
                     patternNum_14[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_25_p0 = patternNum_14[1].transform.position;
-                    tempLocalVar_25_p0.x = 1024;
-                    patternNum_14[1].transform.position = tempLocalVar_25_p0;
+                    position = patternNum_14[1].transform.position;
+                    position.x = 1024;
+                    patternNum_14[1].transform.position = position;
                     break;
                 case 26:
                     patternNum_14[3] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_1);
                     patternNum_14[3].transform.parent = gameObject.transform;
-                    var tempLocalVar_26_p0 = patternNum_14[3].transform.position;
-                    tempLocalVar_26_p0.x = 1024;
-                    patternNum_14[3].transform.position = tempLocalVar_26_p0;
+                    position = patternNum_14[3].transform.position;
+                    position.x = 1024;
+                    patternNum_14[3].transform.position = position;
                     break;
                 case 27:
                     patternNum_15[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_2_di3_2);
                     patternNum_15[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_27_p0 = patternNum_15[0].transform.position;
-                    tempLocalVar_27_p0.x = 1024;
-                    patternNum_15[0].transform.position = tempLocalVar_27_p0;
+                    position = patternNum_15[0].transform.position;
+                    position.x = 1024;
+                    patternNum_15[0].transform.position = position;
                     break;
                 case 28:
                     patternNum_15[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_2_di3_2);
                     patternNum_15[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_28_p0 = patternNum_15[1].transform.position;
-                    tempLocalVar_28_p0.x = 1024;
-                    patternNum_15[1].transform.position = tempLocalVar_28_p0;
+                    position = patternNum_15[1].transform.position;
+                    position.x = 1024;
+                    patternNum_15[1].transform.position = position;
                     break;
                 case 29:
                     patternNum_15[3] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_2_di3_2);
                     patternNum_15[3].transform.parent = gameObject.transform;
-                    var tempLocalVar_29_p0 = patternNum_15[3].transform.position;
-                    tempLocalVar_29_p0.x = 1024;
-                    patternNum_15[3].transform.position = tempLocalVar_29_p0;
+                    position = patternNum_15[3].transform.position;
+                    position.x = 1024;
+                    patternNum_15[3].transform.position = position;
                     break;
                 case 30:
                     patternNum_16[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_cr3_0_di4_1);
                     patternNum_16[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_30_p0 = patternNum_16[0].transform.position;
-                    tempLocalVar_30_p0.x = 1024;
-                    patternNum_16[0].transform.position = tempLocalVar_30_p0;
+                    position = patternNum_16[0].transform.position;
+                    position.x = 1024;
+                    patternNum_16[0].transform.position = position;
                     break;
                 case 31:
                     patternNum_16[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_cr3_0_di4_1);
                     patternNum_16[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_31_p0 = patternNum_16[1].transform.position;
-                    tempLocalVar_31_p0.x = 1024;
-                    patternNum_16[1].transform.position = tempLocalVar_31_p0;
+                    position = patternNum_16[1].transform.position;
+                    position.x = 1024;
+                    patternNum_16[1].transform.position = position;
                     break;
                 case 32:
                     patternNum_16[3] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_cr3_0_di4_1);
                     patternNum_16[3].transform.parent = gameObject.transform;
-                    var tempLocalVar_32_p0 = patternNum_16[3].transform.position;
-                    tempLocalVar_32_p0.x = 1024;
-                    patternNum_16[3].transform.position = tempLocalVar_32_p0;
+                    position = patternNum_16[3].transform.position;
+                    position.x = 1024;
+                    patternNum_16[3].transform.position = position;
                     break;
                 case 33:
                     patternNum_17[0] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_2_di3_2_);
                     patternNum_17[0].transform.parent = gameObject.transform;
-                    var tempLocalVar_33_p0 = patternNum_17[0].transform.position;
-                    tempLocalVar_33_p0.x = 1024;
-                    patternNum_17[0].transform.position = tempLocalVar_33_p0;
+                    position = patternNum_17[0].transform.position;
+                    position.x = 1024;
+                    patternNum_17[0].transform.position = position;
                     break;
                 case 34:
                     patternNum_17[1] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_2_di3_2_);
                     patternNum_17[1].transform.parent = gameObject.transform;
-                    var tempLocalVar_34_p0 = patternNum_17[1].transform.position;
-                    tempLocalVar_34_p0.x = 1024;
-                    patternNum_17[1].transform.position = tempLocalVar_34_p0;
+                    position = patternNum_17[1].transform.position;
+                    position.x = 1024;
+                    patternNum_17[1].transform.position = position;
                     break;
                 case 35:
                     patternNum_17[3] = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ps_p_2_di3_2_);
                     patternNum_17[3].transform.parent = gameObject.transform;
-                    var tempLocalVar_35_p0 = patternNum_17[3].transform.position;
-                    tempLocalVar_35_p0.x = 1024;
-                    patternNum_17[3].transform.position = tempLocalVar_35_p0;
+                    position = patternNum_17[3].transform.position;
+                    position.x = 1024;
+                    patternNum_17[3].transform.position = position;
                     break;
             }
             count++;
