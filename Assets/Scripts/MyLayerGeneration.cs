@@ -444,13 +444,13 @@ public class MyLayerGeneration : MonoBehaviour
 			}
 			if (!RuntimeServices.EqualityOperator(array, null) && array.length > 0)
 			{
-				int num = 0;
+				int width = 0;
 				if (array.length == 2)
 				{
 					section = (GameObject)array[0];
 					try
 					{
-						num = RuntimeServices.UnboxInt32(array[1]);
+						width = RuntimeServices.UnboxInt32(array[1]);
 						section.transform.parent = levelNode.transform;
 						Vector3 position = section.transform.position;
 						position.x += levelNode.transform.position.x;
@@ -469,78 +469,78 @@ public class MyLayerGeneration : MonoBehaviour
 				{
 					int layout = RuntimeServices.UnboxInt32(array[0]);
 					section = (GameObject)array[1];
-					GameObject gameObject = (GameObject)array[2];
-					num = 467;
-					int num5 = 247;
+					GameObject secondSection = (GameObject)array[2];
+					width = 467;
+					int secondWidth = 247;
 					section.transform.parent = levelNode.transform;
 					section.transform.position = section.transform.position + levelNode.transform.position;
-					gameObject.transform.parent = levelNode.transform;
-					gameObject.transform.position = gameObject.transform.position + levelNode.transform.position;
+					secondSection.transform.parent = levelNode.transform;
+					secondSection.transform.position = secondSection.transform.position + levelNode.transform.position;
 					if (layout == 3)
 					{
-						num += 128;
-						Vector3 position2 = gameObject.transform.position;
-						position2.x += num;
-						gameObject.transform.position = position2;
-						num += num5;
+						width += 128;
+						Vector3 position2 = secondSection.transform.position;
+						position2.x += width;
+						secondSection.transform.position = position2;
+						width += secondWidth;
 					}
 					if (layout == 4)
 					{
-						num += 356;
-						Vector3 position3 = gameObject.transform.position;
-						position3.x += num;
-						gameObject.transform.position = position3;
-						num += 247;
+						width += 356;
+						Vector3 position3 = secondSection.transform.position;
+						position3.x += width;
+						secondSection.transform.position = position3;
+						width += 247;
 					}
 					if (layout == 5)
 					{
-						num = 431;
-						num5 = 296;
-						num += 128;
-						Vector3 position4 = gameObject.transform.position;
-						position4.x += num + 64;
-						gameObject.transform.position = position4;
-						num += num5;
+						width = 431;
+						secondWidth = 296;
+						width += 128;
+						Vector3 position4 = secondSection.transform.position;
+						position4.x += width + 64;
+						secondSection.transform.position = position4;
+						width += secondWidth;
 					}
 					if (layout == 6)
 					{
-						num = 440;
-						num5 = 159;
-						num += 128;
-						Vector3 position5 = gameObject.transform.position;
-						position5.x += num;
-						gameObject.transform.position = position5;
-						num += num5;
+						width = 440;
+						secondWidth = 159;
+						width += 128;
+						Vector3 position5 = secondSection.transform.position;
+						position5.x += width;
+						secondSection.transform.position = position5;
+						width += secondWidth;
 					}
 					if (layout == 7)
 					{
-						num = 440;
-						num5 = 400;
-						num += 128;
-						Vector3 position6 = gameObject.transform.position;
-						position6.x += num;
-						gameObject.transform.position = position6;
-						num += num5;
+						width = 440;
+						secondWidth = 400;
+						width += 128;
+						Vector3 position6 = secondSection.transform.position;
+						position6.x += width;
+						secondSection.transform.position = position6;
+						width += secondWidth;
 					}
 					StartCoroutine("threadActive", section);
-					StartCoroutine("threadActive", gameObject);
+					StartCoroutine("threadActive", secondSection);
 				}
 				else if (array.length == 5)
 				{
 					int layout = RuntimeServices.UnboxInt32(array[0]);
 					section = (GameObject)array[1];
-					GameObject gameObject2 = (GameObject)array[2];
-					GameObject gameObject3 = (GameObject)array[3];
-					int num12;
-					int num13;
+					GameObject secondSection = (GameObject)array[2];
+					GameObject thirdSection = (GameObject)array[3];
+					int secondWidth;
+					int thirdWidth;
 					try
 					{
 						section.transform.parent = levelNode.transform;
 						section.transform.position = section.transform.position + levelNode.transform.position;
-						gameObject2.transform.parent = levelNode.transform;
-						gameObject2.transform.position = gameObject2.transform.position + levelNode.transform.position;
-						gameObject3.transform.parent = levelNode.transform;
-						gameObject3.transform.position = gameObject3.transform.position + levelNode.transform.position;
+						secondSection.transform.parent = levelNode.transform;
+						secondSection.transform.position = secondSection.transform.position + levelNode.transform.position;
+						thirdSection.transform.parent = levelNode.transform;
+						thirdSection.transform.position = thirdSection.transform.position + levelNode.transform.position;
 					}
 					catch (Exception)
 					{
@@ -548,144 +548,144 @@ public class MyLayerGeneration : MonoBehaviour
 					}
 					if (layout == 1)
 					{
-						num = 296;
-						num12 = 247;
-						num13 = 296;
-						num += 128;
-						Vector3 position7 = gameObject2.transform.position;
-						position7.x += num;
-						gameObject2.transform.position = position7;
-						num += num12;
-						num += 128;
-						Vector3 position8 = gameObject3.transform.position;
-						position8.x += num;
-						gameObject3.transform.position = position8;
-						num += num13;
+						width = 296;
+						secondWidth = 247;
+						thirdWidth = 296;
+						width += 128;
+						Vector3 position7 = secondSection.transform.position;
+						position7.x += width;
+						secondSection.transform.position = position7;
+						width += secondWidth;
+						width += 128;
+						Vector3 position8 = thirdSection.transform.position;
+						position8.x += width;
+						thirdSection.transform.position = position8;
+						width += thirdWidth;
 					}
 					if (layout == 2)
 					{
-						num = 296;
-						num12 = 247;
-						num13 = 247;
-						num += 356;
-						Vector3 position9 = gameObject2.transform.position;
-						position9.x += num;
-						gameObject2.transform.position = position9;
-						num += num12;
-						num += 356;
-						Vector3 position10 = gameObject3.transform.position;
-						position10.x += num;
-						gameObject3.transform.position = position10;
-						num += num13;
+						width = 296;
+						secondWidth = 247;
+						thirdWidth = 247;
+						width += 356;
+						Vector3 position9 = secondSection.transform.position;
+						position9.x += width;
+						secondSection.transform.position = position9;
+						width += secondWidth;
+						width += 356;
+						Vector3 position10 = thirdSection.transform.position;
+						position10.x += width;
+						thirdSection.transform.position = position10;
+						width += thirdWidth;
 					}
 					if (layout == 3)
 					{
-						num = 296;
-						num12 = 247;
-						num13 = 296;
-						num += 128;
-						Vector3 position11 = gameObject2.transform.position;
-						position11.x += num;
-						gameObject2.transform.position = position11;
-						num += num12;
-						num += 356;
-						Vector3 position12 = gameObject3.transform.position;
-						position12.x += num;
-						gameObject3.transform.position = position12;
-						num += num13;
+						width = 296;
+						secondWidth = 247;
+						thirdWidth = 296;
+						width += 128;
+						Vector3 position11 = secondSection.transform.position;
+						position11.x += width;
+						secondSection.transform.position = position11;
+						width += secondWidth;
+						width += 356;
+						Vector3 position12 = thirdSection.transform.position;
+						position12.x += width;
+						thirdSection.transform.position = position12;
+						width += thirdWidth;
 					}
 					if (layout == 4)
 					{
-						num = 596;
-						num12 = 247;
-						num13 = 159;
-						num += 128;
-						Vector3 position13 = gameObject2.transform.position;
-						position13.x += num;
-						gameObject2.transform.position = position13;
-						num += num12;
-						num += 128;
-						Vector3 position14 = gameObject3.transform.position;
-						position14.x += num;
-						gameObject3.transform.position = position14;
-						num += num13;
+						width = 596;
+						secondWidth = 247;
+						thirdWidth = 159;
+						width += 128;
+						Vector3 position13 = secondSection.transform.position;
+						position13.x += width;
+						secondSection.transform.position = position13;
+						width += secondWidth;
+						width += 128;
+						Vector3 position14 = thirdSection.transform.position;
+						position14.x += width;
+						thirdSection.transform.position = position14;
+						width += thirdWidth;
 					}
 					if (layout == 5)
 					{
-						num = 310;
-						num12 = 150;
-						num13 = 310;
-						num += 128;
-						Vector3 position15 = gameObject2.transform.position;
-						position15.x += num;
-						gameObject2.transform.position = position15;
-						num += num12;
-						num += 128;
-						Vector3 position16 = gameObject3.transform.position;
-						position16.x += num;
-						gameObject3.transform.position = position16;
-						num += num13;
+						width = 310;
+						secondWidth = 150;
+						thirdWidth = 310;
+						width += 128;
+						Vector3 position15 = secondSection.transform.position;
+						position15.x += width;
+						secondSection.transform.position = position15;
+						width += secondWidth;
+						width += 128;
+						Vector3 position16 = thirdSection.transform.position;
+						position16.x += width;
+						thirdSection.transform.position = position16;
+						width += thirdWidth;
 					}
 					if (layout == 6)
 					{
-						num = 216;
-						num12 = 296;
-						num13 = 216;
-						num += 356;
-						Vector3 position17 = gameObject2.transform.position;
-						position17.x += num;
-						gameObject2.transform.position = position17;
-						num += num12;
-						num += 356;
-						Vector3 position18 = gameObject3.transform.position;
-						position18.x += num;
-						gameObject3.transform.position = position18;
-						num += num13;
+						width = 216;
+						secondWidth = 296;
+						thirdWidth = 216;
+						width += 356;
+						Vector3 position17 = secondSection.transform.position;
+						position17.x += width;
+						secondSection.transform.position = position17;
+						width += secondWidth;
+						width += 356;
+						Vector3 position18 = thirdSection.transform.position;
+						position18.x += width;
+						thirdSection.transform.position = position18;
+						width += thirdWidth;
 					}
 					StartCoroutine("threadActive", section);
-					StartCoroutine("threadActive", gameObject2);
-					StartCoroutine("threadActive", gameObject3);
+					StartCoroutine("threadActive", secondSection);
+					StartCoroutine("threadActive", thirdSection);
 				}
 				else if (array.length == 6)
 				{
 					int layout = RuntimeServices.UnboxInt32(array[0]);
 					section = (GameObject)array[1];
-					num = 296;
-					GameObject gameObject4 = (GameObject)array[2];
-					int num27 = 247;
-					GameObject gameObject5 = (GameObject)array[3];
-					int num28 = 216;
-					GameObject gameObject6 = (GameObject)array[4];
-					int num29 = 247;
+					width = 296;
+					GameObject secondSection = (GameObject)array[2];
+					int secondWidth = 247;
+					GameObject thirdSection = (GameObject)array[3];
+					int thirdWidth = 216;
+					GameObject fourthSection = (GameObject)array[4];
+					int fourthWidth = 247;
 					try
 					{
 						section.transform.parent = levelNode.transform;
 						section.transform.position = section.transform.position + levelNode.transform.position;
-						gameObject4.transform.parent = levelNode.transform;
-						gameObject4.transform.position = gameObject4.transform.position + levelNode.transform.position;
-						num += 128;
-						Vector3 position19 = gameObject4.transform.position;
-						position19.x += num;
-						gameObject4.transform.position = position19;
-						num += num27;
-						gameObject5.transform.parent = levelNode.transform;
-						gameObject5.transform.position = gameObject5.transform.position + levelNode.transform.position;
-						num += 128;
-						Vector3 position20 = gameObject5.transform.position;
-						position20.x += num;
-						gameObject5.transform.position = position20;
-						num += num28;
-						gameObject6.transform.parent = levelNode.transform;
-						gameObject6.transform.position = gameObject6.transform.position + levelNode.transform.position;
-						num += 128;
-						Vector3 position21 = gameObject6.transform.position;
-						position21.x += num;
-						gameObject6.transform.position = position21;
-						num += num29;
+						secondSection.transform.parent = levelNode.transform;
+						secondSection.transform.position = secondSection.transform.position + levelNode.transform.position;
+						width += 128;
+						Vector3 position19 = secondSection.transform.position;
+						position19.x += width;
+						secondSection.transform.position = position19;
+						width += secondWidth;
+						thirdSection.transform.parent = levelNode.transform;
+						thirdSection.transform.position = thirdSection.transform.position + levelNode.transform.position;
+						width += 128;
+						Vector3 position20 = thirdSection.transform.position;
+						position20.x += width;
+						thirdSection.transform.position = position20;
+						width += thirdWidth;
+						fourthSection.transform.parent = levelNode.transform;
+						fourthSection.transform.position = fourthSection.transform.position + levelNode.transform.position;
+						width += 128;
+						Vector3 position21 = fourthSection.transform.position;
+						position21.x += width;
+						fourthSection.transform.position = position21;
+						width += fourthWidth;
 						StartCoroutine("threadActive", section);
-						StartCoroutine("threadActive", gameObject4);
-						StartCoroutine("threadActive", gameObject5);
-						StartCoroutine("threadActive", gameObject6);
+						StartCoroutine("threadActive", secondSection);
+						StartCoroutine("threadActive", thirdSection);
+						StartCoroutine("threadActive", fourthSection);
 					}
 					catch (Exception)
 					{
@@ -712,7 +712,7 @@ public class MyLayerGeneration : MonoBehaviour
 						position24.y = 0;
 						section.transform.position = position24;
 					}
-					nextStep = section.transform.position.x + num;
+					nextStep = section.transform.position.x + width;
 					if (isDebug)
 					{
 						Debug.Log(RuntimeServices.op_Addition("displayGamePatterns---------------->", nextStep));
