@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 
@@ -318,7 +317,7 @@ public class LevelManager : MonoBehaviour {
 
 
                     //Inicia a cronologia das fases se estiver na primeira camada
-                    if (RuntimeServices.EqualityOperator(DL, gameLevels[(int)currentGameLevel].decorLayer) && gameLevels[(int)currentGameLevel].startTime == 0) {
+                    if (DL == gameLevels[(int)currentGameLevel].decorLayer && gameLevels[(int)currentGameLevel].startTime == 0) {
                         gameLevels[(int)currentGameLevel].startTime = Time.time;
 
                         if (nextLevelCycleStep != 0) currentLevelCycleStep = nextLevelCycleStep;
@@ -336,7 +335,7 @@ public class LevelManager : MonoBehaviour {
                         if (DL.layerPicture[i].picture //É uma picture?
                             && DL.layerPicture[i].available //Não é única ou está disponivel?
                             && ((int)DL.layerPicture[i].probability >= probab)) { //A probabilidade bate?
-                            if (isDebug) Debug.Log(RuntimeServices.op_Addition("pictrue is name->", DL.layerPicture[i].picture.name));
+                            if (isDebug) Debug.Log("pictrue is name->" + DL.layerPicture[i].picture.name);
 
                             //Pega dos pool um elemento não utilizado
                             int poolLength = DL.layerPicture[i].pool.Length;

@@ -53,7 +53,7 @@ public class MissionManager : MonoBehaviour
         int slot = 0;
         while (slot < 3)
         {
-            if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("Mission", (19 + slot).ToString())) == 0)
+            if (PlayerPrefs.GetInt("Mission" + (19 + slot).ToString()) == 0)
             {
                 MissionIndex[slot] = 19 + slot - 1;
             }
@@ -82,7 +82,7 @@ public class MissionManager : MonoBehaviour
                 {
                     if (MissionIndex[i] != 18 && MissionIndex[i] != 19 && MissionIndex[i] != 20)
                     {
-                        PlayerPrefs.SetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Mission ", (MissionIndex[i] + 1).ToString()), " Times Achieved"), PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Mission ", (MissionIndex[i] + 1).ToString()), " Times Achieved"))+1);
+                        PlayerPrefs.SetInt("Mission " + (MissionIndex[i] + 1).ToString() + " Times Achieved", PlayerPrefs.GetInt("Mission " + (MissionIndex[i] + 1).ToString() + " Times Achieved")+1);
                         PlayerPrefs.SetInt("Number Of Mission Completed", PlayerPrefs.GetInt("Number Of Mission Completed") + 1);
                     }
                 }

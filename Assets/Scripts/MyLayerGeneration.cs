@@ -442,7 +442,7 @@ public class MyLayerGeneration : MonoBehaviour
 			{
 				array = veryEasyGamePatterns.getPattern();
 			}
-			if (!RuntimeServices.EqualityOperator(array, null) && array.length > 0)
+			if (array != null && array.length > 0)
 			{
 				int width = 0;
 				if (array.length == 2)

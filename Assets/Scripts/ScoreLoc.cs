@@ -159,7 +159,7 @@ public class ScoreLoc : MonoBehaviour
 			{
 				LabelMissionPasses[j].gameObject.SetActive(true);
 				SpriteDiamonds[j].gameObject.SetActive(true);
-				LabelMissionPasses[j].text = RuntimeServices.op_Addition("+ ", ItemsValueHandler.GetMissionDia(MissionManager.MissionIndex[j]).ToString());
+				LabelMissionPasses[j].text = "+ " + ItemsValueHandler.GetMissionDia(MissionManager.MissionIndex[j]).ToString();
 			}
 			else
 			{

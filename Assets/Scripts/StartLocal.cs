@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -36,7 +35,7 @@ public class StartLocal : MonoBehaviour
 			if (num > 100)
 			{
 				float minNum = (float)(Math.Round(num / 1000 * 10) / 10);
-				numStr = (minNum % 1 != 0) ? minNum.ToString() : RuntimeServices.op_Addition("0", minNum.ToString());
+				numStr = (minNum % 1 != 0) ? minNum.ToString() : "0" + minNum.ToString();
 			}
 			else
 			{
@@ -45,7 +44,7 @@ public class StartLocal : MonoBehaviour
 		}
 		else
 		{
-			numStr = RuntimeServices.op_Addition("0", num.ToString());
+			numStr = "0" + num.ToString();
 		}
 		return numStr;
 	}
