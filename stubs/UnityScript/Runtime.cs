@@ -1,4 +1,4 @@
-// Stand-in for the Boo and UnityScript runtime pieces that the game's decompiled UnityScript files
+// Stand-in for the Boo and UnityScript runtime pieces that the game's UnityScript-born files
 // call: Boo.Lang.Hash, Boo.Lang.Runtime.RuntimeServices, UnityScript.Lang.Array and UnityBuiltins.
 using System;
 using System.Collections;
@@ -18,19 +18,7 @@ namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
-
 		public static string op_Addition(string lhs, object rhs) { return lhs + Convert.ToString(rhs, CultureInfo.InvariantCulture); }
-
-		public static bool EqualityOperator(object lhs, object rhs)
-		{
-			if (lhs == null || rhs == null)
-			{
-				var o = (lhs ?? rhs) as UnityEngine.Object;
-				return lhs == rhs || (!ReferenceEquals(o, null) && o == null);
-			}
-			return lhs.Equals(rhs);
-		}
 
 		public static int UnboxInt32(object value) { return Convert.ToInt32(value, CultureInfo.InvariantCulture); }
 	}
