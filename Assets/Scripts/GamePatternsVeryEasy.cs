@@ -111,9 +111,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 	
 	// Called before the first frame update
 	public virtual void  Awake (){
-		int i;
-		i = 0;
-		for (; i < patternNum_1.Length - 1; i++)
+		for (int i = 0; i < patternNum_1.Length - 1; i++)
 		{
 			patternNum_1[i] = (GameObject) UnityEngine.Object.Instantiate(item_);
 			patternNum_1[i].transform.parent = gameObject.transform;
@@ -126,8 +124,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_1[i].SetActive(false);
 		}
 		patternNum_1[patternNum_1.Length - 1] = item_;
-		i = 0;
-		for (; i < patternNum_2.Length - 1; i++)
+		for (int i = 0; i < patternNum_2.Length - 1; i++)
 		{
 			patternNum_2[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr1_0_);
 			patternNum_2[i].transform.parent = gameObject.transform;
@@ -136,8 +133,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_2[i].transform.position = position;
 		}
 		patternNum_2[patternNum_2.Length - 1] = ps_scr1_0_;
-		i = 0;
-		for (; i < patternNum_3.Length - 1; i++)
+		for (int i = 0; i < patternNum_3.Length - 1; i++)
 		{
 			patternNum_3[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr2_0_);
 			patternNum_3[i].transform.parent = gameObject.transform;
@@ -146,8 +142,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_3[i].transform.position = position;
 		}
 		patternNum_3[patternNum_3.Length - 1] = ps_scr2_0_;
-		i = 0;
-		for (; i < patternNum_4.Length - 1; i++)
+		for (int i = 0; i < patternNum_4.Length - 1; i++)
 		{
 			patternNum_4[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr3_0_);
 			patternNum_4[i].transform.parent = gameObject.transform;
@@ -156,8 +151,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_4[i].transform.position = position;
 		}
 		patternNum_4[patternNum_4.Length - 1] = ps_scr3_0_;
-		i = 0;
-		for (; i < patternNum_5.Length - 1; i++)
+		for (int i = 0; i < patternNum_5.Length - 1; i++)
 		{
 			patternNum_5[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr1_0_di5_0_);
 			patternNum_5[i].transform.parent = gameObject.transform;
@@ -166,8 +160,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_5[i].transform.position = position;
 		}
 		patternNum_5[patternNum_5.Length - 1] = ps_scr1_0_di5_0_;
-		i = 0;
-		for (; i < patternNum_6.Length - 1; i++)
+		for (int i = 0; i < patternNum_6.Length - 1; i++)
 		{
 			patternNum_6[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr2_0_di5_0_);
 			patternNum_6[i].transform.parent = gameObject.transform;
@@ -176,8 +169,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_6[i].transform.position = position;
 		}
 		patternNum_6[patternNum_6.Length - 1] = ps_scr2_0_di5_0_;
-		i = 0;
-		for (; i < patternNum_7.Length - 1; i++)
+		for (int i = 0; i < patternNum_7.Length - 1; i++)
 		{
 			patternNum_7[i] = (GameObject) UnityEngine.Object.Instantiate(ps_scr3_0_di5_0_);
 			patternNum_7[i].transform.parent = gameObject.transform;
@@ -186,8 +178,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_7[i].transform.position = position;
 		}
 		patternNum_7[patternNum_7.Length - 1] = ps_scr3_0_di5_0_;
-		i = 0;
-		for (; i < patternNum_8.Length - 1; i++)
+		for (int i = 0; i < patternNum_8.Length - 1; i++)
 		{
 			patternNum_8[i] = (GameObject) UnityEngine.Object.Instantiate(ps_di3_0_);
 			patternNum_8[i].transform.parent = gameObject.transform;
@@ -196,8 +187,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_8[i].transform.position = position;
 		}
 		patternNum_8[patternNum_8.Length - 1] = ps_di3_0_;
-		i = 0;
-		for (; i < patternNum_9.Length - 1; i++)
+		for (int i = 0; i < patternNum_9.Length - 1; i++)
 		{
 			patternNum_9[i] = (GameObject) UnityEngine.Object.Instantiate(ps_p_1_di3_1_);
 			patternNum_9[i].transform.parent = gameObject.transform;
@@ -206,8 +196,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_9[i].transform.position = position;
 		}
 		patternNum_9[patternNum_9.Length - 1] = ps_p_1_di3_1_;
-		i = 0;
-		for (; i < patternNum_10.Length - 1; i++)
+		for (int i = 0; i < patternNum_10.Length - 1; i++)
 		{
 			patternNum_10[i] = (GameObject) UnityEngine.Object.Instantiate(ps_p2_1_di6_1_);
 			patternNum_10[i].transform.parent = gameObject.transform;
@@ -216,8 +205,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_10[i].transform.position = position;
 		}
 		patternNum_10[patternNum_10.Length - 1] = ps_p2_1_di6_1_;
-		i = 0;
-		for (; i < patternNum_11.Length - 1; i++)
+		for (int i = 0; i < patternNum_11.Length - 1; i++)
 		{
 			patternNum_11[i] = (GameObject) UnityEngine.Object.Instantiate(ps_di7_0_);
 			patternNum_11[i].transform.parent = gameObject.transform;
@@ -226,8 +214,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_11[i].transform.position = position;
 		}
 		patternNum_11[patternNum_11.Length - 1] = ps_di7_0_;
-		i = 0;
-		for (; i < patternNum_12.Length - 1; i++)
+		for (int i = 0; i < patternNum_12.Length - 1; i++)
 		{
 			patternNum_12[i] = (GameObject) UnityEngine.Object.Instantiate(ps_p_1_);
 			patternNum_12[i].transform.parent = gameObject.transform;
@@ -236,8 +223,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_12[i].transform.position = position;
 		}
 		patternNum_12[patternNum_12.Length - 1] = ps_p_1_;
-		i = 0;
-		for (; i < patternNum_13.Length - 1; i++)
+		for (int i = 0; i < patternNum_13.Length - 1; i++)
 		{
 			patternNum_13[i] = (GameObject) UnityEngine.Object.Instantiate(ps_p_2_di3_0_);
 			patternNum_13[i].transform.parent = gameObject.transform;
@@ -246,8 +232,7 @@ public class GamePatternsVeryEasy : MonoBehaviour
 			patternNum_13[i].transform.position = position;
 		}
 		patternNum_13[patternNum_13.Length - 1] = ps_p_2_di3_0_;
-		i = 0;
-		for (; i < patternNum_14.Length - 1; i++)
+		for (int i = 0; i < patternNum_14.Length - 1; i++)
 		{
 			patternNum_14[i] = (GameObject) UnityEngine.Object.Instantiate(ps_rb_);
 			patternNum_14[i].transform.parent = gameObject.transform;
