@@ -58,41 +58,40 @@ public class Help_Ne : MonoBehaviour
 	public void outthis ()
 	{
 		go = true;
-string temp = OptionOutfits.str;
-		if(temp == "Help Outfits Displayed")
+		if(OptionOutfits.str == "Help Outfits Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 		}
-		else if(temp == "Help Bonus Displayed")
+		else if(OptionOutfits.str == "Help Bonus Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 		}
-		else if(temp == "Help Gadgets1 Displayed")
+		else if(OptionOutfits.str == "Help Gadgets1 Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 			OptionOutfits.str = "Help Gadgets2 Displayed";
 		}
-		else if(temp == "Help Gadgets2 Displayed")
+		else if(OptionOutfits.str == "Help Gadgets2 Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 		}
-		else if(temp == "Help Skills Displayed")
+		else if(OptionOutfits.str == "Help Skills Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 		}
-		else if(temp == "Help Challenges Displayed")
+		else if(OptionOutfits.str == "Help Challenges Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 		}
-		else if(temp == "Help Collections Displayed")
+		else if(OptionOutfits.str == "Help Collections Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 		}
-		else if(temp == "Help Statistics Displayed")
+		else if(OptionOutfits.str == "Help Statistics Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 		}
-		else if (temp == "Help More Diamonds Displayed")
+		else if (OptionOutfits.str == "Help More Diamonds Displayed")
 		{
 			PlayerPrefs.SetInt(OptionOutfits.str, 0);
 		}
